@@ -59,6 +59,8 @@ namespace Dalratra.Net
             {
                 _listener.Close();
             }
+
+            base.Dispose(disposing);
         }
 
         public void Connect(IPEndPoint endPoint)
