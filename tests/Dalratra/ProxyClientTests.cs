@@ -145,6 +145,7 @@ namespace Renlaza.Tests.Dalratra
         [Fact]
         public void ConnectsDirectlyAndRoundTripsThroughStream()
         {
+            Assert.Equal(string.Empty, ProxyClient.ValidateMethods());
             var echo = new Echo();
             var client = new ProxyClient();
             Assert.Null(Connect(client, echo.Port));

@@ -16,10 +16,10 @@ namespace Dalratra.Net
         /// The fields name the methods of <see cref="ProxyNone"/>; BeginAsync calls the method of
         /// the same name and parameters on the strategy at hand.
         /// </summary>
-        public static MethodInfo AcceptInfo = typeof(ProxyNone).GetMethod("Accept", Type.EmptyTypes);
-        public static MethodInfo Connect0Info = typeof(ProxyNone).GetMethod("Connect", new Type[] { typeof(string), typeof(int) });
-        public static MethodInfo Connect1Info = typeof(ProxyNone).GetMethod("Connect", new Type[] { typeof(IPEndPoint) });
-        public static MethodInfo ListenInfo = typeof(ProxyNone).GetMethod("Listen", new Type[] { typeof(InternalProxyBase) });
+        public static readonly MethodInfo AcceptInfo = typeof(ProxyNone).GetMethod("Accept", Type.EmptyTypes);
+        public static readonly MethodInfo Connect0Info = typeof(ProxyNone).GetMethod("Connect", new Type[] { typeof(string), typeof(int) });
+        public static readonly MethodInfo Connect1Info = typeof(ProxyNone).GetMethod("Connect", new Type[] { typeof(IPEndPoint) });
+        public static readonly MethodInfo ListenInfo = typeof(ProxyNone).GetMethod("Listen", new Type[] { typeof(InternalProxyBase) });
 
         /// <summary>
         /// The ProxySocket whose stored options each new socket receives.

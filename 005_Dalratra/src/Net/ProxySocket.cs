@@ -78,7 +78,7 @@ namespace Dalratra.Net
 
         public int Available
         {
-            get { return Socket.Available; }
+            get { return Socket == null ? 0 : Socket.Available; }
         }
 
         public bool ExclusiveAddressUse
