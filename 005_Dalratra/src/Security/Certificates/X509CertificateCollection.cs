@@ -52,7 +52,7 @@ namespace Dalratra.Security.Certificates
 			byte[] certData = x509Certificate.GetRawCertData();
 			for ( int i = 0; i < this.Count; i++ )
 			{
-				if ( Cryptography.Pkcs.IntegerNode.Compare( certData, this[i].GetRawCertData() ) )
+				if ( Helpers.RndHelper.Compare( certData, this[i].GetRawCertData() ) )
 					return true;
 			}
 

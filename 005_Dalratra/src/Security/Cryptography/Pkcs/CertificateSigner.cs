@@ -132,7 +132,7 @@ namespace Dalratra.Security.Cryptography.Pkcs
 			// Sign with DSA private key
 			if (_dsa != null)
 			{
-				return _dsa.SignData(data);
+				return AltDsa.ToDer(_dsa.SignData(data));
 			}
 
 			// Should never get here

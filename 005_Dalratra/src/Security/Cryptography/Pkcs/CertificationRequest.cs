@@ -264,7 +264,8 @@ namespace Dalratra.Security.Cryptography.Pkcs
 						dsa.ImportParameters(dsaParameters);
 
 						// Verify signature
-						if (!dsa.VerifyData(_certificationRequestInfo.Value, _signature.Value))
+						var rs = AltDsa.FromDer(_signature.Value, dsaParameters.Q.Length);
+						if (rs == null || !dsa.VerifySignature(md.ComputeHash(_certificationRequestInfo.Value), rs))
 						{
 							dsa.Clear();
 							return false;

@@ -1,0 +1,30 @@
+using System.Security.Cryptography.X509Certificates;
+
+namespace Dalratra.Security.Certificates
+{
+	/// <summary>
+	/// An X.500 distinguished name.
+	/// </summary>
+	internal class DngName
+	{
+		private readonly X500DistinguishedName _name;
+
+		/// <summary>
+		/// Initializes a new instance of the DngName class.
+		/// </summary>
+		/// <param name="encoded">The DER encoded Name.</param>
+		internal DngName(byte[] encoded)
+		{
+			_name = new X500DistinguishedName(encoded);
+		}
+
+		/// <summary>
+		/// Returns the name as a string ("CN=..., O=..."); equal names give equal strings.
+		/// </summary>
+		/// <returns>The name.</returns>
+		public override string ToString()
+		{
+			return _name.Name;
+		}
+	}
+}

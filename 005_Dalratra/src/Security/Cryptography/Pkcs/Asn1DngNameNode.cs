@@ -1,0 +1,63 @@
+using System.Collections;
+
+using Dalratra.Security.Certificates;
+
+namespace Dalratra.Security.Cryptography.Pkcs
+{
+	/// <summary>
+	/// An X.501 Name, SEQUENCE OF RelativeDistinguishedName.
+	/// </summary>
+	internal class Asn1DngNameNode : IAsn1Node
+	{
+		private readonly ArrayList _names = new ArrayList();
+		private DngName _value;
+
+		/// <summary>
+		/// Initializes a new instance of the Asn1DngNameNode class.
+		/// </summary>
+		public Asn1DngNameNode()
+		{
+		}
+
+		/// <summary>
+		/// Gets the name.
+		/// </summary>
+		public DngName Value
+		{
+			get { return _value; }
+		}
+
+		#region IAsn1Node Members
+
+		void IAsn1Node.Begin(Asn1Type type, bool constructed, int position)
+		{
+			Asn1Decoder.CheckType(Asn1Type.Sequence, type, constructed);
+			_names.Clear();
+		}
+
+		IAsn1Node IAsn1Node.NewNode(Asn1Type type, bool constructed, int position)
+		{
+			var node = new RawNode();
+			_names.Add(node);
+			return node;
+		}
+
+		void IAsn1Node.End()
+		{
+			var output = new Asn1Encoder();
+			((IAsn1Node)this).Write(output);
+			_value = new DngName(output.ToArray());
+		}
+
+		void IAsn1Node.AppendData(byte[] buffer, int offset, int count)
+		{
+		}
+
+		void IAsn1Node.Write(Asn1Encoder output)
+		{
+			output.WriteSequence((IAsn1Node[])_names.ToArray(typeof(IAsn1Node)));
+		}
+
+		#endregion
+	}
+}
