@@ -26,5 +26,20 @@ namespace Renlaza.Tests.Dalratra.Security
             data[0] ^= 1;
             Assert.False(rsa.VerifyData(data, SHA256.Create(), signature));
         }
+    
+        [Fact]
+        public void DsaSignatureIsInX509FormAndVerifiesWithTheExportedPublicKey()
+        {
+            var signer = new CertificateSigner(HashAlgorithmType.SHA1, CertificateKeyAlgorithm.Dsa, 1024);
+            byte[] data = { 1, 2, 3, 4, 5 };
+            byte[] signature = signer.Sign(data);
+            Assert.Equal(0x30, signature[0]);
+
+            var dsa = new AltDsa();
+            dsa.ImportParameters(signer.ToPublicKeyInfo().DsaParameters);
+            Assert.True(dsa.VerifyData(data, SHA1.Create(), signature));
+            data[0] ^= 1;
+            Assert.False(dsa.VerifyData(data, SHA1.Create(), signature));
+        }
     }
 }

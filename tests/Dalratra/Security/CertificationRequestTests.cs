@@ -38,6 +38,10 @@ namespace Renlaza.Tests.Dalratra.Security
                 Assert.False(request.Validate(Name("O=Renlaza, CN=Someone Else")));
             }
 
+            var output = new Asn1Encoder();
+            ((IAsn1Node)new CertificationRequest(der)).Write(output);
+            Assert.Equal(der, output.ToArray());
+
             der[der.Length - 1] ^= 1;
             Assert.False(new CertificationRequest(der).Validate(Name(SubjectName)));
         }
