@@ -51,7 +51,8 @@ namespace Dalratra.Security.Certificates
 		/// </summary>
 		/// <param name="hash">The hash.</param>
 		/// <param name="algorithm">The hash algorithm.</param>
-		/// <param name="certificateSignature">True for the signature of a certificate or request.</param>
+		/// <param name="certificateSignature">True for the signature of a certificate or request, false for a TLS
+		/// handshake; both get the same signature form here.</param>
 		/// <returns>The signature.</returns>
 		public byte[] ComputeSignature(byte[] hash, HashAlgorithmType algorithm, bool certificateSignature)
 		{

@@ -95,25 +95,40 @@ namespace Dalratra.Security.Cryptography
 
 		#region IAsn1Node Members
 
+		/// <summary>
+		/// Indicates the beginning of the node.
+		/// </summary>
 		void IAsn1Node.Begin(Asn1Type type, bool constructed, int position)
 		{
 			Asn1Decoder.CheckType(_type, type, constructed);
 		}
 
+		/// <summary>
+		/// Gives the node for a child.
+		/// </summary>
 		IAsn1Node IAsn1Node.NewNode(Asn1Type type, bool constructed, int position)
 		{
 			// An untyped collection keeps no members of its own.
 			return null;
 		}
 
+		/// <summary>
+		/// Indicates the end of the node.
+		/// </summary>
 		void IAsn1Node.End()
 		{
 		}
 
+		/// <summary>
+		/// Appends content of the node.
+		/// </summary>
 		void IAsn1Node.AppendData(byte[] buffer, int offset, int count)
 		{
 		}
 
+		/// <summary>
+		/// Writes the node to the encoder.
+		/// </summary>
 		void IAsn1Node.Write(Asn1Encoder output)
 		{
 			if (_type == Asn1Type.Set)

@@ -59,11 +59,17 @@ namespace Dalratra.Security.Cryptography.Pkcs
 
 		#region IAsn1Node Members
 
+		/// <summary>
+		/// Indicates the beginning of the node.
+		/// </summary>
 		void IAsn1Node.Begin(Asn1Type type, bool constructed, int position)
 		{
 			Asn1Decoder.CheckType(Asn1Type.Sequence, type, constructed);
 		}
 
+		/// <summary>
+		/// Gives the node for a child.
+		/// </summary>
 		IAsn1Node IAsn1Node.NewNode(Asn1Type type, bool constructed, int position)
 		{
 			switch (position)
@@ -81,6 +87,9 @@ namespace Dalratra.Security.Cryptography.Pkcs
 			}
 		}
 
+		/// <summary>
+		/// Indicates the end of the node.
+		/// </summary>
 		void IAsn1Node.End()
 		{
 			if (_algorithm == null)
@@ -89,10 +98,16 @@ namespace Dalratra.Security.Cryptography.Pkcs
 			}
 		}
 
+		/// <summary>
+		/// Appends content of the node.
+		/// </summary>
 		void IAsn1Node.AppendData(byte[] buffer, int offset, int count)
 		{
 		}
 
+		/// <summary>
+		/// Writes the node to the encoder.
+		/// </summary>
 		void IAsn1Node.Write(Asn1Encoder output)
 		{
 			output.WriteSequence(_algorithm, _parameters);

@@ -29,12 +29,18 @@ namespace Dalratra.Security.Cryptography.Pkcs
 
 		#region IAsn1Node Members
 
+		/// <summary>
+		/// Indicates the beginning of the node.
+		/// </summary>
 		void IAsn1Node.Begin(Asn1Type type, bool constructed, int position)
 		{
 			Asn1Decoder.CheckType(Asn1Type.Sequence, type, constructed);
 			_names.Clear();
 		}
 
+		/// <summary>
+		/// Gives the node for a child.
+		/// </summary>
 		IAsn1Node IAsn1Node.NewNode(Asn1Type type, bool constructed, int position)
 		{
 			var node = new RawNode();
@@ -42,6 +48,9 @@ namespace Dalratra.Security.Cryptography.Pkcs
 			return node;
 		}
 
+		/// <summary>
+		/// Indicates the end of the node.
+		/// </summary>
 		void IAsn1Node.End()
 		{
 			var output = new Asn1Encoder();
@@ -49,10 +58,16 @@ namespace Dalratra.Security.Cryptography.Pkcs
 			_value = new DngName(output.ToArray());
 		}
 
+		/// <summary>
+		/// Appends content of the node.
+		/// </summary>
 		void IAsn1Node.AppendData(byte[] buffer, int offset, int count)
 		{
 		}
 
+		/// <summary>
+		/// Writes the node to the encoder.
+		/// </summary>
 		void IAsn1Node.Write(Asn1Encoder output)
 		{
 			output.WriteSequence((IAsn1Node[])_names.ToArray(typeof(IAsn1Node)));

@@ -12,6 +12,9 @@ namespace Dalratra.Security.Cryptography.Pkcs
 		{
 		}
 
+		/// <summary>
+		/// Gives the node for a child.
+		/// </summary>
 		IAsn1Node IAsn1Node.NewNode(Asn1Type type, bool constructed, int position)
 		{
 			IAsn1Node node = new RawNode();

@@ -25,26 +25,41 @@ namespace Dalratra.Security.Cryptography.Pkcs
 
 		#region IAsn1Node Members
 
+		/// <summary>
+		/// Indicates the beginning of the node.
+		/// </summary>
 		void IAsn1Node.Begin(Asn1Type type, bool constructed, int position)
 		{
 			_inner.Begin(_type, constructed, position);
 		}
 
+		/// <summary>
+		/// Gives the node for a child.
+		/// </summary>
 		IAsn1Node IAsn1Node.NewNode(Asn1Type type, bool constructed, int position)
 		{
 			return _inner.NewNode(type, constructed, position);
 		}
 
+		/// <summary>
+		/// Indicates the end of the node.
+		/// </summary>
 		void IAsn1Node.End()
 		{
 			_inner.End();
 		}
 
+		/// <summary>
+		/// Appends content of the node.
+		/// </summary>
 		void IAsn1Node.AppendData(byte[] buffer, int offset, int count)
 		{
 			_inner.AppendData(buffer, offset, count);
 		}
 
+		/// <summary>
+		/// Writes the node to the encoder.
+		/// </summary>
 		void IAsn1Node.Write(Asn1Encoder output)
 		{
 			var inner = new Asn1Encoder();

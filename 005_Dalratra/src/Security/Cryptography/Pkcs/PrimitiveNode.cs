@@ -42,17 +42,26 @@ namespace Dalratra.Security.Cryptography.Pkcs
 
 		#region IAsn1Node Members
 
+		/// <summary>
+		/// Indicates the beginning of the node.
+		/// </summary>
 		void IAsn1Node.Begin(Asn1Type type, bool constructed, int position)
 		{
 			Asn1Decoder.CheckType(_type, type, constructed);
 			_content = new MemoryStream();
 		}
 
+		/// <summary>
+		/// Gives the node for a child.
+		/// </summary>
 		IAsn1Node IAsn1Node.NewNode(Asn1Type type, bool constructed, int position)
 		{
 			return null;
 		}
 
+		/// <summary>
+		/// Indicates the end of the node.
+		/// </summary>
 		void IAsn1Node.End()
 		{
 			// The content is encoded again under the universal tag; the length form is that of an OCTET STRING.
@@ -64,11 +73,17 @@ namespace Dalratra.Security.Cryptography.Pkcs
 			_content = null;
 		}
 
+		/// <summary>
+		/// Appends content of the node.
+		/// </summary>
 		void IAsn1Node.AppendData(byte[] buffer, int offset, int count)
 		{
 			_content.Write(buffer, offset, count);
 		}
 
+		/// <summary>
+		/// Writes the node to the encoder.
+		/// </summary>
 		void IAsn1Node.Write(Asn1Encoder output)
 		{
 			output.Writer.WriteEncodedValue(Encoded);

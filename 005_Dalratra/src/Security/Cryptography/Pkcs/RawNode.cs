@@ -50,6 +50,9 @@ namespace Dalratra.Security.Cryptography.Pkcs
 
 		#region IAsn1Node Members
 
+		/// <summary>
+		/// Indicates the beginning of the node.
+		/// </summary>
 		void IAsn1Node.Begin(Asn1Type type, bool constructed, int position)
 		{
 			if (_readOnly)
@@ -60,11 +63,17 @@ namespace Dalratra.Security.Cryptography.Pkcs
 			_buffer = new MemoryStream();
 		}
 
+		/// <summary>
+		/// Gives the node for a child.
+		/// </summary>
 		IAsn1Node IAsn1Node.NewNode(Asn1Type type, bool constructed, int position)
 		{
 			return null;
 		}
 
+		/// <summary>
+		/// Indicates the end of the node.
+		/// </summary>
 		void IAsn1Node.End()
 		{
 			Value = _buffer.ToArray();
@@ -72,11 +81,17 @@ namespace Dalratra.Security.Cryptography.Pkcs
 			OnDecoded();
 		}
 
+		/// <summary>
+		/// Appends content of the node.
+		/// </summary>
 		void IAsn1Node.AppendData(byte[] buffer, int offset, int count)
 		{
 			_buffer.Write(buffer, offset, count);
 		}
 
+		/// <summary>
+		/// Writes the node to the encoder.
+		/// </summary>
 		void IAsn1Node.Write(Asn1Encoder output)
 		{
 			output.Writer.WriteEncodedValue(Value);
