@@ -82,6 +82,15 @@ namespace Telerik.WinControls.RichTextBox
         {
         }
 
+        /// <summary>
+        /// Writes the document again: styles set before the handle existed are not kept.
+        /// </summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            this.ShowDocument();
+        }
+
         private void DocumentChanged(object sender, EventArgs e)
         {
             this.ShowDocument();

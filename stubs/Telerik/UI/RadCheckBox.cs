@@ -23,6 +23,8 @@ namespace Telerik.WinControls.UI
     /// </summary>
     public class RadCheckBox : CheckBox, ISupportInitialize
     {
+        private ToggleState reportedState;
+
         /// <summary>
         /// The theme's name (kept as a plain name).
         /// </summary>
@@ -65,10 +67,29 @@ namespace Telerik.WinControls.UI
         }
 
         /// <inheritdoc/>
+        protected override void OnCheckedChanged(EventArgs e)
+        {
+            base.OnCheckedChanged(e);
+            this.RaiseToggleStateChanged();
+        }
+
+        /// <inheritdoc/>
         protected override void OnCheckStateChanged(EventArgs e)
         {
             base.OnCheckStateChanged(e);
-            this.ToggleStateChanged?.Invoke(this, new StateChangedEventArgs());
+            this.RaiseToggleStateChanged();
+        }
+
+        /// <summary>
+        /// Raises ToggleStateChanged once per real change (Checked and CheckState report the same change).
+        /// </summary>
+        private void RaiseToggleStateChanged()
+        {
+            if (this.ToggleState != this.reportedState)
+            {
+                this.reportedState = this.ToggleState;
+                this.ToggleStateChanged?.Invoke(this, new StateChangedEventArgs());
+            }
         }
     }
 

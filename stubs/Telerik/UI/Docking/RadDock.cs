@@ -188,6 +188,13 @@ namespace Telerik.WinControls.UI.Docking
         void ISupportInitialize.EndInit()
         {
         }
+
+        /// <inheritdoc/>
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            e.Control.Dock = DockStyle.Fill;
+        }
     }
 
     /// <summary>
@@ -229,9 +236,9 @@ namespace Telerik.WinControls.UI.Docking
     /// </summary>
     public class ToolTabStrip : Panel, ISupportInitialize
     {
-        private readonly Panel caption = new Panel { Dock = DockStyle.Top, Height = 22 };
-        private readonly Label title = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleLeft, ImageAlign = ContentAlignment.MiddleLeft };
-        private readonly Button pin = new Button { Dock = DockStyle.Right, Width = 22, Text = "\u2193", FlatStyle = FlatStyle.Flat };
+        private readonly ToolStrip caption = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, CanOverflow = false };
+        private readonly ToolStripLabel title = new ToolStripLabel { DoubleClickEnabled = true };
+        private readonly ToolStripButton pin = new ToolStripButton { Alignment = ToolStripItemAlignment.Right, Text = "\u2193" };
         private Form floatForm;
 
         /// <summary>
@@ -239,8 +246,8 @@ namespace Telerik.WinControls.UI.Docking
         /// </summary>
         public ToolTabStrip()
         {
-            this.caption.Controls.Add(this.title);
-            this.caption.Controls.Add(this.pin);
+            this.caption.Items.Add(this.title);
+            this.caption.Items.Add(this.pin);
             this.Controls.Add(this.caption);
             this.title.DoubleClick += (sender, e) => this.Float();
             this.pin.Click += (sender, e) => this.SetAutoHide(this.Window.DockState != DockState.AutoHide);
