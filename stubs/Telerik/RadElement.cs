@@ -68,7 +68,10 @@ namespace Telerik.WinControls
 
         public string AccessibleName { get; set; }
 
-        public ContentAlignment Alignment { get; set; }
+        /// <summary>
+        /// Where the element sits in its owner.
+        /// </summary>
+        public virtual ContentAlignment Alignment { get; set; }
 
         public float AngleTransform { get; set; }
 

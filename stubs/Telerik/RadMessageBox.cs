@@ -22,7 +22,7 @@ namespace Telerik.WinControls
         private static RadMessageBoxForm instance;
 
         /// <summary>
-        /// The shared box, created again once closed.
+        /// The shared box, created again once closed (and for a message shown while another is open).
         /// </summary>
         public static RadMessageBoxForm Instance
         {
@@ -50,6 +50,11 @@ namespace Telerik.WinControls
         /// </summary>
         public static DialogResult Show(IWin32Window parent, string text, string caption, MessageBoxButtons buttons, Bitmap icon)
         {
+            if (instance != null && instance.Visible)
+            {
+                instance = null;
+            }
+
             return Instance.ShowMessage(parent, text, caption, buttons, icon);
         }
 
@@ -59,7 +64,7 @@ namespace Telerik.WinControls
         public static DialogResult Show(IWin32Window parent, string text, string caption, MessageBoxButtons buttons, RadMessageIcon icon)
         {
             Icon systemIcon = icon == RadMessageIcon.Error ? SystemIcons.Error : SystemIcons.Information;
-            return Instance.ShowMessage(parent, text, caption, buttons, systemIcon.ToBitmap());
+            return Show(parent, text, caption, buttons, systemIcon.ToBitmap());
         }
     }
 }

@@ -267,7 +267,7 @@ namespace Telerik.WinControls.UI
         /// <summary>
         /// Where the item sits: a right alignment puts it at the strip's right end.
         /// </summary>
-        public new ContentAlignment Alignment
+        public override ContentAlignment Alignment
         {
             get
             {
