@@ -219,7 +219,10 @@ namespace Telerik.WinControls.UI
         /// <inheritdoc/>
         protected override void OnMeasureItem(MeasureItemEventArgs e)
         {
-            e.ItemHeight = ((RadListDataItem)base.Items[e.Index]).Height;
+            if (e.Index >= 0 && e.Index < base.Items.Count)
+            {
+                e.ItemHeight = ((RadListDataItem)base.Items[e.Index]).Height;
+            }
         }
 
         /// <inheritdoc/>

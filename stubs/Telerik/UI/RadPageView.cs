@@ -313,6 +313,11 @@ namespace Telerik.WinControls.UI
         /// </summary>
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
+            if (e.Index < 0 || e.Index >= this.TabCount)
+            {
+                return;
+            }
+
             RadPageViewPage page = this.TabPages[e.Index] as RadPageViewPage;
             Rectangle bounds = e.Bounds;
             TextRenderer.DrawText(e.Graphics, this.TabPages[e.Index].Text, this.Font, bounds, this.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
