@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 
 using Renlaza.DRAMEVAN.Common.Entities;
 using Renlaza.DRAMEVAN.Common.Util;
-using Renlaza.DRAMEVAN.Common.Utils;
 using Renlaza.DRAMEVAN.Console.Entities;
 using Renlaza.DRAMEVAN.Console.Extensions;
 using Renlaza.DRAMEVAN.Console.Interfaces.UI;

@@ -1,6 +1,5 @@
 using Renlaza.DRAMEVAN.Common.Entities;
 using Renlaza.DRAMEVAN.Common.Util;
-using Renlaza.DRAMEVAN.Common.Utils;
 using Renlaza.DRAMEVAN.Console.UI.Controllers;
 using System;
 using System.Collections.Concurrent; 

@@ -100,7 +100,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controllers
             // On failure the cached password is cleared, so the next StartService asks the view
             // for it again. TryAdd keeps any code already stored for the service and only adds a
             // null entry when none exists.
-            if (e.ErrorCode != ErrorCodes.OK)
+            if (e.ErrorCode != ErrorCodes.NoError)
             {
                 ServiceSessionValues.TryAdd((int)e.Service, null);
                 Password = null;

@@ -605,7 +605,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controllers
             {
                 if (isAgentBlocked)
                 {
-                    ConnectionView.ShowWarning(agentId, ErrorCodes.BlockScreenActive);
+                    ConnectionView.ShowWarning(agentId, ErrorCodes.AgentScreenIsBlocked);
                 }
                 else
                 {

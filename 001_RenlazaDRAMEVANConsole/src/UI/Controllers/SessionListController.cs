@@ -134,13 +134,13 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controllers
         {
             switch (e.State)
             {
-                case Renlaza.DRAMEVAN.Common.Util.CurrentState.Disconnected:
+                case Renlaza.DRAMEVAN.Common.Util.CurrentState.Offline:
                     // The session is removed from both the collection and the view, by code.
                     Collection.Remove(e.Session.Code);
                     View.RemoveItem(e.Session.Code);
                     break;
 
-                case Common.Util.CurrentState.Connected:
+                case Common.Util.CurrentState.Online:
                     // A connected session is added only while no search is pending and the page is
                     // not full. It reaches the view only when Add reports that it was added, so a
                     // session already in the collection is not shown twice.

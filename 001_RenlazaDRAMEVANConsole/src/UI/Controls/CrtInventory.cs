@@ -77,7 +77,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
                 case ClientCode.Linux:
                     imgOS.Image = Resources.OSLinux;
                     break;
-                case ClientCode.MacOs:
+                case ClientCode.Mac:
                     imgOS.Image = Resources.OSMac;
                     break;
             }

@@ -161,7 +161,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
                         break;
                 }
                 // A tab is opened only on success. On failure, only the button state changes.
-                if (info.ErrorCode == ErrorCodes.Success)
+                if (info.ErrorCode == ErrorCodes.NoError)
                 {
                     OnServiceStarted(info.Service, info.ConsoleSessionCode, info.ServiceSessionCode);
                 }
@@ -416,9 +416,9 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
         /// </summary>
         private void SetEnableState(CurrentState state)
         {
-            // Only Available enables the inventory and the option panel holding both service
+            // Only Online enables the inventory and the option panel holding both service
             // buttons. Every other state disables them, and the chat receives the state unchanged.
-            bool enable = state == CurrentState.Available;
+            bool enable = state == CurrentState.Online;
             this.crtInventory1.Enabled = enable;
             this.plOptions.Enabled = enable;
             this.ctrChat1.State = state;

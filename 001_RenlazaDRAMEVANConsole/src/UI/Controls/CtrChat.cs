@@ -28,9 +28,9 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
 
         public CurrentState State
         {
-            // Write-only. The input panel is enabled only when the value equals
-            // CurrentState.Disconect; every other state disables it.
-            set => plChatbox.Enabled = value == CurrentState.Disconect;
+            // Write-only. The input panel is enabled only while the peer is
+            // CurrentState.Online; every other state disables it.
+            set => plChatbox.Enabled = value == CurrentState.Online;
 
         }
 

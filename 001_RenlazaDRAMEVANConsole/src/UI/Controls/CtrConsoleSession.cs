@@ -196,10 +196,10 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
         /// <param name="state">Estado de las de las sessiones</param>
         private void SetEnableState(CurrentState state)
         {
-            // Only Executing enables the specialist panel. It contains the agent list and the
+            // Only Online enables the specialist panel. It contains the agent list and the
             // transfer button, so every other state disables both. The chat receives the raw state
             // and applies its own rule.
-            var enable = state == CurrentState.Executing;
+            var enable = state == CurrentState.Online;
 
             this.plEspecialist.Enabled = enable;
             this.ctrChat1.State = state;

@@ -40,7 +40,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
             }
             catch (FormatException fex)
             {
-                ExceptionHandler.HandleException(fex, PolicyType.UI, true);
+                ExceptionHandler.HandleException(fex, PolicyType.UserInterface, true);
                 NotificationService.Information(this, fex.Message);
             }
         }

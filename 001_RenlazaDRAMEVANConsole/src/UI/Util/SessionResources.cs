@@ -42,7 +42,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Util
             // or selected backgrounds.
             switch (SoftClientCode)
             {
-                case ClientCode.Specialist:
+                case ClientCode.Console:
                     result = white ? Resources.EspecialistaWhiteIcon : Resources.EspecialistaIcon;
                     break;
                 case ClientCode.Mac:
@@ -76,7 +76,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Util
                 case ClientCode.Mac:
                     result = Online ? Resources.ic_notificacion_enable : Resources.ic_notificacion_diseable;
                     break;
-                case ClientCode.Specialist:
+                case ClientCode.Console:
                     result = Online ? Resources.ic_specialist_not_enable : Resources.ic_specialist_not_diseable;
                     break;
             }
