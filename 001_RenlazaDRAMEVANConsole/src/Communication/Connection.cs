@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using Renlaza.DRAMEVAN.Console.Interfaces;
 using Renlaza.DRAMEVAN.Console.Interfaces.Communication;
 using Renlaza.DRAMEVAN.Console.Modules;
 using Dalratra.Net;

@@ -1,13 +1,10 @@
 using Renlaza.DRAMEVAN.Common.Entities;
-using Renlaza.DRAMEVAN.Common.Exceptions;
-using Renlaza.DRAMEVAN.Common.Extensions;
 using Renlaza.DRAMEVAN.Common.Util;
 using Renlaza.DRAMEVAN.Console.Entities;
 using Renlaza.DRAMEVAN.Console.Interfaces.UI;
 using Renlaza.DRAMEVAN.Console.Properties;
 using Renlaza.DRAMEVAN.Console.UI.Controllers;
 using Renlaza.DRAMEVAN.Console.UI.Events;
-using Renlaza.DRAMEVAN.Console.UI.Logging;
 using Renlaza.DRAMEVAN.Console.UI.Util;
 using Telerik.WinControls.UI;
 using System;

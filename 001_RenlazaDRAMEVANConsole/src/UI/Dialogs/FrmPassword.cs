@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using Telerik.WinControls.UI;
 
-using Renlaza.DRAMEVAN.Common;
 using Renlaza.DRAMEVAN.Common.Util;
 using Renlaza.DRAMEVAN.Console.UI.Controls;
 using Renlaza.DRAMEVAN.Console.UI.Util;
