@@ -55,8 +55,9 @@ namespace Renlaza.DRAMEVAN.Console
             Application = new ApplicationInfo();
             Version = new VersionInfo();
             CurrentSession = new CurrentSessionInfo();
-            // The protocol writer and reader are not written yet, and the session controller waits
-            // for the connector: SessionManager and Reader stay null until they are.
+            // The protocol writer and reader are not written yet: the session controller has no
+            // writer and Reader stays null until they are.
+            SessionManager = new SessionController(Configuration, null);
             PasswordManager = new PasswordChangeManager(EventAggregator.Instance);
         }
 
