@@ -1,13 +1,10 @@
 using Renlaza.DRAMEVAN.Common.Entities;
-using Renlaza.DRAMEVAN.Common.Exceptions;
-using Renlaza.DRAMEVAN.Common.Extensions;
 using Renlaza.DRAMEVAN.Common.Util;
 using Renlaza.DRAMEVAN.Console.Entities;
 using Renlaza.DRAMEVAN.Console.Interfaces.UI;
 using Renlaza.DRAMEVAN.Console.Properties;
 using Renlaza.DRAMEVAN.Console.UI.Controllers;
 using Renlaza.DRAMEVAN.Console.UI.Events;
-using Renlaza.DRAMEVAN.Console.UI.Logging;
 using Renlaza.DRAMEVAN.Console.UI.Util;
 using Telerik.WinControls.UI;
 using System;
@@ -196,10 +193,10 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
         /// <param name="state">Estado de las de las sessiones</param>
         private void SetEnableState(CurrentState state)
         {
-            // Only Executing enables the specialist panel. It contains the agent list and the
+            // Only Online enables the specialist panel. It contains the agent list and the
             // transfer button, so every other state disables both. The chat receives the raw state
             // and applies its own rule.
-            var enable = state == CurrentState.Executing;
+            var enable = state == CurrentState.Online;
 
             this.plEspecialist.Enabled = enable;
             this.ctrChat1.State = state;
