@@ -1,6 +1,7 @@
 using System;
 
 using Renlaza.DRAMEVAN.Console.Business;
+using Renlaza.DRAMEVAN.Console.Communication;
 using Renlaza.DRAMEVAN.Console.Entities;
 using Renlaza.DRAMEVAN.Console.Interfaces.Business;
 using Renlaza.DRAMEVAN.Console.Interfaces.Communication;
@@ -55,8 +56,9 @@ namespace Renlaza.DRAMEVAN.Console
             Application = new ApplicationInfo();
             Version = new VersionInfo();
             CurrentSession = new CurrentSessionInfo();
-            // The protocol writer and reader are not written yet, and the session controller waits
-            // for the connector: SessionManager and Reader stay null until they are.
+            var sessionController = new SessionController(Configuration, new ProtocolWriter());
+            SessionManager = sessionController;
+            Reader = new ProtocolReader(sessionController);
             PasswordManager = new PasswordChangeManager(EventAggregator.Instance);
         }
 

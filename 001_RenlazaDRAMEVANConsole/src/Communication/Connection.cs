@@ -139,6 +139,7 @@ namespace Renlaza.DRAMEVAN.Console.Communication
                     if (read > 0)
                     {
                         ConsoleModule.Reader.ProcessMessage(connection, connection.inputBuffer, read);
+                        connection.AsyncReadMessage();
                     }
                     else
                     {
