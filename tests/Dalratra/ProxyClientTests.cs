@@ -42,7 +42,7 @@ namespace Renlaza.Tests.Dalratra
         /// <summary>
         /// tinyproxy on a free loopback port, with extra lines in its configuration.
         /// </summary>
-        private class Tinyproxy : IDisposable
+        internal class Tinyproxy : IDisposable
         {
             public readonly int Port = FreePort();
             private readonly Process process;
