@@ -1,7 +1,8 @@
 // Stand-in for the DRAMEVAN gateway server, which is not rebuilt here (a server that commands other machines):
 // it speaks the console's protocol (one XML element per line, UTF-8) and computes its answers from a small data
 // file of users, consoles and agents and from what the consoles send. What an agent does by itself is given to
-// Command, one command a line.
+// Command, one command a line. Its HTTP side stands in for the REST API (the password change) and the audit
+// service (it keeps the captures it receives).
 namespace Renlaza.DRAMEVAN.Gateway
 {
     using System;
@@ -11,11 +12,14 @@ namespace Renlaza.DRAMEVAN.Gateway
     using System.Net;
     using System.Net.Security;
     using System.Net.Sockets;
+    using System.Runtime.Serialization.Json;
     using System.Security.Authentication;
     using System.Security.Cryptography.X509Certificates;
     using System.Text;
+    using System.Text.RegularExpressions;
     using System.Threading;
     using System.Xml.Linq;
+    using Renlaza.DRAMEVAN.Common.Entities;
     using Renlaza.DRAMEVAN.Common.Util;
 
     /// <summary>
@@ -29,6 +33,7 @@ namespace Renlaza.DRAMEVAN.Gateway
         private readonly List<Client> clients = new List<Client>();
         private readonly XElement data;
         private readonly object sync = new object();
+        private HttpListener http;
         private TcpListener listener;
         private int serviceSessions;
 
@@ -55,19 +60,39 @@ namespace Renlaza.DRAMEVAN.Gateway
 
         public int Port { get; private set; }
 
+        public int HttpPort { get; private set; }
+
+        /// <summary>
+        /// The audit captures received: the service id and the image, in order.
+        /// </summary>
+        public List<KeyValuePair<string, byte[]>> Captures { get; } = new List<KeyValuePair<string, byte[]>>();
+
         #endregion
 
         #region Public methods
 
         /// <summary>
-        /// Starts listening on the loopback port (0 takes a free one).
+        /// Starts listening on the loopback port, and its HTTP side on the loopback HTTP port (0 takes a free one).
         /// </summary>
-        public void Start(int port)
+        public void Start(int port, int httpPort = 0)
         {
             this.listener = new TcpListener(IPAddress.Loopback, port);
             this.listener.Start();
             this.Port = ((IPEndPoint)this.listener.LocalEndpoint).Port;
             new Thread(this.Accept) { IsBackground = true }.Start();
+            if (httpPort == 0)
+            {
+                var probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                httpPort = ((IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+            }
+
+            this.http = new HttpListener();
+            this.http.Prefixes.Add(string.Format("http://{0}:{1}/", IPAddress.Loopback, httpPort));
+            this.http.Start();
+            this.HttpPort = httpPort;
+            new Thread(this.AcceptHttp) { IsBackground = true }.Start();
         }
 
         /// <summary>
@@ -118,6 +143,7 @@ namespace Renlaza.DRAMEVAN.Gateway
         public void Dispose()
         {
             this.listener.Stop();
+            this.http?.Close();
             lock (this.sync)
             {
                 foreach (var client in this.clients.ToList())
@@ -147,6 +173,84 @@ namespace Renlaza.DRAMEVAN.Gateway
 
                 new Thread(() => this.Serve(tcp)) { IsBackground = true }.Start();
             }
+        }
+
+        private void AcceptHttp()
+        {
+            while (true)
+            {
+                HttpListenerContext context;
+                try
+                {
+                    context = this.http.GetContext();
+                }
+                catch (Exception)
+                {
+                    return;
+                }
+
+                new Thread(() => this.ServeHttp(context)) { IsBackground = true }.Start();
+            }
+        }
+
+        /// <summary>
+        /// Answers PATCH {apiurl}/users/{id}/password (JSON CurrentPassword and NewPassword, in DRAMEVANPassword's form)
+        /// and POST {auditurl}?serviceId=ID with an image; any other request gets 404.
+        /// </summary>
+        private void ServeHttp(HttpListenerContext context)
+        {
+            var request = context.Request;
+            var body = new MemoryStream();
+            request.InputStream.CopyTo(body);
+            int status = 404;
+            string answer = "Not found.";
+            lock (this.sync)
+            {
+                var password = Regex.Match(request.Url.AbsolutePath, "^" + Regex.Escape(this.HttpPath("apiurl")) + "/users/([^/]+)/password$");
+                if (request.HttpMethod == "PATCH" && password.Success)
+                {
+                    body.Position = 0;
+                    var change = (UsersPasswordRequest)new DataContractJsonSerializer(typeof(UsersPasswordRequest)).ReadObject(body);
+                    var user = this.data.Elements("user").FirstOrDefault(u => (string)u.Attribute("id") == password.Groups[1].Value);
+                    if (user != null && (string)user.Attribute("password") == change.CurrentPassword && !string.IsNullOrEmpty(change.NewPassword))
+                    {
+                        user.SetAttributeValue("password", change.NewPassword);
+                        status = 200;
+                        answer = string.Empty;
+                    }
+                    else
+                    {
+                        status = user == null ? 404 : 400;
+                        answer = user == null ? "No such user." : "The current password is not valid.";
+                    }
+                }
+                else if (request.HttpMethod == "POST" && request.Url.AbsolutePath == this.HttpPath("auditurl") && !string.IsNullOrEmpty(request.QueryString["serviceId"]) && body.Length > 0)
+                {
+                    this.Captures.Add(new KeyValuePair<string, byte[]>(request.QueryString["serviceId"], body.ToArray()));
+                    status = 200;
+                    answer = string.Empty;
+                }
+            }
+
+            this.Received?.Invoke(string.Format("HTTP {0} {1} {2} {3}", request.HttpMethod, request.Url.PathAndQuery, body.Length, status));
+            var bytes = Encoding.UTF8.GetBytes(answer);
+            context.Response.StatusCode = status;
+            context.Response.ContentType = "text/plain; charset=utf-8";
+            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+            context.Response.Close();
+        }
+
+        /// <summary>
+        /// The data file's URL of the HTTP side ("{0}" the HTTP port), whole.
+        /// </summary>
+        private string HttpUrl(string name)
+        {
+            return string.Format((string)this.data.Attribute(name), this.HttpPort);
+        }
+
+        private string HttpPath(string name)
+        {
+            return new Uri(this.HttpUrl(name)).AbsolutePath.TrimEnd('/');
         }
 
         private void Serve(TcpClient tcp)
@@ -287,7 +391,8 @@ namespace Renlaza.DRAMEVAN.Gateway
             client.User = user;
             client.Since = DateTime.UtcNow;
             client.Send(new XElement("signin", Error(ErrorCodes.NoError), new XAttribute("sessionid", client.Code), new XAttribute("fullname", (string)user.Attribute("fullname")),
-                new XAttribute("userid", (string)user.Attribute("id")), this.Copy("company", "keepalive", "auditurl", "agenturl", "apiurl", "auditevery"),
+                new XAttribute("userid", (string)user.Attribute("id")), this.Copy("company", "keepalive", "agenturl", "auditevery"),
+                new XAttribute("auditurl", this.HttpUrl("auditurl")), new XAttribute("apiurl", this.HttpUrl("apiurl")),
                 client.Services.Select(s => new XElement("service", new XAttribute("id", s)))));
             if (first == null)
             {

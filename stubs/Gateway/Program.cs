@@ -22,8 +22,8 @@ namespace Renlaza.DRAMEVAN.Gateway
             using (var server = new GatewayServer(data, certificate))
             {
                 server.Received += System.Console.WriteLine;
-                server.Start((int)settings.Attribute("Port"));
-                System.Console.WriteLine("Gateway stand-in listening on 127.0.0.1:{0}{1}", server.Port, certificate != null ? " (TLS)" : string.Empty);
+                server.Start((int)settings.Attribute("Port"), (int)settings.Attribute("HttpPort"));
+                System.Console.WriteLine("Gateway stand-in listening on 127.0.0.1:{0}{1}, HTTP on {2}", server.Port, certificate != null ? " (TLS)" : string.Empty, server.HttpPort);
                 string line;
                 while ((line = System.Console.ReadLine()) != null)
                 {

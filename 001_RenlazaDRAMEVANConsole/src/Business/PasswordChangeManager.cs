@@ -31,7 +31,10 @@ namespace Renlaza.DRAMEVAN.Console.Business
 
         private HttpClient PasswordRestClient;
 
-        private string LastUserPassword;
+        /// <summary>
+        /// The signed-in user's password in its encrypted form: the one given at sign-in, then the last changed to.
+        /// </summary>
+        internal string LastUserPassword { get; private set; }
         private string RequestPassword;
         private CancellationToken RequestCancelToken; 
         private Task<HttpResponseMessage> RequestTask;

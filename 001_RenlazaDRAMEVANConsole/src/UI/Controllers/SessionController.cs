@@ -699,7 +699,8 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controllers
             try
             {
                 SetState(SessionStateCodes.Authenticating);
-                SignIn(UserName, Password);
+                // The password manager holds the password last changed to, which the gateway now expects.
+                SignIn(UserName, ConsoleFactory.Instance.PasswordManager.LastUserPassword);
             }
             catch (Exception ex)
             {

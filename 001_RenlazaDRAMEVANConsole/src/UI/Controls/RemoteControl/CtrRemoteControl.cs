@@ -34,10 +34,10 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls.RemoteControl
             {
                 // At most one colour item is checked. A level other than these four leaves all of
                 // them unchecked.
-                tsmi8Colors.ToggleState = ToggleStateValue(value == TaldeBex.teColorLevel.teColorVGA);
-                tsmi64Colors.ToggleState = ToggleStateValue(value == TaldeBex.teColorLevel.teColorWeb);
-                tsmi256Colors.ToggleState = ToggleStateValue(value == TaldeBex.teColorLevel.teColor8Bits);
-                tsmiFullColor.ToggleState = ToggleStateValue(value == TaldeBex.teColorLevel.teColor32Bits);
+                tsmi8Colors.ToggleState = ToggleStateValue(value == TaldeBex.teColorLevel.teCL_COLOR_8);
+                tsmi64Colors.ToggleState = ToggleStateValue(value == TaldeBex.teColorLevel.teCL_COLOR_64);
+                tsmi256Colors.ToggleState = ToggleStateValue(value == TaldeBex.teColorLevel.teCL_COLOR_256);
+                tsmiFullColor.ToggleState = ToggleStateValue(value == TaldeBex.teColorLevel.teCL_FULL_COLOR);
 
                 Viewer.ColorLevel = value;
                 Viewer.Refresh();
@@ -214,17 +214,17 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls.RemoteControl
 
         private void tsmi256Colors_Click(object sender, EventArgs e)
         {
-            ColorLevel = TaldeBex.teColorLevel.teColor8Bits;
+            ColorLevel = TaldeBex.teColorLevel.teCL_COLOR_256;
         }
 
         private void tsmi64Colors_Click(object sender, EventArgs e)
         {
-            ColorLevel = TaldeBex.teColorLevel.teColorWeb;
+            ColorLevel = TaldeBex.teColorLevel.teCL_COLOR_64;
         }
 
         private void tsmi8Colors_Click(object sender, EventArgs e)
         {
-            ColorLevel = TaldeBex.teColorLevel.teColorVGA;
+            ColorLevel = TaldeBex.teColorLevel.teCL_COLOR_8;
         }
 
         private void tsmiClose_Click(object sender, EventArgs e)
@@ -253,7 +253,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls.RemoteControl
 
         private void tsmiFullColor_Click(object sender, EventArgs e)
         {
-            ColorLevel = TaldeBex.teColorLevel.teColor32Bits;
+            ColorLevel = TaldeBex.teColorLevel.teCL_FULL_COLOR;
         }
 
         private void tsmiFullScreen_Click(object sender, EventArgs e)

@@ -68,16 +68,16 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls.RemoteControl
             // level from the one applied.
             switch (RemoteControl.ColorLevel)
             {
-                case TaldeBex.teColorLevel.teCL_FULL_COLOR:
+                case TaldeBex.teColorLevel.teCL_COLOR_8:
                     cbxColorLevel.SelectedIndex = 0;
                     break;
-                case TaldeBex.teColorLevel.teCL_COLOR_256:
+                case TaldeBex.teColorLevel.teCL_COLOR_64:
                     cbxColorLevel.SelectedIndex = 1;
                     break;
-                case TaldeBex.teColorLevel.teCL_COLOR_64:
+                case TaldeBex.teColorLevel.teCL_COLOR_256:
                     cbxColorLevel.SelectedIndex = 2;
                     break;
-                case TaldeBex.teColorLevel.teCL_COLOR_8:
+                case TaldeBex.teColorLevel.teCL_FULL_COLOR:
                     cbxColorLevel.SelectedIndex = 3;
                     break;
             }
@@ -143,16 +143,16 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls.RemoteControl
             switch (cbxColorLevel.SelectedIndex)
             {
                 case 0:
-                    RemoteControl.ColorLevel = TaldeBex.teColorLevel.teCL_FULL_COLOR;
+                    RemoteControl.ColorLevel = TaldeBex.teColorLevel.teCL_COLOR_8;
                     break;
                 case 1:
-                    RemoteControl.ColorLevel = TaldeBex.teColorLevel.teCL_COLOR_256;
-                    break;
-                case 2:
                     RemoteControl.ColorLevel = TaldeBex.teColorLevel.teCL_COLOR_64;
                     break;
+                case 2:
+                    RemoteControl.ColorLevel = TaldeBex.teColorLevel.teCL_COLOR_256;
+                    break;
                 case 3:
-                    RemoteControl.ColorLevel = TaldeBex.teColorLevel.teCL_COLOR_8;
+                    RemoteControl.ColorLevel = TaldeBex.teColorLevel.teCL_FULL_COLOR;
                     break;
             }
         }
