@@ -6,14 +6,13 @@ namespace Renlaza.DRAMEVAN.Console.Entities
     class HelpConfig
     {
         /// <summary>
-        /// Relative logs folder with leading and trailing backslashes, meant to be joined to a base
-        /// path.
+        /// Relative logs folder, meant to be joined to a base path.
         /// </summary>
         public static string LogsPath
         {
             get
             {
-                return @"\logs\";
+                return "logs";
             }
         }
 
@@ -21,9 +20,7 @@ namespace Renlaza.DRAMEVAN.Console.Entities
         {
             get
             {
-                // The query separator is the HTML-escaped "&amp;", not "?". Used as is, the
-                // address part carries that text.
-                return "mailto:support@helpdesk.example&amp;subject=Feedback Renlaza DRAMEVAN";
+                return "mailto:support@helpdesk.example?subject=Feedback Renlaza DRAMEVAN";
             }
         }
 
@@ -32,7 +29,7 @@ namespace Renlaza.DRAMEVAN.Console.Entities
             get
             {
                 // Format string: {0} is placed in the body. The recipient is empty.
-                return "mailto:&amp;subject=SessionId Renlaza DRAMEVAN&amp;body={0}";
+                return "mailto:?subject=SessionId Renlaza DRAMEVAN&body={0}";
             }
         }
 

@@ -75,7 +75,13 @@ namespace Telerik.WinControls.UI
         {
             container?.Add(this);
             this.Items = new RadItemOwnerCollection(this.Strip.Items);
+            this.Strip.Opening += (sender, e) => this.DropDownOpening?.Invoke(this, e);
         }
+
+        /// <summary>
+        /// Raised before the menu opens; cancelling keeps it closed.
+        /// </summary>
+        public event CancelEventHandler DropDownOpening;
 
         /// <summary>
         /// The menu's items.

@@ -17,6 +17,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
         private Renlaza.DRAMEVAN.Console.UI.Themes.ListTheme listTheme1;
         private System.Windows.Forms.Panel BottomPanel;
         private Telerik.WinControls.UI.RadLabel txtListCount;
+        private Telerik.WinControls.UI.RadButton btnUpdateAgents;
         private System.Windows.Forms.PictureBox rightArrow;
         private System.Windows.Forms.PictureBox leftArrow;
         private System.Windows.Forms.Panel EmptyListControl;
@@ -26,6 +27,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
         private Telerik.WinControls.UI.RadPanel CentralPanel;
         private Telerik.WinControls.UI.RadContextMenu radContextMenu1;
         private Telerik.WinControls.UI.RadMenuItem tsmrOpenSession;
+        private Telerik.WinControls.UI.RadMenuItem tsmiChat;
         private Telerik.WinControls.UI.RadMenuItem tsmiUsername;
         private Telerik.WinControls.UI.RadMenuItem tsmiSessionId;
         private Telerik.WinControls.UI.RadMenuItem tsmiRefreshList;
@@ -69,11 +71,13 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
             this.lbNoUsersInfo = new Telerik.WinControls.UI.RadLabel();
             this.BottomPanel = new System.Windows.Forms.Panel();
             this.txtListCount = new Telerik.WinControls.UI.RadLabel();
+            this.btnUpdateAgents = new Telerik.WinControls.UI.RadButton();
             this.rightArrow = new System.Windows.Forms.PictureBox();
             this.leftArrow = new System.Windows.Forms.PictureBox();
             this.CentralPanel = new Telerik.WinControls.UI.RadPanel();
             this.radContextMenu1 = new Telerik.WinControls.UI.RadContextMenu(this.components);
             this.tsmrOpenSession = new Telerik.WinControls.UI.RadMenuItem();
+            this.tsmiChat = new Telerik.WinControls.UI.RadMenuItem();
             this.tsmiUsername = new Telerik.WinControls.UI.RadMenuItem();
             this.tsmiNameAsc = new Telerik.WinControls.UI.RadMenuItem();
             this.tsmiNameDes = new Telerik.WinControls.UI.RadMenuItem();
@@ -96,6 +100,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
             ((System.ComponentModel.ISupportInitialize)this.lbNoUsersInfo).BeginInit();
             this.BottomPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)this.txtListCount).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.btnUpdateAgents).BeginInit();
             ((System.ComponentModel.ISupportInitialize)this.rightArrow).BeginInit();
             ((System.ComponentModel.ISupportInitialize)this.leftArrow).BeginInit();
             ((System.ComponentModel.ISupportInitialize)this.CentralPanel).BeginInit();
@@ -226,6 +231,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
             resources.ApplyResources(this.BottomPanel, "BottomPanel");
             this.BottomPanel.BackColor = System.Drawing.Color.White;
             this.BottomPanel.Controls.Add(this.txtListCount);
+            this.BottomPanel.Controls.Add(this.btnUpdateAgents);
             this.BottomPanel.Controls.Add(this.rightArrow);
             this.BottomPanel.Controls.Add(this.leftArrow);
             this.BottomPanel.Name = "BottomPanel";
@@ -244,6 +250,14 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
             this.txtListCount.RootElement.Text = resources.GetString("txtListCount.RootElement.Text");
             this.txtListCount.RootElement.TextOrientation = (System.Windows.Forms.Orientation)resources.GetObject("txtListCount.RootElement.TextOrientation");
             this.txtListCount.RootElement.ToolTipText = resources.GetString("txtListCount.RootElement.ToolTipText");
+
+            // btnUpdateAgents
+            resources.ApplyResources(this.btnUpdateAgents, "btnUpdateAgents");
+            this.btnUpdateAgents.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnUpdateAgents.Image = Renlaza.DRAMEVAN.Console.Properties.Resources.ic_actualizar;
+            this.btnUpdateAgents.Name = "btnUpdateAgents";
+            this.btnUpdateAgents.ThemeName = "DefaultTheme";
+            this.btnUpdateAgents.Click += new System.EventHandler(this.btnUpdateAgents_Click);
 
             // rightArrow
             resources.ApplyResources(this.rightArrow, "rightArrow");
@@ -282,13 +296,20 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
             this.CentralPanel.RootElement.ToolTipText = resources.GetString("CentralPanel.RootElement.ToolTipText");
 
             // radContextMenu1
-            this.radContextMenu1.Items.AddRange(new Telerik.WinControls.RadItem[] { this.tsmrOpenSession, this.tsmiUsername, this.tsmiSessionId, this.tsmiRefreshList });
+            this.radContextMenu1.Items.AddRange(new Telerik.WinControls.RadItem[] { this.tsmrOpenSession, this.tsmiChat, this.tsmiUsername, this.tsmiSessionId, this.tsmiRefreshList });
             this.radContextMenu1.ThemeName = "DefaultTheme";
+            this.radContextMenu1.DropDownOpening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip_Opening);
 
             // tsmrOpenSession
             resources.ApplyResources(this.tsmrOpenSession, "tsmrOpenSession");
             this.tsmrOpenSession.Name = "tsmrOpenSession";
             this.tsmrOpenSession.Visibility = Telerik.WinControls.ElementVisibility.Visible;
+
+            // tsmiChat
+            resources.ApplyResources(this.tsmiChat, "tsmiChat");
+            this.tsmiChat.Name = "tsmiChat";
+            this.tsmiChat.Visibility = Telerik.WinControls.ElementVisibility.Visible;
+            this.tsmiChat.Click += new System.EventHandler(this.tsmiChat_Click);
 
             // tsmiUsername
             resources.ApplyResources(this.tsmiUsername, "tsmiUsername");
@@ -349,6 +370,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
             ((System.ComponentModel.ISupportInitialize)this.lbNoUsersInfo).EndInit();
             this.BottomPanel.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)this.txtListCount).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.btnUpdateAgents).EndInit();
             ((System.ComponentModel.ISupportInitialize)this.rightArrow).EndInit();
             ((System.ComponentModel.ISupportInitialize)this.leftArrow).EndInit();
             ((System.ComponentModel.ISupportInitialize)this.CentralPanel).EndInit();

@@ -420,7 +420,14 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmLogin));
             Renlaza.DRAMEVAN.Console.Entities.GatewayConfig gatewayConfig1 = new Renlaza.DRAMEVAN.Console.Entities.GatewayConfig();
             Renlaza.DRAMEVAN.Console.Entities.ProxyConfig proxyConfig1 = new Renlaza.DRAMEVAN.Console.Entities.ProxyConfig();
+            this.radMenu1 = new Telerik.WinControls.UI.RadMenu();
+            this.rmiOptions = new Telerik.WinControls.UI.RadMenuItem();
+            this.rmiAbout = new Telerik.WinControls.UI.RadMenuItem();
+            this.rmiOnlineHelper = new Telerik.WinControls.UI.RadMenuItem();
+            this.rmiFeedback = new Telerik.WinControls.UI.RadMenuItem();
+            this.rmiLogFiles = new Telerik.WinControls.UI.RadMenuItem();
             this.rmsConection = new Telerik.WinControls.UI.RadMenuSeparatorItem();
+            this.rmiExit = new Telerik.WinControls.UI.RadMenuItem();
             this.panel1 = new System.Windows.Forms.Panel();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
@@ -431,6 +438,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
             this.txtStatus = new Telerik.WinControls.UI.RadLabel();
             this.pbLogin = new System.Windows.Forms.PictureBox();
             this.btnLogin = new Telerik.WinControls.UI.RadButton();
+            this.btnCancel = new Telerik.WinControls.UI.RadButton();
             this.lblUsername = new Telerik.WinControls.UI.RadLabel();
             this.txtUsername = new Telerik.WinControls.UI.RadTextBox();
             this.lblPassword = new Telerik.WinControls.UI.RadLabel();
@@ -452,6 +460,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
             ((System.ComponentModel.ISupportInitialize)(this.txtStatus)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbLogin)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnLogin)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnCancel)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lblUsername)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtUsername)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lblPassword)).BeginInit();
@@ -460,7 +469,50 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtConsoleVersion)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radMenu1)).BeginInit();
             this.SuspendLayout();
+            // 
+            // radMenu1
+            // 
+            this.radMenu1.Items.AddRange(new Telerik.WinControls.RadItem[] { this.rmiOptions });
+            this.radMenu1.Name = "radMenu1";
+            this.radMenu1.ThemeName = "DefaultTheme";
+            // 
+            // rmiOptions
+            // 
+            resources.ApplyResources(this.rmiOptions, "rmiOptions");
+            this.rmiOptions.Items.AddRange(new Telerik.WinControls.RadItem[] { this.rmiAbout, this.rmiOnlineHelper, this.rmiFeedback, this.rmiLogFiles, this.rmsConection, this.rmiExit });
+            this.rmiOptions.Name = "rmiOptions";
+            // 
+            // rmiAbout
+            // 
+            resources.ApplyResources(this.rmiAbout, "rmiAbout");
+            this.rmiAbout.Name = "rmiAbout";
+            this.rmiAbout.Click += new System.EventHandler(this.rmiAbout_Click);
+            // 
+            // rmiOnlineHelper
+            // 
+            resources.ApplyResources(this.rmiOnlineHelper, "rmiOnlineHelper");
+            this.rmiOnlineHelper.Name = "rmiOnlineHelper";
+            this.rmiOnlineHelper.Click += new System.EventHandler(this.rmiOnlineHelper_Click);
+            // 
+            // rmiFeedback
+            // 
+            resources.ApplyResources(this.rmiFeedback, "rmiFeedback");
+            this.rmiFeedback.Name = "rmiFeedback";
+            this.rmiFeedback.Click += new System.EventHandler(this.rmiFeedback_Click);
+            // 
+            // rmiLogFiles
+            // 
+            resources.ApplyResources(this.rmiLogFiles, "rmiLogFiles");
+            this.rmiLogFiles.Name = "rmiLogFiles";
+            this.rmiLogFiles.Click += new System.EventHandler(this.rmiLogFiles_Click);
+            // 
+            // rmiExit
+            // 
+            resources.ApplyResources(this.rmiExit, "rmiExit");
+            this.rmiExit.Name = "rmiExit";
+            this.rmiExit.Click += new System.EventHandler(this.rmiExit_Click);
             // 
             // rmsConection
             // 
@@ -499,6 +551,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
             this.plData.Controls.Add(this.txtStatus);
             this.plData.Controls.Add(this.pbLogin);
             this.plData.Controls.Add(this.btnLogin);
+            this.plData.Controls.Add(this.btnCancel);
             this.plData.Controls.Add(this.lblUsername);
             this.plData.Controls.Add(this.txtUsername);
             this.plData.Controls.Add(this.lblPassword);
@@ -579,6 +632,15 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
             this.btnLogin.TextWrap = true;
             this.btnLogin.ThemeName = "DefaultTheme";
             this.btnLogin.Click += new System.EventHandler(this.btnLogin_Click);
+            // 
+            // btnCancel
+            // 
+            this.btnCancel.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.btnCancel.Cursor = System.Windows.Forms.Cursors.Hand;
+            resources.ApplyResources(this.btnCancel, "btnCancel");
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.ThemeName = "DefaultTheme";
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // lblUsername
             // 
@@ -692,6 +754,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
             this.BackgroundImage = global::Renlaza.DRAMEVAN.Console.Properties.Resources.DRAMEVANBackground;
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.ctrConfig);
+            this.Controls.Add(this.radMenu1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.IconScaling = Telerik.WinControls.Enumerations.ImageScaling.None;
             this.MaximizeBox = false;
@@ -718,6 +781,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
             ((System.ComponentModel.ISupportInitialize)(this.txtStatus)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbLogin)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnLogin)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnCancel)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lblUsername)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtUsername)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lblPassword)).EndInit();
@@ -725,12 +789,21 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
             this.panel2.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtConsoleVersion)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radMenu1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         private System.ComponentModel.IContainer components = null;
+        private Telerik.WinControls.UI.RadMenu radMenu1;
+        private Telerik.WinControls.UI.RadMenuItem rmiOptions;
+        private Telerik.WinControls.UI.RadMenuItem rmiAbout;
+        private Telerik.WinControls.UI.RadMenuItem rmiOnlineHelper;
+        private Telerik.WinControls.UI.RadMenuItem rmiFeedback;
+        private Telerik.WinControls.UI.RadMenuItem rmiLogFiles;
         private Telerik.WinControls.UI.RadMenuSeparatorItem rmsConection;
+        private Telerik.WinControls.UI.RadMenuItem rmiExit;
         private Renlaza.DRAMEVAN.Console.UI.Themes.DefaultTheme defaultTheme1;
         private Renlaza.DRAMEVAN.Console.UI.Themes.ListTheme listTheme1;
         private Renlaza.DRAMEVAN.Console.UI.Controls.CtrConfig ctrConfig;
@@ -741,6 +814,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
         private Telerik.WinControls.UI.RadLabel txtStatus;
         private System.Windows.Forms.PictureBox pbLogin;
         private Telerik.WinControls.UI.RadButton btnLogin;
+        private Telerik.WinControls.UI.RadButton btnCancel;
         private Telerik.WinControls.UI.RadLabel lblUsername;
         private Telerik.WinControls.UI.RadTextBox txtUsername;
         private Telerik.WinControls.UI.RadLabel lblPassword;

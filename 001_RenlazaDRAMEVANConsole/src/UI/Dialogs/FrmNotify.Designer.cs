@@ -19,6 +19,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmNotify));
             this.btnSave = new Telerik.WinControls.UI.RadButton();
+            this.btnCancel = new Telerik.WinControls.UI.RadButton();
             this.rcbEnableSound = new Telerik.WinControls.UI.RadCheckBox();
             this.rcbEnableVisual = new Telerik.WinControls.UI.RadCheckBox();
             this.rcbChatSpecialist = new Telerik.WinControls.UI.RadCheckBox();
@@ -31,6 +32,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
             this.gbNotificationType = new System.Windows.Forms.GroupBox();
             this.gbActions = new System.Windows.Forms.GroupBox();
             ((System.ComponentModel.ISupportInitialize)(this.btnSave)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnCancel)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.rcbEnableSound)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.rcbEnableVisual)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.rcbChatSpecialist)).BeginInit();
@@ -63,6 +65,14 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
             this.btnSave.RootElement.ToolTipText = resources.GetString("btnSave.RootElement.ToolTipText");
             this.btnSave.ThemeName = "DefaultTheme";
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            // 
+            // btnCancel
+            // 
+            resources.ApplyResources(this.btnCancel, "btnCancel");
+            this.btnCancel.BackColor = System.Drawing.Color.Transparent;
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.ThemeName = "DefaultTheme";
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // rcbEnableSound
             // 
@@ -219,6 +229,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
             resources.ApplyResources(this.panelActions, "panelActions");
             this.panelActions.BackColor = System.Drawing.Color.Transparent;
             this.panelActions.Controls.Add(this.btnSave);
+            this.panelActions.Controls.Add(this.btnCancel);
             this.panelActions.Name = "panelActions";
             // 
             // gbNotificationType
@@ -273,6 +284,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
             this.ThemeName = "DefaultTheme";
             this.Load += new System.EventHandler(this.FrmNotify_Load);
             ((System.ComponentModel.ISupportInitialize)(this.btnSave)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnCancel)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.rcbEnableSound)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.rcbEnableVisual)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.rcbChatSpecialist)).EndInit();
@@ -295,6 +307,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel;
         private System.Windows.Forms.Panel panelActions;
         private Telerik.WinControls.UI.RadButton btnSave;
+        private Telerik.WinControls.UI.RadButton btnCancel;
         private System.Windows.Forms.GroupBox gbNotificationType;
         private System.Windows.Forms.GroupBox gbActions;
         private Telerik.WinControls.UI.RadCheckBox rcbEnableVisual;

@@ -30,12 +30,14 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmPassword));
             this.btnOk = new Telerik.WinControls.UI.RadButton();
+            this.btnCancel = new Telerik.WinControls.UI.RadButton();
             this.lblInfo = new Telerik.WinControls.UI.RadLabel();
             this.pbServiceType = new System.Windows.Forms.PictureBox();
             this.radPanel1 = new Telerik.WinControls.UI.RadPanel();
             this.ctrPasswordText1 = new Renlaza.DRAMEVAN.Console.UI.Controls.CtrPasswordText();
             this.listTheme1 = new Renlaza.DRAMEVAN.Console.UI.Themes.ListTheme();
             ((System.ComponentModel.ISupportInitialize)(this.btnOk)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnCancel)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lblInfo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbServiceType)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radPanel1)).BeginInit();
@@ -63,6 +65,14 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
             this.btnOk.RootElement.ToolTipText = resources.GetString("btnOk.RootElement.ToolTipText");
             this.btnOk.ThemeName = "DefaultTheme";
             this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
+            // 
+            // btnCancel
+            // 
+            resources.ApplyResources(this.btnCancel, "btnCancel");
+            this.btnCancel.BackColor = System.Drawing.Color.Transparent;
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.ThemeName = "DefaultTheme";
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // lblInfo
             // 
@@ -127,6 +137,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
             this.Controls.Add(this.radPanel1);
             this.Controls.Add(this.pbServiceType);
             this.Controls.Add(this.btnOk);
+            this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.lblInfo);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.IconScaling = Telerik.WinControls.Enumerations.ImageScaling.None;
@@ -153,6 +164,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
             this.ThemeName = "DefaultTheme";
             this.Load += new System.EventHandler(this.FrmPassword_Load);
             ((System.ComponentModel.ISupportInitialize)(this.btnOk)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btnCancel)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lblInfo)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbServiceType)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radPanel1)).EndInit();
@@ -165,6 +177,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
         #endregion
 
         private Telerik.WinControls.UI.RadButton btnOk;
+        private Telerik.WinControls.UI.RadButton btnCancel;
         private Telerik.WinControls.UI.RadLabel lblInfo;
         private Themes.ListTheme listTheme1;
         private System.Windows.Forms.PictureBox pbServiceType;

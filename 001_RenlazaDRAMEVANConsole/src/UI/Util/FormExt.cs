@@ -29,7 +29,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Util
 
         static public void SendSessionId(this Form form)
         {
-            StartProcess(HelpConfig.SessionIdMail);
+            StartProcess(string.Format(HelpConfig.SessionIdMail, Uri.EscapeDataString(ConsoleFactory.Instance.CurrentSession.SessionItem.Code)));
         }
 
         static public DialogResult ShowAbout(this Form form)
@@ -45,7 +45,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Util
 
         static public void ShowLogs(this Form form)
         {
-            StartProcess(Application.StartupPath + HelpConfig.LogsPath);
+            StartProcess(System.IO.Path.Combine(Application.StartupPath, HelpConfig.LogsPath));
         }
 
         static public DialogResult ShowNotifyConfig(this Form form)
