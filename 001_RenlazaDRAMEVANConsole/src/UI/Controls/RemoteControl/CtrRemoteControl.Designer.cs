@@ -58,6 +58,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls.RemoteControl
             this.tsmiFullColor = new Telerik.WinControls.UI.RadMenuItem();
             this.btnRefresh = new Telerik.WinControls.UI.CommandBarButton();
             this.btnExpand = new Telerik.WinControls.UI.CommandBarButton();
+            this.btnContrac = new Telerik.WinControls.UI.CommandBarButton();
             this.tableLayoutPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.Viewer)).BeginInit();
             this.statusStrip1.SuspendLayout();
@@ -161,7 +162,8 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls.RemoteControl
             this.btnOptions,
             this.btnView,
             this.btnRefresh,
-            this.btnExpand});
+            this.btnExpand,
+            this.btnContrac});
             this.commandBarStripElement1.Name = "commandBarStripElement1";
             // 
             // 
@@ -431,6 +433,14 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls.RemoteControl
             this.btnExpand.Visibility = Telerik.WinControls.ElementVisibility.Visible;
             this.btnExpand.Click += new System.EventHandler(this.btnExpand_Click);
             // 
+            // btnContrac
+            // 
+            resources.ApplyResources(this.btnContrac, "btnContrac");
+            this.btnContrac.Image = global::Renlaza.DRAMEVAN.Console.Properties.Resources.ic_contraer;
+            this.btnContrac.Name = "btnContrac";
+            this.btnContrac.Visibility = Telerik.WinControls.ElementVisibility.Visible;
+            this.btnContrac.Click += new System.EventHandler(this.btnContrac_Click);
+            // 
             // CtrRemoteControl
             // 
             resources.ApplyResources(this, "$this");
@@ -468,6 +478,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls.RemoteControl
         private Telerik.WinControls.UI.CommandBarDropDownButton btnView;
         private Telerik.WinControls.UI.CommandBarButton btnRefresh;
         private Telerik.WinControls.UI.CommandBarButton btnExpand;
+        private Telerik.WinControls.UI.CommandBarButton btnContrac;
         private Telerik.WinControls.UI.RadMenuHeaderItem radMenuHeaderItem1;
         private Telerik.WinControls.UI.RadMenuItem tsmiEnableVisualControl;
         private Telerik.WinControls.UI.RadMenuItem tsmiSendCtrlAltDel;
