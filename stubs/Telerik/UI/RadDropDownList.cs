@@ -1,6 +1,7 @@
 // Stand-in for Telerik UI for WinForms: the drop-down list (RadDropDownList) the console uses.
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 using Telerik.WinControls.UI.Data;
 
@@ -33,6 +34,15 @@ namespace Telerik.WinControls.UI
         /// The values the designer sets on the root element.
         /// </summary>
         public RootRadElement RootElement { get; } = new RootRadElement();
+
+        /// <summary>
+        /// The back colour; a transparent one, which the Windows Forms combo box refuses, shows the parent's.
+        /// </summary>
+        public override Color BackColor
+        {
+            get { return base.BackColor; }
+            set { base.BackColor = value.A < 255 ? Color.Empty : value; }
+        }
 
         /// <summary>
         /// The items.
