@@ -10,6 +10,14 @@ namespace Telerik.WinControls.UI
     public class RadTextBox : TextBox, ISupportInitialize
     {
         /// <summary>
+        /// Creates an empty text box that, like Telerik's, accepts a transparent back colour.
+        /// </summary>
+        public RadTextBox()
+        {
+            this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
+        /// <summary>
         /// The theme's name (kept as a plain name).
         /// </summary>
         public string ThemeName { get; set; }

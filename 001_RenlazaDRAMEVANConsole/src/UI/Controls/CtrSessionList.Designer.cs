@@ -254,6 +254,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
             // btnUpdateAgents
             resources.ApplyResources(this.btnUpdateAgents, "btnUpdateAgents");
             this.btnUpdateAgents.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnUpdateAgents.Dock = System.Windows.Forms.DockStyle.Right;
             this.btnUpdateAgents.Image = Renlaza.DRAMEVAN.Console.Properties.Resources.ic_actualizar;
             this.btnUpdateAgents.Name = "btnUpdateAgents";
             this.btnUpdateAgents.ThemeName = "DefaultTheme";

@@ -421,7 +421,6 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
             Renlaza.DRAMEVAN.Console.Entities.GatewayConfig gatewayConfig1 = new Renlaza.DRAMEVAN.Console.Entities.GatewayConfig();
             Renlaza.DRAMEVAN.Console.Entities.ProxyConfig proxyConfig1 = new Renlaza.DRAMEVAN.Console.Entities.ProxyConfig();
             this.radMenu1 = new Telerik.WinControls.UI.RadMenu();
-            this.rmiOptions = new Telerik.WinControls.UI.RadMenuItem();
             this.rmiAbout = new Telerik.WinControls.UI.RadMenuItem();
             this.rmiOnlineHelper = new Telerik.WinControls.UI.RadMenuItem();
             this.rmiFeedback = new Telerik.WinControls.UI.RadMenuItem();
@@ -474,15 +473,9 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
             // 
             // radMenu1
             // 
-            this.radMenu1.Items.AddRange(new Telerik.WinControls.RadItem[] { this.rmiOptions });
+            this.radMenu1.Items.AddRange(new Telerik.WinControls.RadItem[] { this.rmiAbout, this.rmiOnlineHelper, this.rmiFeedback, this.rmiLogFiles, this.rmsConection, this.rmiExit });
             this.radMenu1.Name = "radMenu1";
             this.radMenu1.ThemeName = "DefaultTheme";
-            // 
-            // rmiOptions
-            // 
-            resources.ApplyResources(this.rmiOptions, "rmiOptions");
-            this.rmiOptions.Items.AddRange(new Telerik.WinControls.RadItem[] { this.rmiAbout, this.rmiOnlineHelper, this.rmiFeedback, this.rmiLogFiles, this.rmsConection, this.rmiExit });
-            this.rmiOptions.Name = "rmiOptions";
             // 
             // rmiAbout
             // 
@@ -797,7 +790,6 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
 
         private System.ComponentModel.IContainer components = null;
         private Telerik.WinControls.UI.RadMenu radMenu1;
-        private Telerik.WinControls.UI.RadMenuItem rmiOptions;
         private Telerik.WinControls.UI.RadMenuItem rmiAbout;
         private Telerik.WinControls.UI.RadMenuItem rmiOnlineHelper;
         private Telerik.WinControls.UI.RadMenuItem rmiFeedback;
