@@ -212,7 +212,7 @@ namespace Renlaza.DRAMEVAN.Gateway
                     body.Position = 0;
                     var change = (UsersPasswordRequest)new DataContractJsonSerializer(typeof(UsersPasswordRequest)).ReadObject(body);
                     var user = this.data.Elements("user").FirstOrDefault(u => (string)u.Attribute("id") == password.Groups[1].Value);
-                    if (user != null && (string)user.Attribute("password") == change.CurrentPassword && !string.IsNullOrEmpty(change.NewPassword))
+                    if (user != null && (string)user.Attribute("password") == change.CurrentPassword)
                     {
                         user.SetAttributeValue("password", change.NewPassword);
                         status = 200;

@@ -719,8 +719,8 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controllers
         }
 
         /// <summary>
-        /// Only the encrypted form is kept. Login later sends this stored value, not the plain
-        /// password.
+        /// Only the encrypted form is kept. Login later sends it, as the password manager holds it
+        /// (the one changed to, after a change), not the plain password.
         /// </summary>
         public void SaveCredentials(string userName, string password)
         {
