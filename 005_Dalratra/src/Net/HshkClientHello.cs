@@ -50,7 +50,7 @@ namespace Dalratra.Net
 				return;
 			}
 
-			if (length < 37) {
+			if (length < 42) {
 				throw new SecureSocketException(FrgAltDescription.DecodeErr, string.Format("Invalid {0} message.", "ClientHello"));
 			}
 

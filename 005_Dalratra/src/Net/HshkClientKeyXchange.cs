@@ -34,7 +34,7 @@ namespace Dalratra.Net
 		public HshkClientKeyXchange(int protocolVersion, byte[] Yc, byte[] preMasterSecret)
 			: base(HshkMessageType.ClientKeyExchange)
 		{
-			this.SetBlock(protocolVersion, Yc);
+			this.SetBlock((int)TlsSslProtocol.TLS10, Yc);
 			this._random = preMasterSecret;
 		}
 

@@ -126,7 +126,7 @@ namespace Dalratra.Net {
         case HshkMessageType.ServerHello:
           _serverHello = (FrgServerHello)h;
 
-          if ( _serverHello.ProtocolVersion != _clientHello.ProtocolVersion) {
+          if ( (int)_serverHello.ProtocolVersion != _clientHello.ProtocolVersion) {
             switch ( _serverHello.ProtocolVersion) {
               case TlsSslProtocol.SSL30:
                 if (( Parameters.ProtocolVersion & TlsSslProtocolVersionFlag.SSL30)== 0) throw new SecureSocketException ( FrgAltLevel.Fatal, FrgAltDescription.ProtocolVersion, "Disallowed TLS/SSL protocol version.", null);
@@ -139,8 +139,10 @@ namespace Dalratra.Net {
               case TlsSslProtocol.TLS11:
                 if (( Parameters.ProtocolVersion & TlsSslProtocolVersionFlag.TLS11)== 0) throw new SecureSocketException ( FrgAltLevel.Fatal, FrgAltDescription.ProtocolVersion, "Disallowed TLS/SSL protocol version.", null);
                 break;
+
+              default:
+                throw new SecureSocketException ( FrgAltLevel.Fatal, FrgAltDescription.ProtocolVersion, "Unsupported TLS/SSL protocol version.", null);
             }
-            throw new SecureSocketException ( FrgAltLevel.Fatal, FrgAltDescription.ProtocolVersion, "Unsupported TLS/SSL protocol version.", null);
           }
 
           if ( _clientHello.SessionId.Length > 0 && RndHelper.Compare ( _clientHello.SessionId, _serverHello.SessionId)) {
@@ -268,8 +270,8 @@ namespace Dalratra.Net {
 
           if ( rsa != null) {
             _clientKeyExchange = new HshkClientKeyXchange ( _clientHello.ProtocolVersion);
-            _clientKeyExchange.Encrypt ( _serverHello.ProtocolVersion, rsa);
-          } else _clientKeyExchange = new HshkClientKeyXchange ( _serverHello.ProtocolVersion, ko, secret);
+            _clientKeyExchange.Encrypt ( (int)_serverHello.ProtocolVersion, rsa);
+          } else _clientKeyExchange = new HshkClientKeyXchange ( (int)_serverHello.ProtocolVersion, ko, secret);
 
           Enqueue ( _clientKeyExchange);
 
@@ -519,9 +521,9 @@ namespace Dalratra.Net {
           } else {
             try {
               if ( _serverKeyExchange == null) {
-                _clientKeyExchange.Decrypt ( _serverHello.ProtocolVersion, _serverCertificate.Certificates [ 0]);
+                _clientKeyExchange.Decrypt ( (int)_serverHello.ProtocolVersion, _serverCertificate.Certificates [ 0]);
               } else {
-                _clientKeyExchange.Decrypt ( _serverHello.ProtocolVersion, _rsa);
+                _clientKeyExchange.Decrypt ( (int)_serverHello.ProtocolVersion, _rsa);
 
                 _rsa.Clear ( );
               }
@@ -539,7 +541,7 @@ namespace Dalratra.Net {
               } else if ( ( Parameters.ConnectionSettings & TlsSslConnectionSettings.IgnoreClientVersion)== 0) {
                 int vc = ( s [ 0] << 8) + s [ 1];
 
-                if ( vc != _serverHello.ProtocolVersion) {
+                if ( vc != _clientHello.ProtocolVersion) {
                   Array.Clear ( s, 0, s.Length);
                   s = null;
                 }
@@ -584,9 +586,9 @@ namespace Dalratra.Net {
           _remoteHash.Clear ( );
           _remoteHash = null;
 
-          if (!_abbreviated) {
-            if (!RndHelper.Compare ( verifyData, f.VerifyData)) throw new SecureSocketException ( FrgAltDescription.DecryptError, "Invalid Finished verify data.");
+          if (!RndHelper.Compare ( verifyData, f.VerifyData)) throw new SecureSocketException ( FrgAltDescription.DecryptError, "Invalid Finished verify data.");
 
+          if (!_abbreviated) {
             FragChgCipherSpec spec = new FragChgCipherSpec ( );
 
             Enqueue ( spec);

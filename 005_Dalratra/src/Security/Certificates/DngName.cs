@@ -19,6 +19,14 @@ namespace Dalratra.Security.Certificates
 		}
 
 		/// <summary>
+		/// Gets the DER encoded Name.
+		/// </summary>
+		public byte[] RawData
+		{
+			get { return _name.RawData; }
+		}
+
+		/// <summary>
 		/// Returns the name as a string ("CN=..., O=..."); equal names give equal strings.
 		/// </summary>
 		/// <returns>The name.</returns>

@@ -2,8 +2,14 @@ using System;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 
+using Dalratra.Helpers;
 using Dalratra.Security.Cryptography;
 using Dalratra.Security.Cryptography.Pkcs;
+
+using Org.BouncyCastle.Crypto;
+using Org.BouncyCastle.Crypto.Encodings;
+using Org.BouncyCastle.Crypto.Engines;
+using Org.BouncyCastle.Security;
 
 namespace Dalratra.Security.Certificates
 {
@@ -19,6 +25,33 @@ namespace Dalratra.Security.Certificates
 		/// </summary>
 		public X509Certificate()
 		{
+		}
+
+		/// <summary>
+		/// Initializes a new instance of the X509Certificate class from a BCL certificate, with its private key if it
+		/// has one.
+		/// </summary>
+		/// <param name="certificate">The certificate.</param>
+		public X509Certificate(X509Certificate2 certificate)
+			: base(certificate.RawData)
+		{
+			_certificate = certificate;
+		}
+
+		/// <summary>
+		/// Gets the subject's common name.
+		/// </summary>
+		public string CommonName
+		{
+			get { return _certificate.GetNameInfo(X509NameType.SimpleName, false); }
+		}
+
+		/// <summary>
+		/// Gets the length of the public key in bits.
+		/// </summary>
+		public int KeySize
+		{
+			get { return _certificate.PublicKey.Key.KeySize; }
 		}
 
 		/// <summary>
@@ -66,7 +99,69 @@ namespace Dalratra.Security.Certificates
 				return AltDsa.ToDer(dsa.CreateSignature(hash));
 			}
 
+			if (key is RSA rsaKey && algorithm == HashAlgorithmType.MD5SHA1)
+			{
+				return RsaBlock(true, true, DotNetUtilities.GetRsaKeyPair(rsaKey.ExportParameters(true)).Private, hash);
+			}
+
 			throw new CryptographicException("Unable to sign hash.");
+		}
+
+		/// <summary>
+		/// Decrypts data with the certificate's RSA private key.
+		/// </summary>
+		/// <param name="data">The encrypted data.</param>
+		/// <param name="pkcs1">True for PKCS#1 v1.5 padding (type 2), false for raw RSA.</param>
+		/// <returns>The data.</returns>
+		public byte[] DecryptData(byte[] data, bool pkcs1)
+		{
+			RSA key = _certificate.PrivateKey as RSA;
+			if (key == null)
+			{
+				throw new CryptographicException("The certificate has no RSA private key.");
+			}
+
+			return RsaBlock(false, pkcs1, DotNetUtilities.GetRsaKeyPair(key.ExportParameters(true)).Private, data);
+		}
+
+		/// <summary>
+		/// Returns the public RSA key.
+		/// </summary>
+		/// <returns>The public key parameters.</returns>
+		public RSAParameters GetRsaParameters()
+		{
+			return ((RSA)_certificate.PublicKey.Key).ExportParameters(false);
+		}
+
+		/// <summary>
+		/// Verifies an RSA signature of a hash with the public key; MD5SHA1 is the raw 36-byte form of TLS.
+		/// </summary>
+		/// <param name="hash">The hash.</param>
+		/// <param name="algorithm">The hash algorithm.</param>
+		/// <param name="signature">The signature.</param>
+		/// <returns>True when the signature is valid.</returns>
+		public bool VerifySignature(byte[] hash, HashAlgorithmType algorithm, byte[] signature)
+		{
+			if (algorithm != HashAlgorithmType.MD5SHA1)
+			{
+				return ((RSACryptoServiceProvider)_certificate.PublicKey.Key).VerifyHash(hash, CryptoConfig.MapNameToOID(algorithm.ToString()), signature);
+			}
+
+			try
+			{
+				return RndHelper.Compare(hash, RsaBlock(false, true, DotNetUtilities.GetRsaPublicKey(GetRsaParameters()), signature));
+			}
+			catch (InvalidCipherTextException)
+			{
+				return false;
+			}
+		}
+
+		private static byte[] RsaBlock(bool forEncryption, bool pkcs1, ICipherParameters key, byte[] data)
+		{
+			IAsymmetricBlockCipher cipher = pkcs1 ? new Pkcs1Encoding(new RsaEngine()) : new RsaEngine();
+			cipher.Init(forEncryption, key);
+			return cipher.ProcessBlock(data, 0, data.Length);
 		}
 
 		/// <summary>

@@ -29,6 +29,26 @@ namespace Dalratra.Security.Cryptography
 		}
 
 		/// <summary>
+		/// Encrypts data with PKCS#1 v1.5 padding (type 2).
+		/// </summary>
+		/// <param name="data">The data.</param>
+		/// <returns>The encrypted data.</returns>
+		public byte[] Encrypt(byte[] data)
+		{
+			return _rsa.Encrypt(data, false);
+		}
+
+		/// <summary>
+		/// Decrypts data with PKCS#1 v1.5 padding (type 2).
+		/// </summary>
+		/// <param name="data">The encrypted data.</param>
+		/// <returns>The data.</returns>
+		public byte[] Decrypt(byte[] data)
+		{
+			return _rsa.Decrypt(data, false);
+		}
+
+		/// <summary>
 		/// Verifies a PKCS#1 v1.5 signature of data.
 		/// </summary>
 		/// <param name="data">The signed data.</param>
