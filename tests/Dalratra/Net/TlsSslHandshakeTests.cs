@@ -27,13 +27,14 @@ namespace Renlaza.Tests.Dalratra.Net
         private static readonly byte[] DhPrime = BigInteger.ProbablePrime(512, new SecureRandom()).ToByteArrayUnsigned();
 
         [Theory]
-        [InlineData((long)TlsSslCipherSuite.RsaWithAes128CbcSha, (int)TlsSslKeyExchangeAlgorithm.Rsa)]
-        [InlineData((long)TlsSslCipherSuite.DheRsaWith3DesEdeCbcSha, (int)TlsSslKeyExchangeAlgorithm.DheRsa)]
-        public void Tls10HandshakeReachesTheSecureStateWithTheSameKeys(long suite, int keyExchange)
+        [InlineData((int)TlsSslProtocolVersionFlag.TLS10, (long)TlsSslCipherSuite.RsaWithAes128CbcSha, (int)TlsSslKeyExchangeAlgorithm.Rsa)]
+        [InlineData((int)TlsSslProtocolVersionFlag.TLS10, (long)TlsSslCipherSuite.DheRsaWith3DesEdeCbcSha, (int)TlsSslKeyExchangeAlgorithm.DheRsa)]
+        [InlineData((int)TlsSslProtocolVersionFlag.SSL30, (long)TlsSslCipherSuite.DHanonWithRc4128Md5, (int)TlsSslKeyExchangeAlgorithm.DHanon)]
+        public void HandshakeReachesTheSecureStateWithTheSameKeys(int version, long suite, int keyExchange)
         {
-            var (client, server) = Handshake(TlsSslProtocolVersionFlag.TLS10, TlsSslProtocolVersionFlag.TLS10, (TlsSslCipherSuite)suite, null);
+            var (client, server) = Handshake((TlsSslProtocolVersionFlag)version, (TlsSslProtocolVersionFlag)version, (TlsSslCipherSuite)suite, null);
 
-            Assert.Equal(TlsSslProtocol.TLS10, client.Cipher.Protocol);
+            Assert.Equal(version == (int)TlsSslProtocolVersionFlag.SSL30 ? TlsSslProtocol.SSL30 : TlsSslProtocol.TLS10, client.Cipher.Protocol);
             Assert.Equal((TlsSslKeyExchangeAlgorithm)keyExchange, server.Cipher.KeyExchangeAlgorithm);
             AssertDataFlows(client, server);
         }
@@ -80,6 +81,17 @@ namespace Renlaza.Tests.Dalratra.Net
             Assert.Equal(sessionId, client2.SessionID);
             Assert.Equal(sessionId, server2.SessionID);
             AssertDataFlows(client2, server2);
+        }
+
+        [Fact]
+        public void ShortClientHelloIsADecodeError()
+        {
+            byte[] hello = new byte[38];
+            hello[0] = (byte)HshkMessageType.ClientHello;
+            hello[3] = 34;
+            hello[4] = 3;
+
+            Assert.Equal(FrgAltDescription.DecodeErr, Assert.Throws<SecureSocketException>(() => FrgHandshake.Parse(hello, 0, hello.Length)).Description);
         }
 
         private static (TlsSslSocket, TlsSslSocket) Handshake(TlsSslProtocolVersionFlag clientVersions, TlsSslProtocolVersionFlag serverVersions, TlsSslCipherSuite suite, string sessionId)
