@@ -30,8 +30,6 @@ namespace Dalratra.Net
 
 		private bool _negotiating;
 
-		private readonly TlsSslSocket _owner;
-
 		private readonly TlsSslSecuritySettings _parameters;
 
 		private readonly MemoryStream _queue = new MemoryStream();
@@ -50,7 +48,6 @@ namespace Dalratra.Net
 
 		protected FrgTlsSslGenBase(TlsSslSocket owner, INetworkSocket socket, TlsSslSecuritySettings parameters)
 		{
-			this._owner = owner;
 			this._socket = socket;
 			this._parameters = parameters;
 		}
