@@ -72,8 +72,6 @@ namespace Renlaza.Tests.Dalratra.Net
         {
             var (client, server) = Handshake(TlsSslProtocolVersionFlag.TLS10, TlsSslProtocolVersionFlag.TLS10, TlsSslCipherSuite.RsaWithAes128CbcSha, null);
             string sessionId = client.SessionID;
-            client.Close();
-            server.Close();
 
             var (client2, server2) = Handshake(TlsSslProtocolVersionFlag.TLS10, TlsSslProtocolVersionFlag.TLS10, TlsSslCipherSuite.RsaWithAes128CbcSha, sessionId);
 
@@ -125,6 +123,7 @@ namespace Renlaza.Tests.Dalratra.Net
             client = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             client.Connect(listener.LocalEndpoint);
             server = listener.AcceptSocket();
+            client.ReceiveTimeout = server.ReceiveTimeout = 20000;
             listener.Stop();
         }
 
