@@ -213,42 +213,42 @@ namespace Renlaza.Tests.Services
         /// </summary>
         private sealed class Screen : IDisposable
         {
-            /// <summary>
-            /// The run's one UI thread (Mono's Windows Forms keeps the synchronization context of the first), held by a
-            /// control made on it.
-            /// </summary>
-            private static readonly Lazy<Control> UiThread = new Lazy<Control>(() =>
-            {
-                var host = new TaskCompletionSource<Control>();
-                var thread = new Thread(() =>
-                {
-                    var control = new Control();
-                    control.CreateControl();
-                    // Mono's WindowsFormsSynchronizationContext posts through one static control, made on the process's
-                    // first UI thread, which may be an earlier test's that has ended: this thread takes it over.
-                    typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, control);
-                    host.SetResult(control);
-                    Application.Run();
-                });
-                thread.SetApartmentState(ApartmentState.STA);
-                thread.IsBackground = true;
-                thread.Start();
-                return host.Task.Result;
-            });
-
+            private readonly Thread thread;
             private readonly Form form;
 
+            /// <summary>
+            /// Starts a UI thread (ended by Dispose, as Mono's X11 driver takes one at a time) and shows the content.
+            /// </summary>
             public Screen(Func<Control> content)
             {
-                this.form = (Form)UiThread.Value.Invoke(new Func<Form>(() =>
+                var shown = new TaskCompletionSource<Form>();
+                this.thread = new Thread(() =>
                 {
-                    var shown = new Form { Width = 900, Height = 700 };
-                    var control = content();
-                    control.Dock = DockStyle.Fill;
-                    shown.Controls.Add(control);
-                    shown.Show();
-                    return shown;
-                }));
+                    try
+                    {
+                        // Mono's WindowsFormsSynchronizationContext posts through one static control, made on the
+                        // process's first UI thread, which may be an earlier test's that has ended: this one takes it over.
+                        var marshal = new Control();
+                        marshal.CreateControl();
+                        typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, marshal);
+                        var form = new Form { Width = 900, Height = 700 };
+                        var control = content();
+                        control.Dock = DockStyle.Fill;
+                        form.Controls.Add(control);
+                        form.Show();
+                        shown.SetResult(form);
+                    }
+                    catch (Exception e)
+                    {
+                        shown.SetException(e);
+                        return;
+                    }
+
+                    Application.Run();
+                });
+                this.thread.SetApartmentState(ApartmentState.STA);
+                this.thread.Start();
+                this.form = shown.Task.Result;
             }
 
             public T Run<T>(Func<T> action) => (T)this.form.Invoke(action);
@@ -293,7 +293,11 @@ namespace Renlaza.Tests.Services
             /// </summary>
             public void ClosePage(Control service) => this.Run(() => { var page = (RadPageViewPage)service.Parent; ((RadPageView)page.Parent).Pages.Remove(page); return 0; });
 
-            public void Dispose() => this.Run(() => { this.form.Close(); return 0; });
+            public void Dispose()
+            {
+                this.Run(() => { this.form.Close(); Application.ExitThread(); return 0; });
+                this.thread.Join(10000);
+            }
 
             private static IEnumerable<Control> Controls(Control root) => new[] { root }.Concat(root.Controls.Cast<Control>().SelectMany(Controls));
 
