@@ -31,8 +31,29 @@ namespace Renlaza.Tests.Console.UI
     {
         private readonly List<string> received = new List<string>();
         private readonly List<IDisposable> started = new List<IDisposable>();
+        /// <summary>
+        /// One UI thread for every test, as in the program: Mono's Windows Forms synchronization context posts to the
+        /// first thread that had one.
+        /// </summary>
+        private static readonly System.Collections.Concurrent.BlockingCollection<Action> Runs = StartUi();
+
         private static Exception failure;
-        private Thread ui;
+        private readonly ManualResetEventSlim ended = new ManualResetEventSlim();
+
+        private static System.Collections.Concurrent.BlockingCollection<Action> StartUi()
+        {
+            var runs = new System.Collections.Concurrent.BlockingCollection<Action>();
+            var ui = new Thread(() =>
+            {
+                foreach (var run in runs.GetConsumingEnumerable())
+                {
+                    run();
+                }
+            }) { IsBackground = true };
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            return runs;
+        }
 
         public void Dispose()
         {
@@ -42,7 +63,7 @@ namespace Renlaza.Tests.Console.UI
             var shown = Application.OpenForms.OfType<Form>().Where(f => f is FrmLogin || f is FrmMain).ToList();
             Wait(() => shown.All(f => f.IsDisposed) || shown.Any(f => !f.IsDisposed && Texts(f).Contains(Messages.offline)) ? "" : null);
             ((SessionController)ConsoleFactory.Instance.SessionManager).SetState(SessionStateCodes.Connecting);
-            while (this.ui != null && !this.ui.Join(100))
+            while (this.started.Count > 0 && !this.ended.Wait(100))
             {
                 Application.OpenForms.OfType<Form>().LastOrDefault()?.BeginInvoke(new Action(Application.OpenForms.OfType<Form>().Last().Close));
             }
@@ -134,7 +155,7 @@ namespace Renlaza.Tests.Console.UI
             gateway.Start(0);
             ConsoleFactory.Instance.Configuration.Gateway = new Renlaza.DRAMEVAN.Console.Entities.GatewayConfig { Host = "localhost", Port = gateway.Port };
             ConsoleFactory.Instance.Configuration.Proxy = new Renlaza.DRAMEVAN.Console.Entities.ProxyConfig { Host = string.Empty, User = string.Empty, Password = string.Empty };
-            this.ui = new Thread(() =>
+            Runs.Add(() =>
             {
                 try
                 {
@@ -144,9 +165,9 @@ namespace Renlaza.Tests.Console.UI
                 {
                     failure = e;
                 }
+
+                this.ended.Set();
             });
-            this.ui.SetApartmentState(ApartmentState.STA);
-            this.ui.Start();
             return Ready(Open<FrmLogin>());
         }
 
