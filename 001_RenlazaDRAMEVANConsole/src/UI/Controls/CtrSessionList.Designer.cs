@@ -257,6 +257,11 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
             this.btnUpdateAgents.Dock = System.Windows.Forms.DockStyle.Right;
             this.btnUpdateAgents.Image = Renlaza.DRAMEVAN.Console.Properties.Resources.ic_actualizar;
             this.btnUpdateAgents.Name = "btnUpdateAgents";
+            this.btnUpdateAgents.RootElement.Alignment = (System.Drawing.ContentAlignment)resources.GetObject("btnUpdateAgents.RootElement.Alignment");
+            this.btnUpdateAgents.RootElement.AngleTransform = (float)resources.GetObject("btnUpdateAgents.RootElement.AngleTransform");
+            this.btnUpdateAgents.RootElement.FlipText = (bool)resources.GetObject("btnUpdateAgents.RootElement.FlipText");
+            this.btnUpdateAgents.RootElement.Margin = (System.Windows.Forms.Padding)resources.GetObject("btnUpdateAgents.RootElement.Margin");
+            this.btnUpdateAgents.RootElement.TextOrientation = (System.Windows.Forms.Orientation)resources.GetObject("btnUpdateAgents.RootElement.TextOrientation");
             this.btnUpdateAgents.ThemeName = "DefaultTheme";
             this.btnUpdateAgents.Click += new System.EventHandler(this.btnUpdateAgents_Click);
 
