@@ -224,6 +224,7 @@ namespace Renlaza.Tests.Services
                 var shown = new TaskCompletionSource<Form>();
                 this.thread = new Thread(() =>
                 {
+                    Form form;
                     try
                     {
                         // Mono's WindowsFormsSynchronizationContext posts through one static control, made on the
@@ -231,12 +232,11 @@ namespace Renlaza.Tests.Services
                         var marshal = new Control();
                         marshal.CreateControl();
                         typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, marshal);
-                        var form = new Form { Width = 900, Height = 700 };
+                        form = new Form { Width = 900, Height = 700 };
                         var control = content();
                         control.Dock = DockStyle.Fill;
                         form.Controls.Add(control);
-                        form.Show();
-                        shown.SetResult(form);
+                        form.Shown += (sender, e) => shown.SetResult(form);
                     }
                     catch (Exception e)
                     {
@@ -244,7 +244,8 @@ namespace Renlaza.Tests.Services
                         return;
                     }
 
-                    Application.Run();
+                    // The loop ends with the form.
+                    Application.Run(form);
                 });
                 this.thread.SetApartmentState(ApartmentState.STA);
                 this.thread.Start();
@@ -295,8 +296,8 @@ namespace Renlaza.Tests.Services
 
             public void Dispose()
             {
-                this.Run(() => { this.form.Close(); Application.ExitThread(); return 0; });
-                this.thread.Join(10000);
+                this.form.BeginInvoke(new Action(this.form.Close));
+                Assert.True(this.thread.Join(10000));
             }
 
             private static IEnumerable<Control> Controls(Control root) => new[] { root }.Concat(root.Controls.Cast<Control>().SelectMany(Controls));

@@ -159,6 +159,11 @@ namespace Renlaza.Tests.Console.UI
             {
                 try
                 {
+                    // Mono's synchronization context posts through one static control, made on the process's first UI
+                    // thread, which may be another test class's that has ended: this thread takes it over.
+                    var marshal = new Control();
+                    marshal.CreateControl();
+                    typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, marshal);
                     Program.Main();
                 }
                 catch (Exception e)
