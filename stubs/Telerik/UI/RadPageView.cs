@@ -110,6 +110,13 @@ namespace Telerik.WinControls.UI
         {
             if (this.owner.TabPages.Contains(page))
             {
+                // The focus leaves the page first: Mono's tab control, re-entered as the last page goes, fails.
+                var container = this.owner.GetContainerControl() as ContainerControl;
+                if (container != null && page.Contains(container.ActiveControl))
+                {
+                    container.ActiveControl = this.owner;
+                }
+
                 this.owner.TabPages.Remove(page);
                 this.owner.OnPageRemoved(new RadPageViewEventArgs(page));
             }

@@ -272,26 +272,29 @@ namespace Renlaza.Tests.Console.UI
         }
 
         [Fact]
-        public void ConsoleTabOpensFromTheListAndCloses()
+        public void AgentAndConsoleTabsOpenFromTheListsAndClose()
         {
             var login = this.Start();
             this.Peer("bob");
             var main = this.SignIn(login);
-            var consoles = Field<CtrSessionList>(main, "ctrConsoles");
-            Wait(() => Count(consoles) > 0 ? "" : null);
-            On(consoles, () => Field<RadListControl>(consoles, "SessionListControl").SelectedIndex = 0);
-            Call(consoles, "radListBox_DoubleClick");
-
             var tabs = Field<RadPageView>(main, "pvSessions");
-            RadPageViewPage page = null;
-            Wait(() => (page = tabs.Pages.FirstOrDefault(p => p.Name == "C200")) != null ? "" : null);
-            var view = (Control)main.Invoke(new Func<Control>(() => page.Controls[0]));
-            Assert.IsType<CtrConsoleSession>(view);
-            Wait(() => this.Received("<specialist"));
+            foreach (var (list, type, request) in new[] { ("ctrAgents", typeof(CtrAgentSession), "<inventory"), ("ctrConsoles", typeof(CtrConsoleSession), "<specialist") })
+            {
+                var sessions = Field<CtrSessionList>(main, list);
+                Wait(() => Count(sessions) > 0 ? "" : null);
+                On(sessions, () => Field<RadListControl>(sessions, "SessionListControl").SelectedIndex = 0);
+                Call(sessions, "radListBox_DoubleClick");
 
-            On(main, () => tabs.Pages.Remove(page));
-            Assert.True(view.IsDisposed);
-            Assert.Empty(tabs.Pages);
+                RadPageViewPage page = null;
+                Wait(() => (page = tabs.Pages.FirstOrDefault()) != null ? "" : null);
+                var view = (Control)main.Invoke(new Func<Control>(() => page.Controls[0]));
+                Assert.IsType(type, view);
+                Wait(() => this.Received(request));
+
+                On(main, () => tabs.Pages.Remove(page));
+                Assert.True(view.IsDisposed);
+                Assert.Empty(tabs.Pages);
+            }
         }
 
         [Fact]
