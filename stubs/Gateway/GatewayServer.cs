@@ -317,18 +317,23 @@ namespace Renlaza.DRAMEVAN.Gateway
                     break;
                 case "agentchat":
                     agent = this.Agent(field("sessionid"));
-                    var online = agent != null && (string)agent.Attribute("online") == "1";
-                    client.Send(new XElement("chatresult", Error(online ? ErrorCodes.NoError : ErrorCodes.InvalidSessionCode), new XAttribute("sessionid", field("sessionid"))));
-                    if (online)
+                    if (agent == null || (string)agent.Attribute("online") != "1")
                     {
-                        client.Send(this.FromAgent("agentchat", agent, new XAttribute("text", (string)agent.Attribute("name") + " read: " + field("text"))));
+                        client.Send(new XElement("chatresult", Error(ErrorCodes.InvalidSessionCode), new XAttribute("sessionid", field("sessionid"))));
+                        break;
                     }
 
+                    client.Send(this.FromAgent("agentchat", agent, new XAttribute("text", (string)agent.Attribute("name") + " read: " + field("text"))));
                     break;
                 case "consolechat":
                     other = this.SignedIn(field("sessionid"));
-                    client.Send(new XElement("chatresult", Error(other != null ? ErrorCodes.NoError : ErrorCodes.InvalidSessionCode), new XAttribute("sessionid", field("sessionid"))));
-                    other?.Send(new XElement("consolechat", new XAttribute("sessionid", client.Code), new XAttribute("who", client.Name), new XAttribute("text", field("text"))));
+                    if (other == null)
+                    {
+                        client.Send(new XElement("chatresult", Error(ErrorCodes.InvalidSessionCode), new XAttribute("sessionid", field("sessionid"))));
+                        break;
+                    }
+
+                    other.Send(new XElement("consolechat", new XAttribute("sessionid", client.Code), new XAttribute("who", client.Name), new XAttribute("text", field("text"))));
                     break;
                 case "inventory":
                     agent = this.Agent(field("sessionid"));

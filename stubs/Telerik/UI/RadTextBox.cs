@@ -32,6 +32,15 @@ namespace Telerik.WinControls.UI
         /// </summary>
         public bool UseCompatibleTextRendering { get; set; }
 
+        /// <summary>
+        /// The lines of the text; null, as in Telerik's box, leaves it empty (Windows Forms' setter throws for null on Mono).
+        /// </summary>
+        public new string[] Lines
+        {
+            get { return base.Lines; }
+            set { base.Lines = value ?? new string[0]; }
+        }
+
         void ISupportInitialize.BeginInit()
         {
         }

@@ -276,6 +276,7 @@ namespace Renlaza.Tests.Console.UI
         {
             var login = this.Start();
             this.Peer("bob");
+            var bob = (TcpClient)this.started.Last();
             var main = this.SignIn(login);
             var tabs = Field<RadPageView>(main, "pvSessions");
             foreach (var (list, type, request) in new[] { ("ctrAgents", typeof(CtrAgentSession), "<inventory"), ("ctrConsoles", typeof(CtrConsoleSession), "<specialist") })
@@ -290,6 +291,26 @@ namespace Renlaza.Tests.Console.UI
                 var view = (Control)main.Invoke(new Func<Control>(() => page.Controls[0]));
                 Assert.IsType(type, view);
                 Wait(() => this.Received(request));
+
+                // A chat sent with the tab's Send button shows the sent line and the other side's.
+                var chat = Field<CtrChat>(view, "ctrChat1");
+                Set(chat, "MessageTextBox", "hello");
+                // Invoke, not Press: a handler's exception comes back to the test instead of staying in the async result.
+                On(chat, Field<Button>(chat, "btnSend").PerformClick);
+                Wait(() => this.Received("chat sessionid"));
+                var reply = type == typeof(CtrAgentSession) ? "Sales-PC read: hello" : "hi ana";
+                if (type == typeof(CtrConsoleSession))
+                {
+                    var line = Encoding.UTF8.GetBytes("<consolechat sessionid=\"C100\" text=\"" + reply + "\"/>\n");
+                    bob.GetStream().Write(line, 0, line.Length);
+                }
+
+                var conversation = Wait(() => Text(chat, "chatConversationBox") is var text && text.Contains(string.Format(Messages.ChatSay, Messages.YouSay)) && text.Contains(reply) ? text : null);
+                Assert.DoesNotContain(ErrorCodes.NoError.ToString(), conversation);
+                lock (this.received)
+                {
+                    this.received.Clear();
+                }
 
                 On(main, () => tabs.Pages.Remove(page));
                 Assert.True(view.IsDisposed);
