@@ -381,7 +381,9 @@ namespace Renlaza.DRAMEVAN.Gateway
             var error = user == null ? ErrorCodes.UserNotFoundInDatabase : (string)user.Attribute("password") != password ? ErrorCodes.UsernamePasswordInvalid : ErrorCodes.NoError;
             if (error != ErrorCodes.NoError)
             {
+                // The console reconnects after a refusal, which readies its sign-in form again.
                 client.Send(new XElement("signin", Error(error)));
+                client.Close();
                 return;
             }
 

@@ -16,6 +16,7 @@ using Renlaza.DRAMEVAN.Console.Properties;
 using Renlaza.DRAMEVAN.Console.UI.Controllers;
 using Renlaza.DRAMEVAN.Console.UI.Controls;
 using Renlaza.DRAMEVAN.Console.UI.Dialogs;
+using Renlaza.DRAMEVAN.Console.UI.Util;
 using Renlaza.DRAMEVAN.Gateway;
 using Telerik.WinControls.UI;
 using Xunit;
@@ -226,6 +227,17 @@ namespace Renlaza.Tests.Console.UI
             Press(login, "btnLogin");
             Assert.Contains(Messages.YouMustLoginData, Message());
             Assert.Null(this.Received("\"ana\""));
+
+            // The gateway ends the connection after a refusal; the console reconnects and readies the form again.
+            On(login, () =>
+            {
+                Field<Control>(login, "txtUsername").Text = "ana";
+                Field<CtrPasswordText>(login, "ctrPasswordText1").EmptyText = "wrong";
+            });
+            Press(login, "btnLogin");
+            Assert.Contains(MessageCode.GetString(ErrorCodes.UsernamePasswordInvalid), Message());
+            Ready(login);
+            Assert.Equal(string.Empty, (string)login.Invoke(new Func<string>(() => Field<CtrPasswordText>(login, "ctrPasswordText1").EmptyText)));
 
             var main = this.SignIn(login);
             var agents = Field<CtrSessionList>(main, "ctrAgents");
