@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -212,6 +213,30 @@ namespace Renlaza.Tests.Console.UI
             }
         }
 
+        /// <summary>
+        /// Asserts that a mouse click at each corner and at the centre of each named control reaches it, as a click
+        /// finds the topmost visible control at its place: no other control lies over it and no parent cuts it off.
+        /// </summary>
+        private static void Clickable(Control owner, params string[] fields) => On(owner, () =>
+        {
+            foreach (var control in fields.Select(f => Field<Control>(owner, f)))
+            {
+                var form = control.FindForm();
+                var size = control.ClientSize;
+                foreach (var point in new[] { new Point(1, 1), new Point(size.Width - 2, 1), new Point(1, size.Height - 2), new Point(size.Width - 2, size.Height - 2), new Point(size.Width / 2, size.Height / 2) })
+                {
+                    Control found = form;
+                    var screen = control.PointToScreen(point);
+                    for (Control child; (child = found.GetChildAtPoint(found.PointToClient(screen), GetChildAtPointSkip.Invisible)) != null;)
+                    {
+                        found = child;
+                    }
+
+                    Assert.True(found == control || control.Contains(found), control.Name + " at " + point + " is under " + found.Name);
+                }
+            }
+        });
+
         private static string Text(Control owner, string field) => (string)owner.Invoke(new Func<string>(() => Field<Control>(owner, field).Text));
 
         private static void Set(Control owner, string field, string text) => On(owner, () => Field<Control>(owner, field).Text = text);
@@ -304,8 +329,15 @@ namespace Renlaza.Tests.Console.UI
                 Assert.IsType(type, view);
                 Wait(() => this.Received(request));
 
+                if (type == typeof(CtrAgentSession))
+                {
+                    Clickable(view, "radLabel1", "lblDesc", "btnRemoteControl", "radLabel2", "lbtra", "btnFileTransfer");
+                    Clickable(Field<Control>(view, "crtInventory1"), "txtSessionId", "txtPcName", "txtDomain", "txtMemory", "txtProcessor", "txtFrequency", "txtOS", "txtPath");
+                }
+
                 // A chat sent with the tab's Send button shows the sent line and the other side's.
                 var chat = Field<CtrChat>(view, "ctrChat1");
+                Clickable(chat, "lbNoUsersInfo", "MessageTextBox", "btnSend");
                 Set(chat, "MessageTextBox", "hello");
                 // Invoke, not Press: a handler's exception comes back to the test instead of staying in the async result.
                 On(chat, Field<Button>(chat, "btnSend").PerformClick);

@@ -141,7 +141,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
             this.splitContainer.Name = "splitContainer";
             this.splitContainer.Panel1.Controls.Add(this.tableLayoutPanel1);
             this.splitContainer.Panel2.Controls.Add(this.pvSessions);
-            this.splitContainer.Size = new System.Drawing.Size(1000, 650);
+            this.splitContainer.Size = new System.Drawing.Size(1120, 650);
             this.splitContainer.SplitterDistance = 300;
             this.splitContainer.TabIndex = 0;
             // 
@@ -207,7 +207,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
             this.panelStatus.Controls.Add(this.lblState);
             this.panelStatus.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panelStatus.Name = "panelStatus";
-            this.panelStatus.Size = new System.Drawing.Size(1000, 26);
+            this.panelStatus.Size = new System.Drawing.Size(1120, 26);
             // 
             // lblNotify
             // 
@@ -228,7 +228,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
-            this.ClientSize = new System.Drawing.Size(1000, 700);
+            this.ClientSize = new System.Drawing.Size(1120, 700);
             this.Controls.Add(this.splitContainer);
             this.Controls.Add(this.panelStatus);
             this.Controls.Add(this.radMenu1);
