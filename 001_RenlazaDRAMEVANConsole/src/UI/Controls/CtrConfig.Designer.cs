@@ -349,7 +349,6 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
 			// btnCancel
 			// 
 			this.btnCancel.BackColor = System.Drawing.Color.Transparent;
-			this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			resources.ApplyResources(this.btnCancel, "btnCancel");
 			this.btnCancel.Name = "btnCancel";
 			this.btnCancel.RootElement.AccessibleDescription = resources.GetString("btnCancel.RootElement.AccessibleDescription");

@@ -750,8 +750,8 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(141)))), ((int)(((byte)(161)))));
             this.BackgroundImage = global::Renlaza.DRAMEVAN.Console.Properties.Resources.DRAMEVANBackground;
-            this.Controls.Add(this.panel1);
             this.Controls.Add(this.ctrConfig);
+            this.Controls.Add(this.panel1);
             this.Controls.Add(this.radMenu1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.IconScaling = Telerik.WinControls.Enumerations.ImageScaling.None;
