@@ -282,6 +282,17 @@ namespace Renlaza.Tests.Console.UI
                 var port = ConsoleFactory.Instance.Configuration.Gateway.Port;
                 ConsoleFactory.Instance.Configuration.Proxy = new Renlaza.DRAMEVAN.Console.Entities.ProxyConfig { Enabled = true, Host = "proxy.test", Port = 3128, User = "u", Password = "p" };
                 var config = Field<CtrConfig>(login, "ctrConfig");
+                // The settings start hidden; their Cancel hides them and keeps the sign-in form.
+                Clickable(login, "lbConfigClick");
+                Call(login, "lbConfig_Click");
+                Wait(() => (bool)config.Invoke(new Func<bool>(() => config.Visible)) ? "" : null);
+                Clickable(config, "txtGatewayHost", "chbEnableSSL", "rbManual", "txtPassword", "btnSave", "btnCancel");
+                On(config, () =>
+                {
+                    Field<Button>(config, "btnCancel").PerformClick();
+                    Assert.Equal(DialogResult.None, login.DialogResult);
+                });
+                Clickable(login, "lbConfigClick", "btnLogin");
                 Call(login, "lbConfig_Click");
                 Wait(() => Text(config, "txtProxyHost") == "proxy.test" ? "" : null);
                 Assert.Equal("localhost", Text(config, "txtGatewayHost"));
@@ -371,6 +382,7 @@ namespace Renlaza.Tests.Console.UI
                 var main = this.SignIn(this.Start());
                 Call(main, "rmiNotify_Click");
                 var notify = Open<FrmNotify>();
+                Clickable(notify, "rcbEnableVisual", "rcbChatSpecialist", "btnSave", "btnCancel");
                 var chatAgent = !ConsoleFactory.Instance.Configuration.Notify.ChatAgent;
                 On(notify, () => Field<RadCheckBox>(notify, "rcbChatAgent").IsChecked = chatAgent);
                 Press(notify, "btnSave");
