@@ -216,8 +216,21 @@ namespace Renlaza.Tests.Console.UI
         /// <summary>
         /// Asserts that a mouse click at each corner and at the centre of each named control reaches it, as a click
         /// finds the topmost visible control at its place: no other control lies over it and no parent cuts it off.
+        /// Under Mono, showing a control runs a nested message loop in which the check may run before the layout: it
+        /// is tried again until the screen has settled.
         /// </summary>
-        private static void Clickable(Control owner, params string[] fields) => On(owner, () =>
+        private static void Clickable(Control owner, params string[] fields)
+        {
+            string missed = null;
+            for (var end = DateTime.UtcNow.AddSeconds(5); (missed = (string)owner.Invoke(new Func<string>(() => Missed(owner, fields)))) != null && DateTime.UtcNow < end;)
+            {
+                Thread.Sleep(50);
+            }
+
+            Assert.True(missed == null, missed);
+        }
+
+        private static string Missed(Control owner, string[] fields)
         {
             foreach (var control in fields.Select(f => Field<Control>(owner, f)))
             {
@@ -232,10 +245,15 @@ namespace Renlaza.Tests.Console.UI
                         found = child;
                     }
 
-                    Assert.True(found == control || control.Contains(found), control.Name + " at " + point + " is under " + found.Name);
+                    if (found != control && !control.Contains(found))
+                    {
+                        return control.Name + " at " + point + " is under " + found.Name;
+                    }
                 }
             }
-        });
+
+            return null;
+        }
 
         private static string Text(Control owner, string field) => (string)owner.Invoke(new Func<string>(() => Field<Control>(owner, field).Text));
 
