@@ -71,7 +71,7 @@ namespace Renlaza.Tests.Console.UI
             }
         }
 
-        private static string Wait(Func<string> found, int milliseconds = 15000)
+        private static string Wait(Func<string> found, int milliseconds = 15000, Func<string> why = null)
         {
             var end = DateTime.UtcNow.AddMilliseconds(milliseconds);
             string result = null;
@@ -80,7 +80,7 @@ namespace Renlaza.Tests.Console.UI
                 Thread.Sleep(50);
             }
 
-            Assert.True(result != null, "timed out " + failure);
+            Assert.True(result != null, "timed out " + (why?.Invoke() ?? failure?.ToString()));
             return result;
         }
 
@@ -222,12 +222,7 @@ namespace Renlaza.Tests.Console.UI
         private static void Clickable(Control owner, params string[] fields)
         {
             string missed = null;
-            for (var end = DateTime.UtcNow.AddSeconds(5); (missed = (string)owner.Invoke(new Func<string>(() => Missed(owner, fields)))) != null && DateTime.UtcNow < end;)
-            {
-                Thread.Sleep(50);
-            }
-
-            Assert.True(missed == null, missed);
+            Wait(() => (missed = (string)owner.Invoke(new Func<string>(() => Missed(owner, fields)))) == null ? "" : null, 5000, () => missed);
         }
 
         private static string Missed(Control owner, string[] fields)
