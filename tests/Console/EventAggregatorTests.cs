@@ -77,6 +77,31 @@ namespace Renlaza.Tests.Console
         }
 
         [Fact]
+        public void SendsWhileAnotherThreadSubscribes()
+        {
+            var channel = Guid.NewGuid().ToString();
+            var listeners = new List<Listener>();
+            var subscribing = new Thread(() =>
+            {
+                for (int i = 0; i < 1000; i++)
+                {
+                    var listener = new Listener();
+                    listeners.Add(listener);
+                    EventAggregator.Instance.Subscribe(listener, channel);
+                }
+            });
+            subscribing.Start();
+            while (subscribing.IsAlive)
+            {
+                EventAggregator.Instance.Send(new NotificationEvent(), channel);
+            }
+
+            var last = new NotificationEvent();
+            EventAggregator.Instance.Send(last, channel);
+            Assert.All(listeners, listener => Assert.Contains(last, listener.Received));
+        }
+
+        [Fact]
         public void DoesNotKeepSubscribersAlive()
         {
             var channel = Guid.NewGuid().ToString();

@@ -81,7 +81,7 @@ namespace Renlaza.Tests.Gateway
 
         public void AddItem(UserSessionItem session) => this.Record("AddItem", session.Code);
 
-        public void Add(ActiveServiceInfo item) { }
+        public void Add(ActiveServiceInfo item) => this.Record("Add", item.AgentSession.Code, item.ServiceType);
 
         public void ClearItems() => this.Record("ClearItems");
 

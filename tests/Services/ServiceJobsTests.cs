@@ -126,9 +126,14 @@ namespace Renlaza.Tests.Services
             Assert.NotNull(this.views.Wait("servicesessionid=\"S1\"", 15000));
             Assert.True(this.ui.Until(() => viewer.ErrorData.Code == 1247));
 
-            // Closing the tab, as its close button does, ends the viewer's session.
+            // Closing the tab, as its close button does, ends the viewer's session; closed during the wait after a drop,
+            // the service is not started again.
+            this.views.Clear();
+            this.ui.Run(() => { ((TaldeBex._IIRFBViewerEvents)new AxIRFBViewerEventMulticaster(viewer)).OnTerminateSession(false); return 0; });
+            Assert.True(this.ui.Until(() => this.ui.Item("statusConnecting").Available));
             this.ui.ClosePage(tab);
             Assert.True(this.ui.Until(() => !viewer.SessionActive && this.ui.Find<CtrRemoteControl>("RemoteControl") == null));
+            Assert.Null(this.views.Wait("servicesessionid=\"S1\"", 7000));
         }
 
         [Fact]

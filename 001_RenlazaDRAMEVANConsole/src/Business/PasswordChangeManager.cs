@@ -110,8 +110,13 @@ namespace Renlaza.DRAMEVAN.Console.Business
                     Thread.Sleep(SLEEP_DELAY);
                 }
 
-                // .Result blocks until completion even after a timeout, and rethrows as
-                // AggregateException if the request faulted or was cancelled.
+                // A request still running after the timeout or the cancellation, or one that failed
+                // or was cancelled, changed nothing; .Result is read only once it has succeeded.
+                if (RequestTask.Status != TaskStatus.RanToCompletion)
+                {
+                    return false;
+                }
+
                 var responce = RequestTask.Result;
 
                 var statusResponce = responce.StatusCode == HttpStatusCode.OK;

@@ -48,7 +48,7 @@ namespace Renlaza.DRAMEVAN.Console.Communication
                 ConfigureClient();
                 checkCertificateRevocation = false;
                 clientCertificateRequired = false;
-                SslProtocols = SslProtocols.Tls11 | SslProtocols.Tls12 | SslProtocols.Default;
+                SslProtocols = SslProtocols.Tls11 | SslProtocols.Tls12;
                 Client.BeginConnect(Configuration.Gateway.Host, Configuration.Gateway.Port);
             }
             catch (Exception ex)

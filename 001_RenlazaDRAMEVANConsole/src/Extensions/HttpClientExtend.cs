@@ -11,17 +11,16 @@ namespace Renlaza.DRAMEVAN.Console.Extensions
     public static class HttpClientExtend
     {
         /// <summary>
-        /// A relative string throws here because new Uri(string) requires an absolute URI, even
-        /// when BaseAddress is set.
+        /// A relative string is resolved against BaseAddress by the client.
         /// </summary>
         public static async Task<HttpResponseMessage> PatchAsync(this HttpClient client, string requestUri, HttpContent content)
         {
-            return await PatchAsync(client, new Uri(requestUri), content);
+            return await PatchAsync(client, new Uri(requestUri, UriKind.RelativeOrAbsolute), content);
         }
 
         public static async Task<HttpResponseMessage> PatchAsync(this HttpClient client, string requestUri, HttpContent content, CancellationToken cancelToken)
         {
-            return await PatchAsync(client, new Uri(requestUri), content, cancelToken);
+            return await PatchAsync(client, new Uri(requestUri, UriKind.RelativeOrAbsolute), content, cancelToken);
         }
 
         public static async Task<HttpResponseMessage> PatchAsync(this HttpClient client, Uri requestUri, HttpContent content)

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Http;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
@@ -13,6 +14,7 @@ using System.Xml.Linq;
 using Renlaza.DRAMEVAN.Common.Util;
 using Renlaza.DRAMEVAN.Console;
 using Renlaza.DRAMEVAN.Console.Business;
+using Renlaza.DRAMEVAN.Console.Extensions;
 using Renlaza.DRAMEVAN.Console.Properties;
 using Renlaza.DRAMEVAN.Console.UI.Controllers;
 using Renlaza.DRAMEVAN.Console.UI.Controls;
@@ -116,6 +118,22 @@ namespace Renlaza.Tests.Console.UI
             control.BeginInvoke(new Action(() => control.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { null, EventArgs.Empty })));
 
         private static void Press(Control owner, string button) => owner.BeginInvoke(new Action(Field<Button>(owner, button).PerformClick));
+
+        /// <summary>
+        /// Gives a control a key as the message loop does: key down, its character, key up.
+        /// </summary>
+        private static void Key(Control control, Keys key, char character)
+        {
+            var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (var (message, parameter) in new[] { (0x100, (int)key), (0x102, (int)character), (0x101, (int)key) })
+            {
+                var m = System.Windows.Forms.Message.Create(control.Handle, message, (IntPtr)parameter, IntPtr.Zero);
+                if (!control.PreProcessMessage(ref m))
+                {
+                    wndProc.Invoke(control, new object[] { m });
+                }
+            }
+        }
 
         private static string Texts(Control control) =>
             (string)control.Invoke(new Func<string>(() => string.Join("|", All(control).Select(c => c.Text))));
@@ -375,6 +393,12 @@ namespace Renlaza.Tests.Console.UI
 
                 var conversation = Wait(() => Text(chat, "chatConversationBox") is var text && text.Contains(string.Format(Messages.ChatSay, Messages.YouSay)) && text.Contains(reply) ? text : null);
                 Assert.DoesNotContain(ErrorCodes.NoError.ToString(), conversation);
+
+                // Return sends what is typed too, and leaves the box empty for the next line.
+                Set(chat, "MessageTextBox", "again");
+                On(chat, () => Key(Field<Control>(chat, "MessageTextBox"), Keys.Return, '\r'));
+                Wait(() => this.Received("again"));
+                Assert.Equal(string.Empty, Text(chat, "MessageTextBox"));
                 lock (this.received)
                 {
                     this.received.Clear();
@@ -463,6 +487,24 @@ namespace Renlaza.Tests.Console.UI
             request.Result.Response.Close();
             Assert.Contains(resources.GetString("PasswordChangedMsg"), Message());
             Wait(() => form.IsDisposed || !form.Visible ? "" : null);
+
+            // A relative path is sent to the client's base address.
+            using (var client = new HttpClient { BaseAddress = new Uri("http://localhost:" + port + "/api/") })
+            {
+                var patched = client.PatchAsync("users/1/password", new StringContent("{}"));
+                request = api.GetContextAsync();
+                Assert.True(request.Wait(15000));
+                Assert.Equal("PATCH /api/users/1/password", request.Result.Request.HttpMethod + " " + request.Result.Request.Url.AbsolutePath);
+                request.Result.Response.Close();
+                Assert.True(patched.Wait(15000));
+            }
+
+            // A request the server leaves unanswered ends at the wait's timeout, as no change.
+            var manager = ConsoleFactory.Instance.PasswordManager;
+            manager.Init("abcdefg2", CancellationToken.None);
+            var unanswered = manager.WaitResponse(TimeSpan.FromSeconds(1));
+            Assert.True(unanswered.Wait(10000));
+            Assert.False(unanswered.Result);
         }
     }
 }

@@ -157,11 +157,14 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controllers
         /// </summary>
         public void Load()
         {
-            // Load adds the services that are already active. Later starts and finishes arrive
-            // through NotificationEvent.
+            // Load adds the remote control services that are already active, as NotificationEvent
+            // lists them. Later starts and finishes arrive through NotificationEvent.
             foreach (var service in ConsoleFactory.Instance.CurrentSession.ActiveServices)
             {
-                View.Add(service);
+                if (service.ServiceType == Renlaza.DRAMEVAN.Common.Util.ServiceType.RemoteControl)
+                {
+                    View.Add(service);
+                }
             }
         }
 

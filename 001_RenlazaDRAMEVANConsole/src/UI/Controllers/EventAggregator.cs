@@ -27,7 +27,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controllers
 
         /// <summary>
         /// Maps channel name to a map from ISubscriber&lt;T&gt; type to its weak references. The
-        /// inner lists are plain List&lt;T&gt; and are not synchronized.
+        /// inner lists are plain List&lt;T&gt;, read and changed only under their own lock.
         /// </summary>
         private ConcurrentDictionary<string, ConcurrentDictionary<Type, List<WeakReference>>> Channels;
         #endregion
@@ -93,7 +93,11 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controllers
 
             foreach (var subscriberInterface in subscriberInterfaces)
             {
-                GetSubscribers(GetChannel(channel), subscriberInterface).Add(weakReference);
+                var subscribers = GetSubscribers(GetChannel(channel), subscriberInterface);
+                lock (subscribers)
+                {
+                    subscribers.Add(weakReference);
+                }
             }
         }
 
@@ -104,15 +108,19 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controllers
             var subscriberType = typeof(ISubscriber<>).MakeGenericType(typeof(TEvent));
             var subscribers = GetSubscribers(GetChannel(channel), subscriberType);
             var toRemove = new List<WeakReference>();
-
-            foreach (var subscriber in subscribers)
+            WeakReference[] current;
+            lock (subscribers)
             {
-                // The target is read again after IsAlive, and collection can happen between the
-                // two reads.
-                if (subscriber.IsAlive)
-                {
-                    var target = (ISubscriber<TEvent>)subscriber.Target;
+                current = subscribers.ToArray();
+            }
 
+            foreach (var subscriber in current)
+            {
+                // The target is read once, so a subscriber collected after the read still gets
+                // the message and one collected before it is removed.
+                var target = (ISubscriber<TEvent>)subscriber.Target;
+                if (target != null)
+                {
                     if (asynchronous)
                     {
                         Task.Factory.StartNew(() =>
@@ -131,13 +139,15 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controllers
                 }
             }
 
-            // Dead references are removed after the loop because removing during the foreach would
-            // invalidate the enumerator.
+            // Dead references are removed after the loop, from the list itself, under its lock.
             if (toRemove.Any())
             {
-                foreach (var weakReference in toRemove)
+                lock (subscribers)
                 {
-                    subscribers.Remove(weakReference);
+                    foreach (var weakReference in toRemove)
+                    {
+                        subscribers.Remove(weakReference);
+                    }
                 }
             }
         }

@@ -692,7 +692,8 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controllers
         #region Private Methods
 
         /// <summary>
-        /// Failures while sending the sign-in are reported but leave the state at Authenticating.
+        /// A failure while sending the sign-in is handled as a connection error, so the state moves
+        /// on to Disconnected.
         /// </summary>
         public void Login()
         {
@@ -704,7 +705,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controllers
             }
             catch (Exception ex)
             {
-                ExceptionHandler.HandleException(ex);
+                OnConnectionError(ex);
             }
         }
 

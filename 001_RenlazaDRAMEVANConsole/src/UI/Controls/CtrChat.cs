@@ -107,9 +107,13 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
 
         private void textBox1_KeyDown(object sender, KeyEventArgs e)
         {
-            // Only the Return key triggers a send; other keys pass through to the multiline box.
+            // Only the Return key triggers a send, and it is kept from the multiline box; other keys
+            // pass through to it.
             if (e.KeyCode == Keys.Return)
+            {
                 SendMessage();
+                e.SuppressKeyPress = true;
+            }
         }
 
         #endregion

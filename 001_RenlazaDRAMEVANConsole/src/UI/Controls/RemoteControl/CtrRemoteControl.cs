@@ -456,9 +456,10 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls.RemoteControl
 
         private void OnTerminateSession()
         {
-            // The audit timer is stopped first so that no screenshot is attempted for a session
-            // that has ended.
+            // The audit and reconnection timers are stopped first so that no screenshot and no
+            // restart is attempted for a session that has ended.
             auditTimer.Enabled = false;
+            reconnectionTimer.Enabled = false;
 
             // This is also set on a graceful end raised by the viewer, so a later CloseSession
             // will not call Viewer.TerminateSession on a session that has already ended.
