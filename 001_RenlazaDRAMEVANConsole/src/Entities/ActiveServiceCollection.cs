@@ -94,12 +94,12 @@ namespace Renlaza.DRAMEVAN.Console.Entities
             }
         }
 
-        /// <summary>
-        /// Runs without the lock, unlike Add and Remove.
-        /// </summary>
         public bool Contains(ActiveServiceInfo item)
         {
-            return this.Find(item) != null;
+            lock (Locker)
+            {
+                return this.Find(item) != null;
+            }
         }
 
         public void CopyTo(ActiveServiceInfo[] array, int arrayIndex)

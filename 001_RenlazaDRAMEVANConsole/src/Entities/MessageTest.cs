@@ -22,10 +22,10 @@ namespace Renlaza.DRAMEVAN.Console.Entities
         {
             get
             {
-                if (stream == null)
+                if (stream == null || !stream.CanWrite)
                 {
-                    // The stream is never closed by this class. XmlWriter.Close may close it,
-                    // after which the cached instance cannot be used.
+                    // Each writer closes the stream when it closes, so the file is opened again
+                    // for the next write and is not held open between writes.
                     stream = new FileStream(FilePath, FileMode.Append);
                 }
 
@@ -52,6 +52,7 @@ namespace Renlaza.DRAMEVAN.Console.Entities
                     // Fragment mode lets several top-level elements be written with no root.
                     xmlSettings.ConformanceLevel = ConformanceLevel.Fragment;
                     xmlSettings.OmitXmlDeclaration = true;
+                    xmlSettings.CloseOutput = true;
                 }
 
                 return xmlSettings;

@@ -440,6 +440,9 @@ namespace Renlaza.Tests.Console.UI
                 var sessionId = Open<FrmSessionId>();
                 Assert.Contains("https://localhost/agent/2/RZ", Texts(sessionId));
                 Assert.Contains("Ana Ruiz", Texts(sessionId));
+                // Send by mail hands the text to the mail program; with none on the machine, the console goes on.
+                On(sessionId, Field<Button>(sessionId, "btnSend").PerformClick);
+                Wait(() => sessionId.IsDisposed || !sessionId.Visible ? "" : null);
             }
             finally
             {

@@ -299,12 +299,14 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
         /// <returns>Clave</returns>
         private string GetPassword(ServiceType type)
         {
-            FrmPassword frm = new FrmPassword(type);
             string result = null;
-            // Any result other than OK leaves result null.
-            if (frm.ShowDialog(this) == DialogResult.OK)
+            using (FrmPassword frm = new FrmPassword(type))
             {
-                result = frm.Password;
+                // Any result other than OK leaves result null.
+                if (frm.ShowDialog(this) == DialogResult.OK)
+                {
+                    result = frm.Password;
+                }
             }
             return result;
         }

@@ -280,7 +280,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
             this.RootElement.FlipText = ((bool)(resources.GetObject("FrmNotify.RootElement.FlipText")));
             this.RootElement.KeyTip = resources.GetString("FrmNotify.RootElement.KeyTip");
             this.RootElement.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("FrmNotify.RootElement.Margin")));
-            this.RootElement.MaxSize = new System.Drawing.Size(300, 360);
+            this.RootElement.MaxSize = new System.Drawing.Size(328, 360);
             this.RootElement.MinSize = new System.Drawing.Size(328, 360);
             this.RootElement.Text = resources.GetString("FrmNotify.RootElement.Text");
             this.RootElement.TextOrientation = ((System.Windows.Forms.Orientation)(resources.GetObject("FrmNotify.RootElement.TextOrientation")));

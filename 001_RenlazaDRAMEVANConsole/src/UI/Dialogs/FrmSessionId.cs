@@ -24,7 +24,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
         /// <summary>
         /// Formato del mensaje que se despliega en el asunto del email.
         /// </summary>
-        private static string MailInfo => "mailto:? subject=Renlaza Virtual Support&body={0}";
+        private static string MailInfo => "mailto:?subject=Renlaza Virtual Support&body={0}";
 
         /// <summary>
         /// Controlador de la ventana del Id de la sesión.
@@ -93,7 +93,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
             // Escaping keeps line breaks, spaces and ampersands in the text from splitting the
             // mailto body.
             var message = Uri.EscapeDataString(txtMessage.Text);
-            System.Diagnostics.Process.Start(string.Format(MailInfo, message));
+            FormExt.StartProcess(string.Format(MailInfo, message));
             DialogResult = DialogResult.Cancel;
             Close();
         }

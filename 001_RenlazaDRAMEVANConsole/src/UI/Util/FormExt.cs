@@ -34,8 +34,10 @@ namespace Renlaza.DRAMEVAN.Console.UI.Util
 
         static public DialogResult ShowAbout(this Form form)
         {
-            FrmAbout frmAbout = new FrmAbout();
-            return frmAbout.ShowDialog(form);
+            using (FrmAbout frmAbout = new FrmAbout())
+            {
+                return frmAbout.ShowDialog(form);
+            }
         }
 
         static public void ShowHelp(this Form form)
@@ -50,15 +52,17 @@ namespace Renlaza.DRAMEVAN.Console.UI.Util
 
         static public DialogResult ShowNotifyConfig(this Form form)
         {
-            FrmNotify frmNotify = new FrmNotify();
-            return frmNotify.ShowDialog(form);
+            using (FrmNotify frmNotify = new FrmNotify())
+            {
+                return frmNotify.ShowDialog(form);
+            }
         }
 
         #endregion
 
         #region Private
 
-        static private void StartProcess(string commanLine)
+        static internal void StartProcess(string commanLine)
         {
             try
             {
