@@ -165,6 +165,23 @@ namespace Renlaza.Tests.Dalratra
             Assert.True(echo.Closed.WaitOne(5000));
         }
 
+        /// <summary>
+        /// Disconnect after GetStream drops the socket with the stream, so options can be set again
+        /// before the next connect.
+        /// </summary>
+        [Fact]
+        public void ReconnectsAfterGetStreamAndDisconnect()
+        {
+            var client = new ProxyClient();
+            client.Connect(new IPEndPoint(IPAddress.Loopback, new Echo().Port));
+            client.GetStream();
+            client.Disconnect();
+            client.ReceiveTimeout = 5000;
+            client.Connect(new IPEndPoint(IPAddress.Loopback, new Echo().Port));
+            AssertRoundTrip(client);
+            client.Close();
+        }
+
         [Fact]
         public void ConnectsThroughHttpProxyAnonymously()
         {

@@ -720,11 +720,13 @@ namespace Dalratra.Net
 		public void Disconnect()
 		{
 			// The stream is created owning the socket, so closing the stream also closes the
-			// socket. Otherwise the socket is closed directly.
+			// socket. Otherwise the socket is closed directly. Either way the socket is dropped,
+			// so the next connect builds a new one.
 			if (_dataStream != null) 
 			{
 				_dataStream.Close();
 				_dataStream = null;
+				_clientProxySocket = null;
 			}
 			else if (_clientProxySocket != null) 
 			{
