@@ -23,13 +23,16 @@ namespace Dalratra
             {
                 ThreadInfo current = null;
                 // Each worker finds its own entry by thread identity; with no match it returns at
-                // once.
-                for (int i = 0; i < Threads.Count; i++)
+                // once. The scan runs under Sync, since Start adds and idle workers remove entries.
+                lock (Sync)
                 {
-                    current = Threads[i];
-                    if (current.Thread == Thread.CurrentThread)
-                        break;
-                    current = null;
+                    for (int i = 0; i < Threads.Count; i++)
+                    {
+                        current = Threads[i];
+                        if (current.Thread == Thread.CurrentThread)
+                            break;
+                        current = null;
+                    }
                 }
                 if (current != null)
                 {
