@@ -5,16 +5,17 @@ using System.Threading;
 using Renlaza.DRAMEVAN.Common.Entities;
 using Renlaza.DRAMEVAN.Common.Util;
 using Renlaza.DRAMEVAN.Console.Entities;
+using Renlaza.DRAMEVAN.Console.Interfaces.Communication;
 using Renlaza.DRAMEVAN.Console.Interfaces.UI;
 using Renlaza.DRAMEVAN.Console.UI.Events;
 
 namespace Renlaza.Tests.Gateway
 {
     /// <summary>
-    /// Test double of the console's views (its forms and controls are not in the build yet): it records, one line
-    /// each, what the console shows, and the lines the gateway stand-in receives.
+    /// Test double of the console's views (its forms and controls are not in the build yet) and of a connector's
+    /// events: it records, one line each, what the console shows, and the lines the gateway stand-in receives.
     /// </summary>
-    internal class ConsoleViews : IConnectionView, ISessionView, INotificationView, IAgentView, IChatView, IConsoleView, IInventoryView, ISessionListView
+    internal class ConsoleViews : IConnectorEvents, IConnectionView, ISessionView, INotificationView, IAgentView, IChatView, IConsoleView, IInventoryView, ISessionListView
     {
         private readonly List<string> log = new List<string>();
 
@@ -100,6 +101,10 @@ namespace Renlaza.Tests.Gateway
         public void NotifySessionOnline(UserSessionItem session) => this.Record("NotifySessionOnline", session.Code);
 
         public void NotifyTransferAccept(string specialistCode, string agentCode, ServiceType service) => this.Record("NotifyTransferAccept", specialistCode, agentCode, service);
+
+        public void OnConnectionConnect(IConnection connection) => this.Record("OnConnectionConnect");
+
+        public void OnConnectionError(Exception ex) => this.Record("OnConnectionError", ex.GetType().Name);
 
         public void ReceiveMessage(ChatMessageEvent info) => this.Record("ReceiveMessage", info.Session.Code, info.Message.Text);
 
