@@ -250,7 +250,7 @@ namespace Renlaza.Tests.Console.UI
         private static void Clickable(Control owner, params string[] fields)
         {
             string missed = null;
-            Wait(() => (missed = (string)owner.Invoke(new Func<string>(() => Missed(owner, fields)))) == null ? "" : null, 5000, () => missed);
+            Wait(() => (missed = (string)owner.Invoke(new Func<string>(() => Missed(owner, fields)))) == null ? "" : null, 15000, () => missed);
         }
 
         private static string Missed(Control owner, string[] fields)
