@@ -117,15 +117,15 @@ namespace Renlaza.Tests.Console.UI
         private static void Call(Control control, string handler) =>
             control.BeginInvoke(new Action(() => control.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { null, EventArgs.Empty })));
 
-        private static void Press(Control owner, string button) => owner.BeginInvoke(new Action(Button(owner, button).PerformClick));
+        private static void Press(Control owner, string button) => owner.BeginInvoke(new Action(Pressable(owner, button).PerformClick));
 
         /// <summary>
         /// Waits until the button takes a click, as its user waits (PerformClick does nothing before), and returns it.
         /// </summary>
-        private static Button Button(Control owner, string name)
+        private static Button Pressable(Control owner, string name)
         {
             var button = Field<Button>(owner, name);
-            Wait(() => (bool)owner.Invoke(new Func<bool>(() => button.CanSelect)) ? "" : null, 15000, () => name + " cannot be clicked");
+            Wait(() => (bool)owner.Invoke(new Func<bool>(() => button.CanSelect)) ? "" : null, why: () => name + " cannot be clicked");
             return button;
         }
 
@@ -250,7 +250,7 @@ namespace Renlaza.Tests.Console.UI
         private static void Clickable(Control owner, params string[] fields)
         {
             string missed = null;
-            Wait(() => (missed = (string)owner.Invoke(new Func<string>(() => Missed(owner, fields)))) == null ? "" : null, 15000, () => missed);
+            Wait(() => (missed = (string)owner.Invoke(new Func<string>(() => Missed(owner, fields)))) == null ? "" : null, why: () => missed);
         }
 
         private static string Missed(Control owner, string[] fields)
@@ -392,7 +392,7 @@ namespace Renlaza.Tests.Console.UI
                 Clickable(chat, "lbNoUsersInfo", "MessageTextBox", "btnSend");
                 Set(chat, "MessageTextBox", "hello");
                 // Invoke, not Press: a handler's exception comes back to the test instead of staying in the async result.
-                On(chat, Button(chat, "btnSend").PerformClick);
+                On(chat, Pressable(chat, "btnSend").PerformClick);
                 Wait(() => this.Received("chat sessionid"));
                 var reply = type == typeof(CtrAgentSession) ? "Sales-PC read: hello" : "hi ana";
                 if (type == typeof(CtrConsoleSession))
@@ -451,7 +451,7 @@ namespace Renlaza.Tests.Console.UI
                 Assert.Contains("https://localhost/agent/2/RZ", Texts(sessionId));
                 Assert.Contains("Ana Ruiz", Texts(sessionId));
                 // Send by mail hands the text to the mail program; with none on the machine, the console goes on.
-                On(sessionId, Button(sessionId, "btnSend").PerformClick);
+                On(sessionId, Pressable(sessionId, "btnSend").PerformClick);
                 Wait(() => sessionId.IsDisposed || !sessionId.Visible ? "" : null);
             }
             finally
