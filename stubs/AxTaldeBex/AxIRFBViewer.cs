@@ -1,7 +1,7 @@
 // Stand-in for the ActiveX VNC viewer control (AxHost throws off Windows and a renderer is not
 // rebuilt): a plain Control with the members the console calls. It records what it is given,
 // keeps the session state and paints host, port and state; its events reach the console through
-// 002's AxIRFBViewerEventMulticaster, the sink the ActiveX itself would call.
+// AxInterop.TaldeBex's AxIRFBViewerEventMulticaster, the sink the ActiveX itself would call.
 namespace AxTaldeBex
 {
     using System;

@@ -1,6 +1,7 @@
 // Stand-in for the TaldeBex type library of the ActiveX VNC viewer (no COM here): the enums, the
 // outgoing event interface and the connection, proxy, gateway-session and error-data objects that
-// the console and 002 use. The numeric values of the enums are not known; nothing stores them.
+// the console and AxInterop.TaldeBex use. The numeric values of the enums are not known; nothing
+// stores them.
 namespace TaldeBex
 {
     using System;
