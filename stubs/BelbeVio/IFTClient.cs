@@ -1,8 +1,8 @@
 // Stand-in for the COM file-transfer client (no COM here, and the agent side is not rebuilt): a
 // managed coclass that holds the gateway, proxy and session data it is given, runs one session at
 // a time and copies files on this machine as its transfer tasks. It is its own connection point
-// container, so 003's event provider advises real sinks on it and its events reach the caller, on
-// the caller's synchronization context (the UI thread in the console).
+// container, so BelbeVio's event provider advises real sinks on it and its events reach the
+// caller, on the caller's synchronization context (the UI thread in the console).
 namespace BelbeVio
 {
     using System;
