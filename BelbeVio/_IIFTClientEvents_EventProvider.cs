@@ -27,7 +27,7 @@ namespace BelbeVio
             // Interface identifier of the outgoing event interface. It must match the source
             // interface the component exposes, or FindConnectionPoint fails and no event can ever
             // be delivered.
-            Guid riid = new Guid(new byte[] { 99, 164, 46, 194, 148, 129, 19, 70, 177, 67, 233, 82, 233, 119, 101, 196 });
+            Guid riid = typeof(_IIFTClientEvents).GUID;
             m_ConnectionPointContainer.FindConnectionPoint(ref riid, out pCP);
             this.m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
