@@ -164,27 +164,27 @@ namespace Dalratra
         /// <summary>
         /// A timeout of 0 means wait without limit.
         /// </summary>
-        public object Finish(object obj)
+        public object Finish(object target)
         {
-            return Finish(obj, 0);
+            return Finish(target, 0);
         }
 
-        public object Finish(object obj, MethodInfo method)
+        public object Finish(object target, MethodInfo method)
         {
-            return Finish(obj, method, 0);
+            return Finish(target, method, 0);
         }
 
-        public object Finish(object obj, MethodInfo method, int milisecondsTimeout)
+        public object Finish(object target, MethodInfo method, int millisecondsTimeout)
         {
             // The target is compared by reference. The method is matched by name and return type
             // only, so an overload that agrees on both is accepted.
-            if (_method.Name != method.Name || _method.ReturnType != method.ReturnType || _target != obj)
+            if (_method.Name != method.Name || _method.ReturnType != method.ReturnType || _target != target)
                 throw new ArgumentException(
                     String.Format(CultureInfo.InvariantCulture, "The IAsyncResult object supplied to End{0} was not returned from the corresponding Begin{0} method on this class.", method.Name));
-            return Finish(obj, milisecondsTimeout);
+            return Finish(target, millisecondsTimeout);
         }
 
-        public object Finish(object obj, int milisecondsTimeout)
+        public object Finish(object target, int millisecondsTimeout)
         {
             // The flag is set before waiting, so after a timeout any later call throws instead of
             // waiting again.
@@ -193,14 +193,14 @@ namespace Dalratra
                     String.Format(CultureInfo.InvariantCulture, "End{0} can only be called once for each asynchronous operation.", _method.Name));
 
             //Wait for it to complete.
-            if (milisecondsTimeout <= 0)
+            if (millisecondsTimeout <= 0)
             {
                 _resetEvent.WaitOne();
                 _resetEvent.Close();
             }
             else
             {
-                bool signaled = _resetEvent.WaitOne(milisecondsTimeout, false);
+                bool signaled = _resetEvent.WaitOne(millisecondsTimeout, false);
                 if (!signaled)
                     throw new ApplicationException("Timeout exceeded.");
                 _resetEvent.Close();
