@@ -108,7 +108,7 @@ namespace Dalratra.Net
 	{
 		#region fields
 
-		private readonly DngName[] _names;
+		private readonly DistinguishedName[] _names;
 
 		private readonly byte[] _types;
 
@@ -116,10 +116,10 @@ namespace Dalratra.Net
 
 		#region constructors
 
-		public HshkCertRequest(DngName[] authorities) : base(HshkMessageType.CertificateRequest)
+		public HshkCertRequest(DistinguishedName[] authorities) : base(HshkMessageType.CertificateRequest)
 		{
 			this._types = new byte[] { 1 };
-			this._names = authorities ?? new DngName[0];
+			this._names = authorities ?? new DistinguishedName[0];
 		}
 
 		public HshkCertRequest(byte[] buffer, int offset, int length) : base(HshkMessageType.CertificateRequest)
@@ -134,10 +134,10 @@ namespace Dalratra.Net
 			int index = 0;
 			while (index < list.Length)
 			{
-				names.Add(new DngName(ReadVector(list, ref index, list.Length, 2)));
+				names.Add(new DistinguishedName(ReadVector(list, ref index, list.Length, 2)));
 			}
 
-			this._names = (DngName[])names.ToArray(typeof(DngName));
+			this._names = (DistinguishedName[])names.ToArray(typeof(DistinguishedName));
 		}
 
 		#endregion
@@ -154,7 +154,7 @@ namespace Dalratra.Net
 			array[index + 1] = (byte)length;
 
 			index += 2;
-			foreach (DngName name in this._names)
+			foreach (DistinguishedName name in this._names)
 			{
 				index = WriteVector(array, index, name.RawData, 2);
 			}
@@ -167,7 +167,7 @@ namespace Dalratra.Net
 		/// <summary>
 		/// Gets the names of the authorities the server accepts.
 		/// </summary>
-		public DngName[] DngNames
+		public DistinguishedName[] DngNames
 		{
 			get { return this._names; }
 		}
@@ -178,7 +178,7 @@ namespace Dalratra.Net
 			{
 				int length = 7 + this._types.Length;
 
-				foreach (DngName name in this._names)
+				foreach (DistinguishedName name in this._names)
 				{
 					length += 2 + name.RawData.Length;
 				}

@@ -747,13 +747,13 @@ namespace Dalratra.Net {
   }
   internal class CertificateChainProviderRequestInfo {
     private readonly TlsSslSocket _secureSocket;
-    private readonly DngName[] _issuers;
+    private readonly DistinguishedName[] _issuers;
 
-    internal CertificateChainProviderRequestInfo ( TlsSslSocket secureSocket, DngName[] issuers) {
+    internal CertificateChainProviderRequestInfo ( TlsSslSocket secureSocket, DistinguishedName[] issuers) {
       _secureSocket = secureSocket;
       _issuers = issuers;
     }
-    public DngName[] GetIssuers ( ) {
+    public DistinguishedName[] GetIssuers ( ) {
       return _issuers;
     }
 

@@ -37,7 +37,7 @@ namespace Dalratra.Net
 		/// <summary>
 		/// Gets or sets the authorities named in a server's CertificateRequest.
 		/// </summary>
-		public DngName[] Authorities { get; set; }
+		public DistinguishedName[] Authorities { get; set; }
 
 		/// <summary>
 		/// Gets or sets the server's certificate chain, leaf first, the leaf with its private key.

@@ -16,9 +16,9 @@ namespace Renlaza.Tests.Dalratra.Security
             return File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Dalratra", "Data", file));
         }
 
-        private static DngName Name(string name)
+        private static DistinguishedName Name(string name)
         {
-            var node = new Asn1DngNameNode();
+            var node = new Asn1DistinguishedNameNode();
             Asn1Decoder.Decode(node, new X500DistinguishedName(name).RawData);
             return node.Value;
         }

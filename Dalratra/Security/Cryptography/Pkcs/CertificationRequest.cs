@@ -175,7 +175,7 @@ namespace Dalratra.Security.Cryptography.Pkcs
 		/// </summary>
 		/// <param name="subject">the subject</param>
 		/// <returns>bool</returns>
-		public bool Validate(DngName subject)
+		public bool Validate(DistinguishedName subject)
 		{
 			// Argument checking
 			if (subject == null)
@@ -305,7 +305,7 @@ namespace Dalratra.Security.Cryptography.Pkcs
 
 		public SubjectRsaDsaPublicKeyInfo PublicKeyInfo { get { return _certificationRequestInfoParsed.PublicKeyInfo; } }
 
-		public DngName Subject { get { return _certificationRequestInfoParsed.Subject; } }
+		public DistinguishedName Subject { get { return _certificationRequestInfoParsed.Subject; } }
 
 		private RawNode _certificationRequestInfo;
 

@@ -47,7 +47,7 @@ namespace Dalratra.Security.Cryptography.Pkcs
 					return _version;
 
 				case 1:
-					_subject = new Asn1DngNameNode();
+					_subject = new Asn1DistinguishedNameNode();
 					return _subject;
 
 				case 2:
@@ -111,7 +111,7 @@ namespace Dalratra.Security.Cryptography.Pkcs
 
 		public SubjectRsaDsaPublicKeyInfo PublicKeyInfo { get { return _spki; } }
 
-		public DngName Subject { get { return _subject.Value; } }
+		public DistinguishedName Subject { get { return _subject.Value; } }
 
 		/// <summary>
 		/// SubjectRsaDsaPublicKeyInfo
@@ -119,9 +119,9 @@ namespace Dalratra.Security.Cryptography.Pkcs
 		private SubjectRsaDsaPublicKeyInfo _spki;
 
 		/// <summary>
-		/// Asn1DngNameNode
+		/// Asn1DistinguishedNameNode
 		/// </summary>
-		private Asn1DngNameNode _subject;
+		private Asn1DistinguishedNameNode _subject;
 
 		/// <summary>
 		/// IntegerNode

@@ -7,22 +7,22 @@ namespace Dalratra.Security.Cryptography.Pkcs
 	/// <summary>
 	/// An X.501 Name, SEQUENCE OF RelativeDistinguishedName.
 	/// </summary>
-	internal class Asn1DngNameNode : IAsn1Node
+	internal class Asn1DistinguishedNameNode : IAsn1Node
 	{
 		private readonly ArrayList _names = new ArrayList();
-		private DngName _value;
+		private DistinguishedName _value;
 
 		/// <summary>
-		/// Initializes a new instance of the Asn1DngNameNode class.
+		/// Initializes a new instance of the Asn1DistinguishedNameNode class.
 		/// </summary>
-		public Asn1DngNameNode()
+		public Asn1DistinguishedNameNode()
 		{
 		}
 
 		/// <summary>
 		/// Gets the name.
 		/// </summary>
-		public DngName Value
+		public DistinguishedName Value
 		{
 			get { return _value; }
 		}
@@ -55,7 +55,7 @@ namespace Dalratra.Security.Cryptography.Pkcs
 		{
 			var output = new Asn1Encoder();
 			((IAsn1Node)this).Write(output);
-			_value = new DngName(output.ToArray());
+			_value = new DistinguishedName(output.ToArray());
 		}
 
 		/// <summary>

@@ -5,15 +5,15 @@ namespace Dalratra.Security.Certificates
 	/// <summary>
 	/// An X.500 distinguished name.
 	/// </summary>
-	internal class DngName
+	internal class DistinguishedName
 	{
 		private readonly X500DistinguishedName _name;
 
 		/// <summary>
-		/// Initializes a new instance of the DngName class.
+		/// Initializes a new instance of the DistinguishedName class.
 		/// </summary>
 		/// <param name="encoded">The DER encoded Name.</param>
-		internal DngName(byte[] encoded)
+		internal DistinguishedName(byte[] encoded)
 		{
 			_name = new X500DistinguishedName(encoded);
 		}
