@@ -121,7 +121,7 @@ namespace Dalratra.Net
 					}
 
 					hash.TransformFinalBlock(new byte[0], 0, 0);
-					DeriveBytes rnd = new RandomDBs(this._masterSecret, label, hash.Hash);
+					DeriveBytes rnd = new PseudoRandomDeriveBytes(this._masterSecret, label, hash.Hash);
 					return rnd.GetBytes(12);
 				default:
 					throw new NotSupportedException("Unsupported TLS/SSL protocol version.");
@@ -139,7 +139,7 @@ namespace Dalratra.Net
 					break;
 				case TlsSslProtocol.TLS10:
 				case TlsSslProtocol.TLS11:
-					rand = new RandomDBs(preMasterSecret, "master secret", this._clientServer);
+					rand = new PseudoRandomDeriveBytes(preMasterSecret, "master secret", this._clientServer);
 					break;
 				default:
 					throw new NotSupportedException("Unsupported TLS/SSL protocol version.");
@@ -305,7 +305,7 @@ namespace Dalratra.Net
 		{
 			Type macType;
 
-			RandomDBs rnd = new RandomDBs(this._masterSecret, "key expansion", this._serverClient);
+			PseudoRandomDeriveBytes rnd = new PseudoRandomDeriveBytes(this._masterSecret, "key expansion", this._serverClient);
 			byte[] clWriteMAC = rnd.GetBytes(this._cipher.MacAlgorithmBlockSize);
 			byte[] svWriteMac = rnd.GetBytes(this._cipher.MacAlgorithmBlockSize);
 			byte[] clWriteKey = rnd.GetBytes(this._cipher.KeyMaterialSize);
@@ -325,17 +325,17 @@ namespace Dalratra.Net
 			{
 				#region export
 
-				RandomDBs clRandom = new RandomDBs(clWriteKey, "client write key", this._clientServer);
+				PseudoRandomDeriveBytes clRandom = new PseudoRandomDeriveBytes(clWriteKey, "client write key", this._clientServer);
 				clWriteKey = clRandom.GetBytes(this._cipher.KeySize);
 				clRandom.Reset();
 
-				RandomDBs svRandom = new RandomDBs(svWriteKey, "server write key", this._clientServer);
+				PseudoRandomDeriveBytes svRandom = new PseudoRandomDeriveBytes(svWriteKey, "server write key", this._clientServer);
 				svWriteKey = svRandom.GetBytes(this._cipher.KeySize);
 				svRandom.Reset();
 
 				if (this._cipher.Cbc)
 				{
-					RandomDBs ivRandom = new RandomDBs(new byte[0], "IV block", this._clientServer);
+					PseudoRandomDeriveBytes ivRandom = new PseudoRandomDeriveBytes(new byte[0], "IV block", this._clientServer);
 					clWriteIV = ivRandom.GetBytes(this._cipher.BlockSize);
 					svWriteIV = ivRandom.GetBytes(this._cipher.BlockSize);
 					ivRandom.Reset();

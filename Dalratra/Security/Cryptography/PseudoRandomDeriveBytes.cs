@@ -8,19 +8,19 @@ namespace Dalratra.Security.Cryptography
 	/// The TLS 1.0/1.1 pseudo-random function: P_MD5(S1, label + seed) XOR P_SHA1(S2, label + seed); successive
 	/// GetBytes calls go on along the same output.
 	/// </summary>
-	internal class RandomDBs : DeriveBytes
+	internal class PseudoRandomDeriveBytes : DeriveBytes
 	{
 		private readonly byte[] _secret;
 		private readonly byte[] _seed;
 		private int _position;
 
 		/// <summary>
-		/// Initializes a new instance of the RandomDBs class.
+		/// Initializes a new instance of the PseudoRandomDeriveBytes class.
 		/// </summary>
 		/// <param name="secret">The secret.</param>
 		/// <param name="label">The label.</param>
 		/// <param name="seed">The seed.</param>
-		public RandomDBs(byte[] secret, string label, byte[] seed)
+		public PseudoRandomDeriveBytes(byte[] secret, string label, byte[] seed)
 		{
 			_secret = (byte[])secret.Clone();
 			byte[] labelBytes = Encoding.ASCII.GetBytes(label);
