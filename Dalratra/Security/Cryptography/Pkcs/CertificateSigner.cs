@@ -37,12 +37,12 @@ namespace Dalratra.Security.Cryptography.Pkcs
 					}
 
 					_signatureAlgorithm = new ObjectIdentifier("1.2.840.113549.1.1.4");
-					_algorithm = "MD5";
+					_hashName = "MD5";
 					break;
 
 				case HashAlgorithmType.SHA1:
 					_signatureAlgorithm = keyAlgorithm == CertificateKeyAlgorithm.Dsa ? new ObjectIdentifier("1.2.840.10040.4.3") : new ObjectIdentifier("1.2.840.113549.1.1.5");
-					_algorithm = "SHA1";
+					_hashName = "SHA1";
 					break;
 
 				case HashAlgorithmType.SHA256:
@@ -52,7 +52,7 @@ namespace Dalratra.Security.Cryptography.Pkcs
 					}
 
 					_signatureAlgorithm = new ObjectIdentifier("1.2.840.113549.1.1.11");
-					_algorithm = "SHA256";
+					_hashName = "SHA256";
 					break;
 
 				case HashAlgorithmType.SHA384:
@@ -62,7 +62,7 @@ namespace Dalratra.Security.Cryptography.Pkcs
 					}
 
 					_signatureAlgorithm = new ObjectIdentifier("1.2.840.113549.1.1.12");
-					_algorithm = "SHA384";
+					_hashName = "SHA384";
 					break;
 
 				case HashAlgorithmType.SHA512:
@@ -72,7 +72,7 @@ namespace Dalratra.Security.Cryptography.Pkcs
 					}
 
 					_signatureAlgorithm = new ObjectIdentifier("1.2.840.113549.1.1.13");
-					_algorithm = "SHA512";
+					_hashName = "SHA512";
 					break;
 
 				default:
@@ -117,7 +117,7 @@ namespace Dalratra.Security.Cryptography.Pkcs
 			// Sign with CA private key
 			if (_ca != null)
 			{
-				var crypt = (HashAlgorithm)CryptoHelper.CreateAlgorithm(_algorithm, true);
+				var crypt = (HashAlgorithm)CryptoHelper.CreateAlgorithm(_hashName, true);
 				var hash = crypt.ComputeHash(data);
 
 				return _ca.ComputeSignature(hash, _signatureHashAlgorithm, true);
@@ -126,7 +126,7 @@ namespace Dalratra.Security.Cryptography.Pkcs
 			// Sign with RSA private key
 			if (_rsa != null)
 			{
-				return _rsa.SignData(data, _algorithm);
+				return _rsa.SignData(data, _hashName);
 			}
 
 			// Sign with DSA private key
@@ -181,7 +181,7 @@ namespace Dalratra.Security.Cryptography.Pkcs
 
 		public ObjectIdentifier SignatureAlgorithm { get { return _signatureAlgorithm; } }
 
-		private readonly string _algorithm;
+		private readonly string _hashName;
 
 		private readonly X509Certificate _ca;
 
