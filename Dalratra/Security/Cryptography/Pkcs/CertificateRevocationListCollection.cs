@@ -24,8 +24,7 @@ namespace Dalratra.Security.Cryptography.Pkcs
 			var result = new CertificateRevocationListCollection();
 			for (var i = 0; i < Count; i++)
 			{
-				var certificateRevocationList = this[i];
-				result.Add(certificateRevocationList);
+				result.Add(this[i]);
 			}
 			return result;
 		}
