@@ -49,7 +49,7 @@ namespace Renlaza.DRAMEVAN.Console.Communication
             Write(connection, "inventory", "sessionid", sessionCode);
         }
 
-        public void RequestSingIn(IConnection connection, string userName, string password, string applicationCode)
+        public void RequestSignIn(IConnection connection, string userName, string password, string applicationCode)
         {
             Write(connection, "signin", "user", userName, "password", password, "app", applicationCode);
         }

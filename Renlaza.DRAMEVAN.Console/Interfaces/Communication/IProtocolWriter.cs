@@ -21,7 +21,7 @@ namespace Renlaza.DRAMEVAN.Console.Interfaces.Communication
 
         void RequestInventory(IConnection connection, string sessionCode);
 
-        void RequestSingIn(IConnection connection, string userName, string password, string applicationCode);
+        void RequestSignIn(IConnection connection, string userName, string password, string applicationCode);
 
         void RequestSpecialistInformation(IConnection connection, string sessionCode);
 

@@ -260,7 +260,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controllers
 
         public void SignIn(string userName, string password)
         {
-            Writer.RequestSingIn(CurrentConnection, userName, password, APPLICATION_CODE);
+            Writer.RequestSignIn(CurrentConnection, userName, password, APPLICATION_CODE);
         }
 
         /// <summary>
