@@ -74,10 +74,7 @@ namespace Renlaza.DRAMEVAN.Console.Entities
             set;
         }
 
-        /// <summary>
-        /// Spelled as it stands.
-        /// </summary>
-        public int KeekAlive
+        public int KeepAlive
         {
             get;
             set;

@@ -378,12 +378,12 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controllers
                 CurrentSession.CompanyCode = companyCode;
                 CurrentSession.AuditEvery = auditEvery.Parse(0);
 
-                CurrentSession.KeekAlive = keepAlive.Parse(0);
+                CurrentSession.KeepAlive = keepAlive.Parse(0);
                 // The server sends the keep-alive period in minutes as text. For example, "3"
                 // gives 180000 ms. Zero, or text that does not parse, falls back to
                 // DEFAULT_KEEPALIVE (300000 ms). The interval is set before Authenticated enables
                 // the timer.
-                KeepAliveTimer.Interval = CurrentSession.KeekAlive != 0 ? TimeSpan.FromMinutes(CurrentSession.KeekAlive).TotalMilliseconds : DEFAULT_KEEPALIVE;
+                KeepAliveTimer.Interval = CurrentSession.KeepAlive != 0 ? TimeSpan.FromMinutes(CurrentSession.KeepAlive).TotalMilliseconds : DEFAULT_KEEPALIVE;
 
                 SetState(SessionStateCodes.Authenticated);
                 NotifySession();
