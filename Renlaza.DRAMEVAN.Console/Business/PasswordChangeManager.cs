@@ -45,7 +45,7 @@ namespace Renlaza.DRAMEVAN.Console.Business
             private set;
         }
 
-        public PasswordChangeManager(IEventAggregator agregator)
+        public PasswordChangeManager(IEventAggregator aggregator)
         {
             CurrentSession = null;
             RequestPassword = null;
@@ -53,7 +53,7 @@ namespace Renlaza.DRAMEVAN.Console.Business
 
             // Subscribes on the default channel, so CurrentSessionInfo must be published there to
             // reach it.
-            agregator.Subscribe(this, null);
+            aggregator.Subscribe(this, null);
         }
 
         public void Init(string password, CancellationToken cancelToken)
@@ -117,23 +117,23 @@ namespace Renlaza.DRAMEVAN.Console.Business
                     return false;
                 }
 
-                var responce = RequestTask.Result;
+                var response = RequestTask.Result;
 
-                var statusResponce = responce.StatusCode == HttpStatusCode.OK;
+                var statusResponse = response.StatusCode == HttpStatusCode.OK;
 
-                if (statusResponce)
+                if (statusResponse)
                 {
                     // Becomes the current password for the next change only on 200 OK.
                     LastUserPassword = RequestPassword;
 
-                    return statusResponce;
+                    return statusResponse;
                 }
 
 
                 // On any other status the response body is kept as the error text.
-                RequestMessageError = responce.Content.ReadAsStringAsync().Result;
+                RequestMessageError = response.Content.ReadAsStringAsync().Result;
 
-                return statusResponce;
+                return statusResponse;
             });
         }
 

@@ -62,11 +62,11 @@ namespace Renlaza.DRAMEVAN.Console.UI.Util
 
         #region Private
 
-        static internal void StartProcess(string commanLine)
+        static internal void StartProcess(string commandLine)
         {
             try
             {
-                Process.Start(commanLine);
+                Process.Start(commandLine);
             }
             catch (Exception ex)
             {
