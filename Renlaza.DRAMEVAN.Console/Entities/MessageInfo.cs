@@ -57,14 +57,14 @@ namespace Renlaza.DRAMEVAN.Console.Entities
             }
         }
 
-        public static MessageInfo Deserialize(XmlReader output)
+        public static MessageInfo Deserialize(XmlReader input)
         {
-            return (MessageInfo)Serializer.Deserialize(output);
+            return (MessageInfo)Serializer.Deserialize(input);
         }
 
-        public void Serialize(System.IO.Stream input)
+        public void Serialize(System.IO.Stream output)
         {
-            Serializer.Serialize(input, this);
+            Serializer.Serialize(output, this);
         }
 
         /// <summary>
@@ -72,14 +72,14 @@ namespace Renlaza.DRAMEVAN.Console.Entities
         /// fragment writer without a root or declaration. Date uses the round-trip "o" format, for
         /// example 2020-01-02T03:04:05.0000000-05:00.
         /// </summary>
-        public void Serialize(XmlWriter input)
+        public void Serialize(XmlWriter output)
         {
-            input.WriteStartElement("Message");
-            input.WriteAttributeString(DATE, Date.ToString("o"));
-            input.WriteAttributeString(TYPE, MessageType.ToString());
+            output.WriteStartElement("Message");
+            output.WriteAttributeString(DATE, Date.ToString("o"));
+            output.WriteAttributeString(TYPE, MessageType.ToString());
             // A null Text is passed straight to WriteValue.
-            input.WriteValue(Text);
-            input.WriteEndElement();
+            output.WriteValue(Text);
+            output.WriteEndElement();
         }
         #endregion
     }
