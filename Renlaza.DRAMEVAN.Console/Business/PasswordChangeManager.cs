@@ -76,7 +76,7 @@ namespace Renlaza.DRAMEVAN.Console.Business
                 // The request holds the new password encrypted. CurrentPassword is the value
                 // stored from the last success or from SetLastPassword.
                 RequestPassword = DRAMEVANPassword.EncryptedPassword(password);
-                var t = new Common.Entities.UsersPasswordRequest()
+                var request = new Common.Entities.UsersPasswordRequest()
                 {
                     CurrentPassword = LastUserPassword,
                     NewPassword = RequestPassword
@@ -84,7 +84,7 @@ namespace Renlaza.DRAMEVAN.Console.Business
 
                 var ms = new MemoryStream();
                 var ser = new DataContractJsonSerializer(typeof(Common.Entities.UsersPasswordRequest));
-                ser.WriteObject(ms, t); 
+                ser.WriteObject(ms, request); 
                 ms.Position = 0;
 
                 var content = new StringContent(Encoding.UTF8.GetString(ms.ToArray()), Encoding.UTF8, "application/json");

@@ -47,9 +47,9 @@ namespace Renlaza.DRAMEVAN.Console.Entities
                     return 0;
                 else
                 {
-                    var diviTemp = Filtered / PageSize;
-                    var modTemp = Filtered % PageSize == 0 ? 0 : 1;
-                    return diviTemp + modTemp;
+                    var fullPages = Filtered / PageSize;
+                    var partialPage = Filtered % PageSize == 0 ? 0 : 1;
+                    return fullPages + partialPage;
                 }
             }
         }

@@ -170,11 +170,11 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controllers
                     : channel, CreateChannel());
         }
 
-        private List<WeakReference> GetSubscribers(ConcurrentDictionary<Type, List<WeakReference>> subscribers, Type subscriberType)
+        private List<WeakReference> GetSubscribers(ConcurrentDictionary<Type, List<WeakReference>> channel, Type subscriberType)
         {
             // GetOrAdd builds a new list on every call, even when the key already exists; only the
             // stored one is returned.
-            return subscribers.GetOrAdd(subscriberType, CreateList());
+            return channel.GetOrAdd(subscriberType, CreateList());
         }
         #endregion
     }

@@ -355,13 +355,13 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controllers
             EventAggregator.Instance.Post(e, sessionCode);
         }
 
-        public void SignInResponse(ErrorCodes errorCode, string sessionid, string companyCode, string fullName, string keepAlive, string auditUrl, string agentUrl, string apiUrl, string userId, string auditEvery, System.Collections.Generic.List<string> serviceCodes)
+        public void SignInResponse(ErrorCodes errorCode, string sessionId, string companyCode, string fullName, string keepAlive, string auditUrl, string agentUrl, string apiUrl, string userId, string auditEvery, System.Collections.Generic.List<string> serviceCodes)
         {
             if (errorCode == ErrorCodes.NoError)
             {
                 CurrentSession.SessionItem = new UserSessionItem
                 {
-                    Code = sessionid,
+                    Code = sessionId,
                     SoftClientCode = ClientCode.Console,
                     Name = UserName
                 };
@@ -744,9 +744,9 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controllers
                     {
                         // Keep the old interval before overwriting it, since the new increment
                         // must be the previous delay and not the new one.
-                        var temp = ReconnectTimer.Interval;
+                        var previousInterval = ReconnectTimer.Interval;
                         ReconnectTimer.Interval = Math.Min(ReconnectTimer.Interval + Increment, MAX_TIMER_DELAY);
-                        Increment = Math.Min(temp, MAX_TIMER_DELAY);
+                        Increment = Math.Min(previousInterval, MAX_TIMER_DELAY);
                     }
                     break;
                 // The backoff is reset only once the gateway has answered the version request, not

@@ -110,10 +110,10 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controllers
             Collection.Filtered = e.Result.Count;
             Collection.Total = e.Result.Total;
             View.ClearItems();
-            foreach (var x in e.Result.Page)
+            foreach (var session in e.Result.Page)
             {
-                Collection.Add(x);
-                View.AddItem(x);
+                Collection.Add(session);
+                View.AddItem(session);
             }
             // Page numbers are shown starting at 1: CurrentPage 0 of 3 pages shows "1 of 3". With
             // no pages, both numbers are 0.
