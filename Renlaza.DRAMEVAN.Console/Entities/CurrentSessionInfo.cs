@@ -17,7 +17,7 @@ namespace Renlaza.DRAMEVAN.Console.Entities
         {
             get
             {
-                return activeServices = activeServices ?? new ActiveServiceCollection(); ;
+                return activeServices = activeServices ?? new ActiveServiceCollection();
             }
         }
 

@@ -30,7 +30,7 @@ namespace Renlaza.DRAMEVAN.Console.Entities
         [XmlText]
         public string Text { get; set; }
         #endregion
-        #region CONTRUCTORES
+        #region CONSTRUCTORES
         /// <summary>
         /// XmlSerializer requires a public parameterless constructor.
         /// </summary>

@@ -32,7 +32,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controllers
         private ConcurrentDictionary<string, ConcurrentDictionary<Type, List<WeakReference>>> Channels;
         #endregion
 
-        #region CONTRUCTORES
+        #region CONSTRUCTORES
         private EventAggregator()
         {
             Channels = new ConcurrentDictionary<string, ConcurrentDictionary<Type, List<WeakReference>>>();
