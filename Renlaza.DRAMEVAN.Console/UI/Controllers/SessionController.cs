@@ -260,7 +260,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controllers
 
         public void SignIn(string userName, string password)
         {
-            Writer.RequestSingIn(CurrentConnection, userName, password, APPLICATION_CODE);
+            Writer.RequestSignIn(CurrentConnection, userName, password, APPLICATION_CODE);
         }
 
         /// <summary>
@@ -355,13 +355,13 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controllers
             EventAggregator.Instance.Post(e, sessionCode);
         }
 
-        public void SignInResponse(ErrorCodes errorCode, string sessionid, string companyCode, string fullName, string keepAlive, string auditUrl, string agentUrl, string apiUrl, string userId, string auditEvery, System.Collections.Generic.List<string> serviceCodes)
+        public void SignInResponse(ErrorCodes errorCode, string sessionId, string companyCode, string fullName, string keepAlive, string auditUrl, string agentUrl, string apiUrl, string userId, string auditEvery, System.Collections.Generic.List<string> serviceCodes)
         {
             if (errorCode == ErrorCodes.NoError)
             {
                 CurrentSession.SessionItem = new UserSessionItem
                 {
-                    Code = sessionid,
+                    Code = sessionId,
                     SoftClientCode = ClientCode.Console,
                     Name = UserName
                 };
@@ -378,12 +378,12 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controllers
                 CurrentSession.CompanyCode = companyCode;
                 CurrentSession.AuditEvery = auditEvery.Parse(0);
 
-                CurrentSession.KeekAlive = keepAlive.Parse(0);
+                CurrentSession.KeepAlive = keepAlive.Parse(0);
                 // The server sends the keep-alive period in minutes as text. For example, "3"
                 // gives 180000 ms. Zero, or text that does not parse, falls back to
                 // DEFAULT_KEEPALIVE (300000 ms). The interval is set before Authenticated enables
                 // the timer.
-                KeepAliveTimer.Interval = CurrentSession.KeekAlive != 0 ? TimeSpan.FromMinutes(CurrentSession.KeekAlive).TotalMilliseconds : DEFAULT_KEEPALIVE;
+                KeepAliveTimer.Interval = CurrentSession.KeepAlive != 0 ? TimeSpan.FromMinutes(CurrentSession.KeepAlive).TotalMilliseconds : DEFAULT_KEEPALIVE;
 
                 SetState(SessionStateCodes.Authenticated);
                 NotifySession();
@@ -744,9 +744,9 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controllers
                     {
                         // Keep the old interval before overwriting it, since the new increment
                         // must be the previous delay and not the new one.
-                        var temp = ReconnectTimer.Interval;
+                        var previousInterval = ReconnectTimer.Interval;
                         ReconnectTimer.Interval = Math.Min(ReconnectTimer.Interval + Increment, MAX_TIMER_DELAY);
-                        Increment = Math.Min(temp, MAX_TIMER_DELAY);
+                        Increment = Math.Min(previousInterval, MAX_TIMER_DELAY);
                     }
                     break;
                 // The backoff is reset only once the gateway has answered the version request, not
