@@ -65,7 +65,7 @@ namespace Dalratra.Helpers
 		/// Strips the zero bytes that pad a big-endian unsigned integer (a Diffie-Hellman secret) at its start.
 		/// </summary>
 		/// <param name="data">The integer.</param>
-		public static void StripTrailingZeros(ref byte[] data)
+		public static void StripLeadingZeros(ref byte[] data)
 		{
 			int size = GetSize(data);
 			if (size != data.Length)

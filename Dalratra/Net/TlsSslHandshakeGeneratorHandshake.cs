@@ -240,7 +240,7 @@ namespace Dalratra.Net {
 
               ko = diffieHellman.GetPublicKey ( );
               secret = diffieHellman.GetSharedSecretKey ( ys);
-              RndHelper.StripTrailingZeros ( ref secret);
+              RndHelper.StripLeadingZeros ( ref secret);
             }
           }
 
@@ -514,7 +514,7 @@ namespace Dalratra.Net {
 
               s = _dh.GetSharedSecretKey ( ys);
 
-              RndHelper.StripTrailingZeros ( ref s);
+              RndHelper.StripLeadingZeros ( ref s);
             } catch {
               s = null;
             }
