@@ -107,7 +107,7 @@ namespace Dalratra.Net
 			TlsSslProtocol protocolVersion,
 			TlsSslCipherSuite allowedSuites,
 			byte[] sessionID,
-			int prefferedSuite)
+			int preferredSuite)
 			: base(HshkMessageType.ClientHello)
 		{
 			this._protocolVersion = (int)protocolVersion;
@@ -132,18 +132,18 @@ namespace Dalratra.Net
 			ArrayList arrCiphers = new ArrayList();
 			for (int i = 0; i < Suites.Length; i += 2)
 			{
-				long algoritm = Suites[i];
+				long algorithm = Suites[i];
 				int suite = (int)Suites[i + 1];
 
-				if ((suite != prefferedSuite) && (((long)allowedSuites & algoritm) != 0)) {
+				if ((suite != preferredSuite) && (((long)allowedSuites & algorithm) != 0)) {
 					arrCiphers.Add((byte)(suite >> 8));
 					arrCiphers.Add((byte)(suite & 0xFF));
 				}
 			}
 
-			if (prefferedSuite >= 0) {
-				arrCiphers.Insert(0, (byte)(prefferedSuite & 0xFF));
-				arrCiphers.Insert(0, (byte)(prefferedSuite >> 8));
+			if (preferredSuite >= 0) {
+				arrCiphers.Insert(0, (byte)(preferredSuite & 0xFF));
+				arrCiphers.Insert(0, (byte)(preferredSuite >> 8));
 			}
 
 			this._ciphers = (byte[])arrCiphers.ToArray(typeof(byte));
