@@ -1087,7 +1087,7 @@ namespace Dalratra.Net
 		{ 
 			get 
 			{
-				if (NumericOption(SocketOptionLevel.Tcp, SocketOptionName.Debug) == 0) 
+				if (NumericOption(SocketOptionLevel.Tcp, SocketOptionName.NoDelay) == 0) 
 				{
 					return false;
 				} 
@@ -1099,7 +1099,7 @@ namespace Dalratra.Net
 
 			set 
 			{
-				SetSocketOption(SocketOptionLevel.Tcp, SocketOptionName.Debug, value ? 1 : 0);				
+				SetSocketOption(SocketOptionLevel.Tcp, SocketOptionName.NoDelay, value ? 1 : 0);				
 			}
 		}
 
