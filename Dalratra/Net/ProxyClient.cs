@@ -259,7 +259,7 @@ namespace Dalratra.Net
 				throw;
 			}
 		}
-		#endregion Construcotrs
+		#endregion Constructors
 
 		#region Methods
 
@@ -287,7 +287,7 @@ namespace Dalratra.Net
 			// Each asynchronous connect drops any current connection and starts on a fresh socket
 			// with the stored options applied.
 			Disconnect();
-			EnsuresClientProxySocket();
+			EnsureClientProxySocket();
 
 			// _active is not set here; it becomes true only in EndConnect.
 			IAsyncResult retVal = _clientProxySocket.BeginConnect(address, port, requestCallback, state);
@@ -358,7 +358,7 @@ namespace Dalratra.Net
         public IAsyncResult BeginConnect(string host, int port, AsyncCallback requestCallback, Object state)
 		{
 			Disconnect();
-			EnsuresClientProxySocket();
+			EnsureClientProxySocket();
 
             IAsyncResult retVal = _clientProxySocket.BeginConnect(host, port, requestCallback, state);
 
@@ -423,7 +423,7 @@ namespace Dalratra.Net
 		public IAsyncResult BeginConnect(IPEndPoint remoteEndPoint, AsyncCallback requestCallback, Object state) 
 		{
 			Disconnect();
-			EnsuresClientProxySocket();
+			EnsureClientProxySocket();
 
 			IAsyncResult retVal = _clientProxySocket.BeginConnect(remoteEndPoint, requestCallback, state);
 
@@ -512,7 +512,7 @@ namespace Dalratra.Net
 				throw new ArgumentNullException("remoteEndPoint");
 			
 			Disconnect();
-			EnsuresClientProxySocket();
+			EnsureClientProxySocket();
 
 			_clientProxySocket.Connect (remoteEndPoint);
 			_active = true;
@@ -837,7 +837,7 @@ namespace Dalratra.Net
 		/// Creates a socket only when none exists, applying the stored options right away so
 		/// settings made before connecting reach it.
 		/// </summary>
-		void EnsuresClientProxySocket()
+		void EnsureClientProxySocket()
 		{
 			if (_clientProxySocket == null)
 			{
@@ -945,7 +945,7 @@ namespace Dalratra.Net
 		void SetSocketOption(SocketOptionLevel optionLevel, SocketOptionName optionName, object value) 
 		{
 			// The value is always recorded, even when a socket exists, so a socket created later
-			// by Disconnect and EnsuresClientProxySocket gets the same options.
+			// by Disconnect and EnsureClientProxySocket gets the same options.
 			string key = (int)optionLevel + "_" + (int)optionName;
 			_options[key] = value;
 
@@ -1224,7 +1224,7 @@ namespace Dalratra.Net
 				if (_clientProxySocket != null)
 				{ 
 					Disconnect();
-					EnsuresClientProxySocket();
+					EnsureClientProxySocket();
 				}
 			}
 		}
