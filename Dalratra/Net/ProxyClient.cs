@@ -290,9 +290,7 @@ namespace Dalratra.Net
 			EnsureClientProxySocket();
 
 			// _active is not set here; it becomes true only in EndConnect.
-			IAsyncResult retVal = _clientProxySocket.BeginConnect(address, port, requestCallback, state);
-
-			return retVal;
+			return _clientProxySocket.BeginConnect(address, port, requestCallback, state);
 		}
 
         /// <summary>
@@ -360,9 +358,7 @@ namespace Dalratra.Net
 			Disconnect();
 			EnsureClientProxySocket();
 
-            IAsyncResult retVal = _clientProxySocket.BeginConnect(host, port, requestCallback, state);
-
-			return retVal;
+            return _clientProxySocket.BeginConnect(host, port, requestCallback, state);
 		}
 
         /// <summary>
@@ -425,9 +421,7 @@ namespace Dalratra.Net
 			Disconnect();
 			EnsureClientProxySocket();
 
-			IAsyncResult retVal = _clientProxySocket.BeginConnect(remoteEndPoint, requestCallback, state);
-
-			return retVal;
+			return _clientProxySocket.BeginConnect(remoteEndPoint, requestCallback, state);
 		}
 
         /// <summary>
@@ -757,7 +751,7 @@ namespace Dalratra.Net
 					IDisposable netStream = _dataStream;
 					if (netStream != null) 
 					{
-						((IDisposable)netStream).Dispose();
+						netStream.Dispose();
 					}
 					else if (_clientProxySocket != null) 
 					{
@@ -1033,7 +1027,7 @@ namespace Dalratra.Net
 					throw new InvalidOperationException("Socket could not be bound.");
 				}                
 
-				socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ExclusiveAddressUse, (int)exclusiveAddressUse);
+				socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ExclusiveAddressUse, exclusiveAddressUse);
 			}
 		}
 
