@@ -596,7 +596,7 @@ namespace Dalratra.Net
 			// empty address list skips the loop, and the finally block then throws NotConnected.
 			IPAddress[] addresses = Dns.GetHostAddresses(hostname);
 			Exception exception = null;
-			ProxySocket psocket = null;
+			ProxySocket psocket6 = null;
 		    ProxySocket psocket4 = null;
 			try 
 			{
@@ -613,7 +613,7 @@ namespace Dalratra.Net
 
 					if (Socket.OSSupportsIPv6) 
 					{
-						psocket= new ProxySocket(_proxyType, _authenticationMethod, _proxyHost,
+						psocket6= new ProxySocket(_proxyType, _authenticationMethod, _proxyHost,
 							_proxyPort, _userName, _password, _domain);
 					}                    
 				}
@@ -639,16 +639,16 @@ namespace Dalratra.Net
 								OptionApply();
 
 								psocket4.Connect(addresses[i], port);
-								if (psocket != null)
-									psocket.Close();
+								if (psocket6 != null)
+									psocket6.Close();
 							}
-							else if (psocket != null) 
+							else if (psocket6 != null) 
 							{
-								psocket.Timeout = ReceiveTimeout;
-								_clientProxySocket = psocket;
+								psocket6.Timeout = ReceiveTimeout;
+								_clientProxySocket = psocket6;
 
 								OptionApply();
-								psocket.Connect(addresses[i], port);
+								psocket6.Connect(addresses[i], port);
 								if (psocket4 != null)
 									psocket4.Close();
 							}
@@ -692,8 +692,8 @@ namespace Dalratra.Net
 				// recorded from earlier addresses are dropped once any address connects.
 				if (!_active)
 				{
-					if (psocket != null)
-						psocket.Close();
+					if (psocket6 != null)
+						psocket6.Close();
 
 					if (psocket4 != null)
 						psocket4.Close ();
