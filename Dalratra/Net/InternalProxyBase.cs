@@ -17,8 +17,8 @@ namespace Dalratra.Net
         /// the same name and parameters on the strategy at hand.
         /// </summary>
         public static readonly MethodInfo AcceptInfo = typeof(ProxyNone).GetMethod("Accept", Type.EmptyTypes);
-        public static readonly MethodInfo Connect0Info = typeof(ProxyNone).GetMethod("Connect", new Type[] { typeof(string), typeof(int) });
-        public static readonly MethodInfo Connect1Info = typeof(ProxyNone).GetMethod("Connect", new Type[] { typeof(IPEndPoint) });
+        public static readonly MethodInfo ConnectHostInfo = typeof(ProxyNone).GetMethod("Connect", new Type[] { typeof(string), typeof(int) });
+        public static readonly MethodInfo ConnectEndPointInfo = typeof(ProxyNone).GetMethod("Connect", new Type[] { typeof(IPEndPoint) });
         public static readonly MethodInfo ListenInfo = typeof(ProxyNone).GetMethod("Listen", new Type[] { typeof(InternalProxyBase) });
 
         /// <summary>
@@ -45,12 +45,12 @@ namespace Dalratra.Net
 
         public virtual IAsyncResult BeginConnect(IPEndPoint endPoint, AsyncCallback callback, object state)
         {
-            return BeginAsync(callback, state, Connect1Info, new object[] { endPoint });
+            return BeginAsync(callback, state, ConnectEndPointInfo, new object[] { endPoint });
         }
 
         public virtual IAsyncResult BeginConnect(string serverName, int serverPort, AsyncCallback callback, object state)
         {
-            return BeginAsync(callback, state, Connect0Info, new object[] { serverName, serverPort });
+            return BeginAsync(callback, state, ConnectHostInfo, new object[] { serverName, serverPort });
         }
 
         public virtual IAsyncResult BeginListen(InternalProxyBase controlSocket, AsyncCallback callback, object state)
@@ -63,7 +63,7 @@ namespace Dalratra.Net
         /// </summary>
         public void EndConnect(IAsyncResult asyncResult)
         {
-            var error = ((AsyncResultEx)asyncResult).Finish(this, Connect0Info) as Exception;
+            var error = ((AsyncResultEx)asyncResult).Finish(this, ConnectHostInfo) as Exception;
             if (error != null)
             {
                 throw error;

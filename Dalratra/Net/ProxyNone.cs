@@ -40,12 +40,12 @@ namespace Dalratra.Net
 
         public override IAsyncResult BeginConnect(IPEndPoint endPoint, AsyncCallback callback, object state)
         {
-            return BeginAsync(callback, state, Connect1Info, new object[] { endPoint });
+            return BeginAsync(callback, state, ConnectEndPointInfo, new object[] { endPoint });
         }
 
         public override IAsyncResult BeginConnect(string serverName, int serverPort, AsyncCallback callback, object state)
         {
-            return BeginAsync(callback, state, Connect0Info, new object[] { serverName, serverPort });
+            return BeginAsync(callback, state, ConnectHostInfo, new object[] { serverName, serverPort });
         }
 
         public override IAsyncResult BeginListen(InternalProxyBase controlSocket, AsyncCallback callback, object state)
