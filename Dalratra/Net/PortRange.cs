@@ -73,9 +73,8 @@ namespace Dalratra.Net
 				}
 				catch (SocketException e)
 				{
-					// 10048 is the Winsock "address already in use" code; only that error moves on
-					// to the next port.
-					if (e.ErrorCode != 10048)
+					// Only "address already in use" moves on to the next port.
+					if (e.ErrorCode != (int)SocketError.AddressAlreadyInUse)
 					{
 						throw new ProxySocketException(e);
 					}
