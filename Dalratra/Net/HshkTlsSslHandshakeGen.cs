@@ -634,12 +634,10 @@ namespace Dalratra.Net {
       if ( _remoteHash != null) _remoteHash.TransformBlock ( buffer, offset, count, buffer, offset);
       if ( _certHash != null) _certHash.TransformBlock ( buffer, offset, count, buffer, offset);
     }
-    private void VerifyCertificate ( string commonName, X509CertificateChain certificate) {
+    private void VerifyCertificate ( string commonName, X509CertificateChain chain) {
       TlsSslCertificateAcceptance verification;
       try {
-        int i = certificate.Count;
-
-        CertificateValidatorRequestInfo info = new CertificateValidatorRequestInfo ( _owner, commonName, certificate);
+        CertificateValidatorRequestInfo info = new CertificateValidatorRequestInfo ( _owner, commonName, chain);
 
         verification = Parameters.CertificateValidator.Validate ( info);
       } catch ( Exception x) {
@@ -647,51 +645,49 @@ namespace Dalratra.Net {
       }
 
       if ( verification != TlsSslCertificateAcceptance.Accepted) {
-        string error;
-        FrgAltDescription error2;
+        string message;
+        FrgAltDescription description;
 
         switch ( verification) {
           case TlsSslCertificateAcceptance.BadCertificate:
-            error = "Server's certificate was rejected by the verifier because it is bad.";
-            error2 = FrgAltDescription.BadCertificate;
+            message = "Server's certificate was rejected by the verifier because it is bad.";
+            description = FrgAltDescription.BadCertificate;
             break;
           case TlsSslCertificateAcceptance.UnsupportedCertificate:
-            error = "Server's certificate was rejected by the verifier because it is unsuported.";
-            error2 = FrgAltDescription.UnsupportedCertificate;
+            message = "Server's certificate was rejected by the verifier because it is unsuported.";
+            description = FrgAltDescription.UnsupportedCertificate;
             break;
           case TlsSslCertificateAcceptance.Revoked:
-            error = "Server's certificate was rejected by the verifier because it is revoked.";
-            error2 = FrgAltDescription.CertificateRevoked;
+            message = "Server's certificate was rejected by the verifier because it is revoked.";
+            description = FrgAltDescription.CertificateRevoked;
             break;
           case TlsSslCertificateAcceptance.Expired:
-            error = "Server's certificate was rejected by the verifier because it has expired.";
-            error2 = FrgAltDescription.CertificateExpired;
+            message = "Server's certificate was rejected by the verifier because it has expired.";
+            description = FrgAltDescription.CertificateExpired;
             break;
           case TlsSslCertificateAcceptance.CertificateUnknown:
-            error = "Server's certificate was rejected by the verifier because of an unknown certificate authority.";
-            error2 = FrgAltDescription.UnknownCA;
-            if ( _serverHello.ProtocolVersion == TlsSslProtocol.SSL30) error2 = FrgAltDescription.CertificateUnknown;
+            message = "Server's certificate was rejected by the verifier because of an unknown certificate authority.";
+            description = FrgAltDescription.UnknownCA;
+            if ( _serverHello.ProtocolVersion == TlsSslProtocol.SSL30) description = FrgAltDescription.CertificateUnknown;
             break;
           case TlsSslCertificateAcceptance.CommonNameMismatch:
-            string n = null;
+            string name = null;
 
-            if ( certificate.Count > 0) n = certificate [ 0].CommonName;
+            if ( chain.Count > 0) name = chain [ 0].CommonName;
 
-            if ( n == null) n = "(n/a)";
+            if ( name == null) name = "(n/a)";
 
-            error = string.Format ( "Server's certificate was rejected by the verifier because the certificate's common name '{0}' does not match the hostname '{1}'.", n, commonName);
-            error2 = FrgAltDescription.CertificateUnknown;
+            message = string.Format ( "Server's certificate was rejected by the verifier because the certificate's common name '{0}' does not match the hostname '{1}'.", name, commonName);
+            description = FrgAltDescription.CertificateUnknown;
             break;
           default:
-            error = "Server's certificate was rejected by the verifier because of other problem.";
-            error2 = FrgAltDescription.CertificateUnknown;
+            message = "Server's certificate was rejected by the verifier because of other problem.";
+            description = FrgAltDescription.CertificateUnknown;
             break;
         }
 
-        throw new SecureSocketException ( error2, error);
+        throw new SecureSocketException ( description, message);
       }
-
-      return;
     }
 
     public TlsSslCipher Cipher {
