@@ -91,7 +91,7 @@ namespace Dalratra.Net {
     protected override void OnAlertReceived ( byte[] buffer, int offset, int count) {
       FrgAlt alert = new FrgAlt ( buffer [ offset], buffer [ offset + 1]);
 
-      if ( alert.Level == FrgAltLevel.Fatal) throw new SecureSocketException ( true, string.Format ( "The remote connection end has reported a fatal error: {0}.", ( FrgAltDescription) alert.Description));
+      if ( alert.Level == FrgAltLevel.Fatal) throw new SecureSocketException ( true, string.Format ( "The remote connection end has reported a fatal error: {0}.", alert.Description));
 
       if ( alert.Description == FrgAltDescription.CloseNotify) Alert ( FrgAltLevel.Warning, alert.Description, false);
     }
@@ -205,7 +205,7 @@ namespace Dalratra.Net {
 
             //  Make sure it's a RSA cert if present
 
-            if ( cert.Algorithm != 0) throw new SecureSocketException ( FrgAltDescription.BadCertificate);
+            if ( cert.Algorithm != CertificateKeyAlgorithm.Rsa) throw new SecureSocketException ( FrgAltDescription.BadCertificate);
 
             //  Copy key parameters from the certificate
 
