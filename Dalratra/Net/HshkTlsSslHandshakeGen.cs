@@ -198,7 +198,7 @@ namespace Dalratra.Net {
 
           AltRsa rsa = null;
           byte[] secret = null;
-          byte[] ko = null;
+          byte[] yc = null;
 
           if ( _serverKeyExchange == null) { //  Doesn't contain anything
             if ( needServerKXMessage) throw new SecureSocketException ( FrgAltDescription.HandshakeFailure, "ServerKeyExchangeHandshake message was not sent by the server.");
@@ -238,7 +238,7 @@ namespace Dalratra.Net {
               byte[] ys = parameters.Y;
               diffieHellman.ImportParameters ( parameters);
 
-              ko = diffieHellman.GetPublicKey ( );
+              yc = diffieHellman.GetPublicKey ( );
               secret = diffieHellman.GetSharedSecretKey ( ys);
               RndHelper.StripLeadingZeros ( ref secret);
             }
@@ -246,16 +246,16 @@ namespace Dalratra.Net {
 
           if ( _serverCertificateRequest != null) {
             if ( _clientCertificate == null) {
-              X509CertificateChain c;
+              X509CertificateChain chain;
               try {
                 CertificateChainProviderRequestInfo info = new CertificateChainProviderRequestInfo ( _owner, _serverCertificateRequest.DngNames);
 
-                c = Parameters.CertificateProvider.GetChain ( info);
+                chain = Parameters.CertificateProvider.GetChain ( info);
               } catch ( Exception x) {
                 throw new SecureSocketException ( "An exception occurred in certificate request handler.", x);
               }
 
-              if ( c == null || c.Count == 0) _clientCertificate = new FrgHandshakeCert ( new X509CertificateChain ( )); else _clientCertificate = new FrgHandshakeCert ( c);
+              if ( chain == null || chain.Count == 0) _clientCertificate = new FrgHandshakeCert ( new X509CertificateChain ( )); else _clientCertificate = new FrgHandshakeCert ( chain);
             }
 
             if ( _clientCertificate.Certificates.Count > 0 || _serverHello.ProtocolVersion >= TlsSslProtocol.TLS10) {
@@ -271,7 +271,7 @@ namespace Dalratra.Net {
           if ( rsa != null) {
             _clientKeyExchange = new HshkClientKeyXchange ( _clientHello.ProtocolVersion);
             _clientKeyExchange.Encrypt ( (int)_serverHello.ProtocolVersion, rsa);
-          } else _clientKeyExchange = new HshkClientKeyXchange ( (int)_serverHello.ProtocolVersion, ko, secret);
+          } else _clientKeyExchange = new HshkClientKeyXchange ( (int)_serverHello.ProtocolVersion, yc, secret);
 
           Enqueue ( _clientKeyExchange);
 
@@ -506,17 +506,17 @@ namespace Dalratra.Net {
 
           if ( Parameters.CertificatePolicy == TlsSslCertificatePolicy.RequireClientCertificate && _clientCertificate == null) throw new SecureSocketException ( FrgAltDescription.CertificateUnknown);
 
-          byte[] s;
+          byte[] preMasterSecret;
 
           if ( _serverHello.Cipher.KeyExchangeAlgorithm != TlsSslKeyExchangeAlgorithm.Rsa) {
             try {
-              byte[] ys = _clientKeyExchange.GetYc ( );
+              byte[] yc = _clientKeyExchange.GetYc ( );
 
-              s = _dh.GetSharedSecretKey ( ys);
+              preMasterSecret = _dh.GetSharedSecretKey ( yc);
 
-              RndHelper.StripLeadingZeros ( ref s);
+              RndHelper.StripLeadingZeros ( ref preMasterSecret);
             } catch {
-              s = null;
+              preMasterSecret = null;
             }
           } else {
             try {
@@ -528,35 +528,35 @@ namespace Dalratra.Net {
                 _rsa.Clear ( );
               }
 
-              s = _clientKeyExchange.Random;
+              preMasterSecret = _clientKeyExchange.Random;
             } catch {
-              s = null;
+              preMasterSecret = null;
             }
 
-            if ( s != null) {
-              if ( s.Length != 48) {
-                Array.Clear ( s, 0, s.Length);
+            if ( preMasterSecret != null) {
+              if ( preMasterSecret.Length != 48) {
+                Array.Clear ( preMasterSecret, 0, preMasterSecret.Length);
 
-                s = null;
+                preMasterSecret = null;
               } else if ( ( Parameters.ConnectionSettings & TlsSslConnectionSettings.IgnoreClientVersion)== 0) {
-                int vc = ( s [ 0] << 8) + s [ 1];
+                int clientVersion = ( preMasterSecret [ 0] << 8) + preMasterSecret [ 1];
 
-                if ( vc != _clientHello.ProtocolVersion) {
-                  Array.Clear ( s, 0, s.Length);
-                  s = null;
+                if ( clientVersion != _clientHello.ProtocolVersion) {
+                  Array.Clear ( preMasterSecret, 0, preMasterSecret.Length);
+                  preMasterSecret = null;
                 }
               }
             }
           }
 
-          if ( s == null) {
-            s = new byte[48];
+          if ( preMasterSecret == null) {
+            preMasterSecret = new byte[48];
 
-            RndHelper.RandomFill ( s, 0, 48);
+            RndHelper.RandomFill ( preMasterSecret, 0, 48);
           }
 
           _securityParameters = new HshkSecuritySettings ( _serverHello.Cipher, TlsSslConnectionEnd.Server, _clientHello.Random, _serverHello.Random);
-          _securityParameters.DeriveMasterSecret ( s);
+          _securityParameters.DeriveMasterSecret ( preMasterSecret);
           _securityParameters.GenerateKeys ( );
 
           PendingReadState = _securityParameters.ReadState;
