@@ -610,10 +610,7 @@ namespace Dalratra.Net {
           _insertEmptyFragments =  ( Parameters.ConnectionSettings & TlsSslConnectionSettings.DontSendEmptyRecord)== 0 && _securityParameters.Cipher.Cbc && _serverHello.ProtocolVersion <= TlsSslProtocol.TLS10;
 
           if (!_abbreviated && ( Parameters.ConnectionSettings & TlsSslConnectionSettings.NoCache)== 0) {
-            bool locked = false;
-            try {
-              System.Threading.Monitor.Enter ( TlsSslSession.SyncRoot, ref locked);
-
+            lock ( TlsSslSession.SyncRoot) {
               string sessionId = TlsSslSession.ToStringID ( _serverHello.SessionId);
               TlsSslSession.Add (
                 sessionId,
@@ -622,7 +619,7 @@ namespace Dalratra.Net {
                   _serverHello.SessionId, _securityParameters.MasterSecret, _serverCertificate, _clientCertificate, _serverHello.CipherID
                 )
               );
-            } finally { if ( locked)  System.Threading.Monitor.Exit ( TlsSslSession.SyncRoot); }
+            }
           }
 
           SetSecureState ( );
@@ -725,17 +722,14 @@ namespace Dalratra.Net {
         if ( _serverHello.SessionId.Length == 0) return null;
 
         string sessionId = TlsSslSession.ToStringID ( _serverHello.SessionId);
-        bool locked = false;
-        try {
-          System.Threading.Monitor.Enter ( TlsSslSession.SyncRoot, ref locked);
-
+        lock ( TlsSslSession.SyncRoot) {
           if (!TlsSslSession.Exists ( sessionId))  {
             TlsSslSession.Add (
               sessionId,
               new TlsSslSession ( sessionId, _serverHello.SessionId, _securityParameters.MasterSecret, _serverCertificate, _clientCertificate, _serverHello.CipherID)
             );
           }
-        } finally { if ( locked)  System.Threading.Monitor.Exit ( TlsSslSession.SyncRoot); }
+        }
 
         return sessionId;
       }
