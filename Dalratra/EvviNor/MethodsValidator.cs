@@ -13,20 +13,20 @@ namespace EvviNor
 		/// </summary>
 		public static string Validate(Type type)
 		{
-			var validator = string.Empty;
+			var failures = string.Empty;
 
 			// Only public fields are returned, and GetValue(null) assumes they are static.
-			var delegates = type.GetFields();
+			var fields = type.GetFields();
 			var i = 0;
 
-			foreach (var d in delegates)
+			foreach (var field in fields)
 			{
-				if (d.FieldType.Equals(typeof (MethodInfo)))
+				if (field.FieldType.Equals(typeof (MethodInfo)))
 				{
-					var o = d.GetValue(null) as MethodInfo;
-					if (o == null)
+					var method = field.GetValue(null) as MethodInfo;
+					if (method == null)
 					{
-						validator += string.Format("Index: {0}, Name: {1} failed; \r\n", i, d.Name);
+						failures += string.Format("Index: {0}, Name: {1} failed; \r\n", i, field.Name);
 					}
 
 					// The index counts MethodInfo fields only, so it skips fields of other types.
@@ -34,7 +34,7 @@ namespace EvviNor
 				}
 			}
 
-			return validator;
+			return failures;
 		}
 	}
 }
