@@ -39,14 +39,14 @@ namespace Dalratra.IO
 		}
 
 		/// <summary>
-		/// Gets the byte indexed at the specified n.
+		/// Gets the byte at the specified index.
 		/// </summary>
-		/// <param name="n">The n.</param>
-		public byte this[int n]
+		/// <param name="index">The index.</param>
+		public byte this[int index]
 		{
             // Reads the internal buffer directly, so indexes past Length but within capacity
             // return stale bytes instead of throwing.
-            get { return GetBuffer()[n]; }
+            get { return GetBuffer()[index]; }
 		}
 
 		/// <summary>
@@ -66,7 +66,7 @@ namespace Dalratra.IO
 			var buffer = GetBuffer();
 			var bytes = new byte[count];
 
-			Array.Copy(buffer, offset, bytes, 0, (int) count);
+			Array.Copy(buffer, offset, bytes, 0, count);
 
 			return bytes;
 		}
