@@ -240,7 +240,7 @@ namespace Dalratra.Net
 		private void PrepareSsl3State()
 		{
 			Ssl3DeriveBytes rnd = new Ssl3DeriveBytes(this._masterSecret, this._serverClient);
-			byte[] clWriteMAC = rnd.GetBytes(this._cipher.MacAlgorithmBlockSize);
+			byte[] clWriteMac = rnd.GetBytes(this._cipher.MacAlgorithmBlockSize);
 			byte[] svWriteMac = rnd.GetBytes(this._cipher.MacAlgorithmBlockSize);
 			byte[] clWriteKey = rnd.GetBytes(this._cipher.KeyMaterialSize);
 			byte[] svWriteKey = rnd.GetBytes(this._cipher.KeyMaterialSize);
@@ -291,7 +291,7 @@ namespace Dalratra.Net
 
 			KeyedHashAlgorithm clWriteHash = new Ssl3Mac(
 				this._cipher.ActiveMacAlgorithm.ToString(),
-				clWriteMAC,
+				clWriteMac,
 				Ssl3MacType.Record);
 			KeyedHashAlgorithm svWriteHash = new Ssl3Mac(
 				this._cipher.ActiveMacAlgorithm.ToString(),
@@ -306,7 +306,7 @@ namespace Dalratra.Net
 			Type macType;
 
 			RandomDBs rnd = new RandomDBs(this._masterSecret, "key expansion", this._serverClient);
-			byte[] clWriteMAC = rnd.GetBytes(this._cipher.MacAlgorithmBlockSize);
+			byte[] clWriteMac = rnd.GetBytes(this._cipher.MacAlgorithmBlockSize);
 			byte[] svWriteMac = rnd.GetBytes(this._cipher.MacAlgorithmBlockSize);
 			byte[] clWriteKey = rnd.GetBytes(this._cipher.KeyMaterialSize);
 			byte[] svWriteKey = rnd.GetBytes(this._cipher.KeyMaterialSize);
@@ -358,7 +358,7 @@ namespace Dalratra.Net
 					throw new NotSupportedException("Unsupported MAC algorithm.");
 			}
 
-			KeyedHashAlgorithm clWriteHash = new HmacHashAlgorithm(macType, clWriteMAC);
+			KeyedHashAlgorithm clWriteHash = new HmacHashAlgorithm(macType, clWriteMac);
 			KeyedHashAlgorithm svWriteHash = new HmacHashAlgorithm(macType, svWriteMac);
 
 			this.GenerateStates(clWriteHash, svWriteHash, clWriteKey, svWriteKey, clWriteIV, svWriteIV);
