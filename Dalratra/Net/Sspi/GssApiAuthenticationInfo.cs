@@ -30,7 +30,7 @@ namespace Dalratra.Net.Sspi
 		///     Initializes a new instance of the <see cref="GssApiAuthenticationInfo" /> class.
 		/// </summary>
 		/// <param name="mechanism">
-		///     The mechanism, which client and sever agree on using. Currently <c>Kerberos</c>, <c>NTLM</c> and
+		///     The mechanism, which client and server agree on using. Currently <c>Kerberos</c>, <c>NTLM</c> and
 		///     <c>Negotiate</c>
 		///     mechanisms are supported on NT platforms.
 		/// </param>
@@ -40,7 +40,7 @@ namespace Dalratra.Net.Sspi
 		///     under which the server is running.
 		/// </param>
 		/// <param name="userName">
-		///     The name of the user to authenticate with. If not specifed, the security subsystem will use credentials
+		///     The name of the user to authenticate with. If not specified, the security subsystem will use credentials
 		///     of the current user.
 		/// </param>
 		/// <param name="password">The password.</param>
@@ -87,7 +87,7 @@ namespace Dalratra.Net.Sspi
 		/// Creates a new instance of the <see cref="GssApiAuthenticationInfo"/> class.
 		/// </summary>
 		/// <param name="mechanism">
-		///     The mechanism, which client and sever agree on using. Currently <c>Kerberos</c>, <c>NTLM</c> and
+		///     The mechanism, which client and server agree on using. Currently <c>Kerberos</c>, <c>NTLM</c> and
 		///     <c>Negotiate</c>
 		///     mechanisms are supported on NT platforms.
 		/// </param>
@@ -97,7 +97,7 @@ namespace Dalratra.Net.Sspi
 		///     under which the server is running.
 		/// </param>
 		/// <param name="userName">
-		///     The name of the user to authenticate with. If not specifed, the security subsystem will use credentials
+		///     The name of the user to authenticate with. If not specified, the security subsystem will use credentials
 		///     of the current user.
 		/// </param>
 		/// <param name="password">The password.</param>
@@ -131,10 +131,10 @@ namespace Dalratra.Net.Sspi
 		}
 
 		/// <summary>
-		/// Gets or sets the mechanism, which client and sever agree on using.
+		/// Gets or sets the mechanism, which client and server agree on using.
 		/// </summary>
 		/// <value>
-		/// The mechanism, which client and sever agree on using.
+		/// The mechanism, which client and server agree on using.
 		/// </value>
 		/// <remarks>
 		/// Currently <c>Kerberos</c>, <c>NTLM</c> and <c>Negotiate</c>
@@ -203,7 +203,7 @@ namespace Dalratra.Net.Sspi
 		/// The name of the user to authenticate with.
 		/// </value>
 		///<remarks>
-		/// If not specifed, the security subsystem will use credentials
+		/// If not specified, the security subsystem will use credentials
 		///     of the current user.
 		///</remarks>
 		public string UserName
