@@ -259,7 +259,7 @@ namespace Dalratra.Net
 				throw;
 			}
 		}
-		#endregion Construcotrs
+		#endregion Constructors
 
 		#region Methods
 
@@ -287,12 +287,10 @@ namespace Dalratra.Net
 			// Each asynchronous connect drops any current connection and starts on a fresh socket
 			// with the stored options applied.
 			Disconnect();
-			EnsuresClientProxySocket();
+			EnsureClientProxySocket();
 
 			// _active is not set here; it becomes true only in EndConnect.
-			IAsyncResult retVal = _clientProxySocket.BeginConnect(address, port, requestCallback, state);
-
-			return retVal;
+			return _clientProxySocket.BeginConnect(address, port, requestCallback, state);
 		}
 
         /// <summary>
@@ -358,11 +356,9 @@ namespace Dalratra.Net
         public IAsyncResult BeginConnect(string host, int port, AsyncCallback requestCallback, Object state)
 		{
 			Disconnect();
-			EnsuresClientProxySocket();
+			EnsureClientProxySocket();
 
-            IAsyncResult retVal = _clientProxySocket.BeginConnect(host, port, requestCallback, state);
-
-			return retVal;
+            return _clientProxySocket.BeginConnect(host, port, requestCallback, state);
 		}
 
         /// <summary>
@@ -423,11 +419,9 @@ namespace Dalratra.Net
 		public IAsyncResult BeginConnect(IPEndPoint remoteEndPoint, AsyncCallback requestCallback, Object state) 
 		{
 			Disconnect();
-			EnsuresClientProxySocket();
+			EnsureClientProxySocket();
 
-			IAsyncResult retVal = _clientProxySocket.BeginConnect(remoteEndPoint, requestCallback, state);
-
-			return retVal;
+			return _clientProxySocket.BeginConnect(remoteEndPoint, requestCallback, state);
 		}
 
         /// <summary>
@@ -512,7 +506,7 @@ namespace Dalratra.Net
 				throw new ArgumentNullException("remoteEndPoint");
 			
 			Disconnect();
-			EnsuresClientProxySocket();
+			EnsureClientProxySocket();
 
 			_clientProxySocket.Connect (remoteEndPoint);
 			_active = true;
@@ -602,7 +596,7 @@ namespace Dalratra.Net
 			// empty address list skips the loop, and the finally block then throws NotConnected.
 			IPAddress[] addresses = Dns.GetHostAddresses(hostname);
 			Exception exception = null;
-			ProxySocket psocket = null;
+			ProxySocket psocket6 = null;
 		    ProxySocket psocket4 = null;
 			try 
 			{
@@ -619,7 +613,7 @@ namespace Dalratra.Net
 
 					if (Socket.OSSupportsIPv6) 
 					{
-						psocket= new ProxySocket(_proxyType, _authenticationMethod, _proxyHost,
+						psocket6= new ProxySocket(_proxyType, _authenticationMethod, _proxyHost,
 							_proxyPort, _userName, _password, _domain);
 					}                    
 				}
@@ -645,16 +639,16 @@ namespace Dalratra.Net
 								OptionApply();
 
 								psocket4.Connect(addresses[i], port);
-								if (psocket != null)
-									psocket.Close();
+								if (psocket6 != null)
+									psocket6.Close();
 							}
-							else if (psocket != null) 
+							else if (psocket6 != null) 
 							{
-								psocket.Timeout = ReceiveTimeout;
-								_clientProxySocket = psocket;
+								psocket6.Timeout = ReceiveTimeout;
+								_clientProxySocket = psocket6;
 
 								OptionApply();
-								psocket.Connect(addresses[i], port);
+								psocket6.Connect(addresses[i], port);
 								if (psocket4 != null)
 									psocket4.Close();
 							}
@@ -698,8 +692,8 @@ namespace Dalratra.Net
 				// recorded from earlier addresses are dropped once any address connects.
 				if (!_active)
 				{
-					if (psocket != null)
-						psocket.Close();
+					if (psocket6 != null)
+						psocket6.Close();
 
 					if (psocket4 != null)
 						psocket4.Close ();
@@ -757,7 +751,7 @@ namespace Dalratra.Net
 					IDisposable netStream = _dataStream;
 					if (netStream != null) 
 					{
-						((IDisposable)netStream).Dispose();
+						netStream.Dispose();
 					}
 					else if (_clientProxySocket != null) 
 					{
@@ -837,7 +831,7 @@ namespace Dalratra.Net
 		/// Creates a socket only when none exists, applying the stored options right away so
 		/// settings made before connecting reach it.
 		/// </summary>
-		void EnsuresClientProxySocket()
+		void EnsureClientProxySocket()
 		{
 			if (_clientProxySocket == null)
 			{
@@ -945,7 +939,7 @@ namespace Dalratra.Net
 		void SetSocketOption(SocketOptionLevel optionLevel, SocketOptionName optionName, object value) 
 		{
 			// The value is always recorded, even when a socket exists, so a socket created later
-			// by Disconnect and EnsuresClientProxySocket gets the same options.
+			// by Disconnect and EnsureClientProxySocket gets the same options.
 			string key = (int)optionLevel + "_" + (int)optionName;
 			_options[key] = value;
 
@@ -1033,7 +1027,7 @@ namespace Dalratra.Net
 					throw new InvalidOperationException("Socket could not be bound.");
 				}                
 
-				socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ExclusiveAddressUse, (int)exclusiveAddressUse);
+				socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ExclusiveAddressUse, exclusiveAddressUse);
 			}
 		}
 
@@ -1087,7 +1081,7 @@ namespace Dalratra.Net
 		{ 
 			get 
 			{
-				if (NumericOption(SocketOptionLevel.Tcp, SocketOptionName.Debug) == 0) 
+				if (NumericOption(SocketOptionLevel.Tcp, SocketOptionName.NoDelay) == 0) 
 				{
 					return false;
 				} 
@@ -1099,7 +1093,7 @@ namespace Dalratra.Net
 
 			set 
 			{
-				SetSocketOption(SocketOptionLevel.Tcp, SocketOptionName.Debug, value ? 1 : 0);				
+				SetSocketOption(SocketOptionLevel.Tcp, SocketOptionName.NoDelay, value ? 1 : 0);				
 			}
 		}
 
@@ -1224,7 +1218,7 @@ namespace Dalratra.Net
 				if (_clientProxySocket != null)
 				{ 
 					Disconnect();
-					EnsuresClientProxySocket();
+					EnsureClientProxySocket();
 				}
 			}
 		}

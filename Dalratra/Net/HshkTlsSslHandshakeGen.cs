@@ -91,7 +91,7 @@ namespace Dalratra.Net {
     protected override void OnAlertReceived ( byte[] buffer, int offset, int count) {
       FrgAlt alert = new FrgAlt ( buffer [ offset], buffer [ offset + 1]);
 
-      if ( alert.Level == FrgAltLevel.Fatal) throw new SecureSocketException ( true, string.Format ( "The remote connection end has reported a fatal error: {0}.", ( FrgAltDescription) alert.Description));
+      if ( alert.Level == FrgAltLevel.Fatal) throw new SecureSocketException ( true, string.Format ( "The remote connection end has reported a fatal error: {0}.", alert.Description));
 
       if ( alert.Description == FrgAltDescription.CloseNotify) Alert ( FrgAltLevel.Warning, alert.Description, false);
     }
@@ -198,14 +198,14 @@ namespace Dalratra.Net {
 
           AltRsa rsa = null;
           byte[] secret = null;
-          byte[] ko = null;
+          byte[] yc = null;
 
           if ( _serverKeyExchange == null) { //  Doesn't contain anything
             if ( needServerKXMessage) throw new SecureSocketException ( FrgAltDescription.HandshakeFailure, "ServerKeyExchangeHandshake message was not sent by the server.");
 
             //  Make sure it's a RSA cert if present
 
-            if ( cert.Algorithm != 0) throw new SecureSocketException ( FrgAltDescription.BadCertificate);
+            if ( cert.Algorithm != CertificateKeyAlgorithm.Rsa) throw new SecureSocketException ( FrgAltDescription.BadCertificate);
 
             //  Copy key parameters from the certificate
 
@@ -238,24 +238,24 @@ namespace Dalratra.Net {
               byte[] ys = parameters.Y;
               diffieHellman.ImportParameters ( parameters);
 
-              ko = diffieHellman.GetPublicKey ( );
+              yc = diffieHellman.GetPublicKey ( );
               secret = diffieHellman.GetSharedSecretKey ( ys);
-              RndHelper.StripTrailingZeros ( ref secret);
+              RndHelper.StripLeadingZeros ( ref secret);
             }
           }
 
           if ( _serverCertificateRequest != null) {
             if ( _clientCertificate == null) {
-              X509CertificateChain c;
+              X509CertificateChain chain;
               try {
                 CertificateChainProviderRequestInfo info = new CertificateChainProviderRequestInfo ( _owner, _serverCertificateRequest.DngNames);
 
-                c = Parameters.CertificateProvider.GetChain ( info);
+                chain = Parameters.CertificateProvider.GetChain ( info);
               } catch ( Exception x) {
                 throw new SecureSocketException ( "An exception occurred in certificate request handler.", x);
               }
 
-              if ( c == null || c.Count == 0) _clientCertificate = new FrgHandshakeCert ( new X509CertificateChain ( )); else _clientCertificate = new FrgHandshakeCert ( c);
+              if ( chain == null || chain.Count == 0) _clientCertificate = new FrgHandshakeCert ( new X509CertificateChain ( )); else _clientCertificate = new FrgHandshakeCert ( chain);
             }
 
             if ( _clientCertificate.Certificates.Count > 0 || _serverHello.ProtocolVersion >= TlsSslProtocol.TLS10) {
@@ -271,7 +271,7 @@ namespace Dalratra.Net {
           if ( rsa != null) {
             _clientKeyExchange = new HshkClientKeyXchange ( _clientHello.ProtocolVersion);
             _clientKeyExchange.Encrypt ( (int)_serverHello.ProtocolVersion, rsa);
-          } else _clientKeyExchange = new HshkClientKeyXchange ( (int)_serverHello.ProtocolVersion, ko, secret);
+          } else _clientKeyExchange = new HshkClientKeyXchange ( (int)_serverHello.ProtocolVersion, yc, secret);
 
           Enqueue ( _clientKeyExchange);
 
@@ -506,17 +506,17 @@ namespace Dalratra.Net {
 
           if ( Parameters.CertificatePolicy == TlsSslCertificatePolicy.RequireClientCertificate && _clientCertificate == null) throw new SecureSocketException ( FrgAltDescription.CertificateUnknown);
 
-          byte[] s;
+          byte[] preMasterSecret;
 
           if ( _serverHello.Cipher.KeyExchangeAlgorithm != TlsSslKeyExchangeAlgorithm.Rsa) {
             try {
-              byte[] ys = _clientKeyExchange.GetYc ( );
+              byte[] yc = _clientKeyExchange.GetYc ( );
 
-              s = _dh.GetSharedSecretKey ( ys);
+              preMasterSecret = _dh.GetSharedSecretKey ( yc);
 
-              RndHelper.StripTrailingZeros ( ref s);
+              RndHelper.StripLeadingZeros ( ref preMasterSecret);
             } catch {
-              s = null;
+              preMasterSecret = null;
             }
           } else {
             try {
@@ -528,35 +528,35 @@ namespace Dalratra.Net {
                 _rsa.Clear ( );
               }
 
-              s = _clientKeyExchange.Random;
+              preMasterSecret = _clientKeyExchange.Random;
             } catch {
-              s = null;
+              preMasterSecret = null;
             }
 
-            if ( s != null) {
-              if ( s.Length != 48) {
-                Array.Clear ( s, 0, s.Length);
+            if ( preMasterSecret != null) {
+              if ( preMasterSecret.Length != 48) {
+                Array.Clear ( preMasterSecret, 0, preMasterSecret.Length);
 
-                s = null;
+                preMasterSecret = null;
               } else if ( ( Parameters.ConnectionSettings & TlsSslConnectionSettings.IgnoreClientVersion)== 0) {
-                int vc = ( s [ 0] << 8) + s [ 1];
+                int clientVersion = ( preMasterSecret [ 0] << 8) + preMasterSecret [ 1];
 
-                if ( vc != _clientHello.ProtocolVersion) {
-                  Array.Clear ( s, 0, s.Length);
-                  s = null;
+                if ( clientVersion != _clientHello.ProtocolVersion) {
+                  Array.Clear ( preMasterSecret, 0, preMasterSecret.Length);
+                  preMasterSecret = null;
                 }
               }
             }
           }
 
-          if ( s == null) {
-            s = new byte[48];
+          if ( preMasterSecret == null) {
+            preMasterSecret = new byte[48];
 
-            RndHelper.RandomFill ( s, 0, 48);
+            RndHelper.RandomFill ( preMasterSecret, 0, 48);
           }
 
           _securityParameters = new HshkSecuritySettings ( _serverHello.Cipher, TlsSslConnectionEnd.Server, _clientHello.Random, _serverHello.Random);
-          _securityParameters.DeriveMasterSecret ( s);
+          _securityParameters.DeriveMasterSecret ( preMasterSecret);
           _securityParameters.GenerateKeys ( );
 
           PendingReadState = _securityParameters.ReadState;
@@ -610,10 +610,7 @@ namespace Dalratra.Net {
           _insertEmptyFragments =  ( Parameters.ConnectionSettings & TlsSslConnectionSettings.DontSendEmptyRecord)== 0 && _securityParameters.Cipher.Cbc && _serverHello.ProtocolVersion <= TlsSslProtocol.TLS10;
 
           if (!_abbreviated && ( Parameters.ConnectionSettings & TlsSslConnectionSettings.NoCache)== 0) {
-            bool locked = false;
-            try {
-              System.Threading.Monitor.Enter ( TlsSslSession.SyncRoot, ref locked);
-
+            lock ( TlsSslSession.SyncRoot) {
               string sessionId = TlsSslSession.ToStringID ( _serverHello.SessionId);
               TlsSslSession.Add (
                 sessionId,
@@ -622,7 +619,7 @@ namespace Dalratra.Net {
                   _serverHello.SessionId, _securityParameters.MasterSecret, _serverCertificate, _clientCertificate, _serverHello.CipherID
                 )
               );
-            } finally { if ( locked)  System.Threading.Monitor.Exit ( TlsSslSession.SyncRoot); }
+            }
           }
 
           SetSecureState ( );
@@ -634,12 +631,10 @@ namespace Dalratra.Net {
       if ( _remoteHash != null) _remoteHash.TransformBlock ( buffer, offset, count, buffer, offset);
       if ( _certHash != null) _certHash.TransformBlock ( buffer, offset, count, buffer, offset);
     }
-    private void VerifyCertificate ( string commonName, X509CertificateChain certificate) {
+    private void VerifyCertificate ( string commonName, X509CertificateChain chain) {
       TlsSslCertificateAcceptance verification;
       try {
-        int i = certificate.Count;
-
-        CertificateValidatorRequestInfo info = new CertificateValidatorRequestInfo ( _owner, commonName, certificate);
+        CertificateValidatorRequestInfo info = new CertificateValidatorRequestInfo ( _owner, commonName, chain);
 
         verification = Parameters.CertificateValidator.Validate ( info);
       } catch ( Exception x) {
@@ -647,51 +642,49 @@ namespace Dalratra.Net {
       }
 
       if ( verification != TlsSslCertificateAcceptance.Accepted) {
-        string error;
-        FrgAltDescription error2;
+        string message;
+        FrgAltDescription description;
 
         switch ( verification) {
           case TlsSslCertificateAcceptance.BadCertificate:
-            error = "Server's certificate was rejected by the verifier because it is bad.";
-            error2 = FrgAltDescription.BadCertificate;
+            message = "Server's certificate was rejected by the verifier because it is bad.";
+            description = FrgAltDescription.BadCertificate;
             break;
           case TlsSslCertificateAcceptance.UnsupportedCertificate:
-            error = "Server's certificate was rejected by the verifier because it is unsuported.";
-            error2 = FrgAltDescription.UnsupportedCertificate;
+            message = "Server's certificate was rejected by the verifier because it is unsuported.";
+            description = FrgAltDescription.UnsupportedCertificate;
             break;
           case TlsSslCertificateAcceptance.Revoked:
-            error = "Server's certificate was rejected by the verifier because it is revoked.";
-            error2 = FrgAltDescription.CertificateRevoked;
+            message = "Server's certificate was rejected by the verifier because it is revoked.";
+            description = FrgAltDescription.CertificateRevoked;
             break;
           case TlsSslCertificateAcceptance.Expired:
-            error = "Server's certificate was rejected by the verifier because it has expired.";
-            error2 = FrgAltDescription.CertificateExpired;
+            message = "Server's certificate was rejected by the verifier because it has expired.";
+            description = FrgAltDescription.CertificateExpired;
             break;
           case TlsSslCertificateAcceptance.CertificateUnknown:
-            error = "Server's certificate was rejected by the verifier because of an unknown certificate authority.";
-            error2 = FrgAltDescription.UnknownCA;
-            if ( _serverHello.ProtocolVersion == TlsSslProtocol.SSL30) error2 = FrgAltDescription.CertificateUnknown;
+            message = "Server's certificate was rejected by the verifier because of an unknown certificate authority.";
+            description = FrgAltDescription.UnknownCA;
+            if ( _serverHello.ProtocolVersion == TlsSslProtocol.SSL30) description = FrgAltDescription.CertificateUnknown;
             break;
           case TlsSslCertificateAcceptance.CommonNameMismatch:
-            string n = null;
+            string name = null;
 
-            if ( certificate.Count > 0) n = certificate [ 0].CommonName;
+            if ( chain.Count > 0) name = chain [ 0].CommonName;
 
-            if ( n == null) n = "(n/a)";
+            if ( name == null) name = "(n/a)";
 
-            error = string.Format ( "Server's certificate was rejected by the verifier because the certificate's common name '{0}' does not match the hostname '{1}'.", n, commonName);
-            error2 = FrgAltDescription.CertificateUnknown;
+            message = string.Format ( "Server's certificate was rejected by the verifier because the certificate's common name '{0}' does not match the hostname '{1}'.", name, commonName);
+            description = FrgAltDescription.CertificateUnknown;
             break;
           default:
-            error = "Server's certificate was rejected by the verifier because of other problem.";
-            error2 = FrgAltDescription.CertificateUnknown;
+            message = "Server's certificate was rejected by the verifier because of other problem.";
+            description = FrgAltDescription.CertificateUnknown;
             break;
         }
 
-        throw new SecureSocketException ( error2, error);
+        throw new SecureSocketException ( description, message);
       }
-
-      return;
     }
 
     public TlsSslCipher Cipher {
@@ -729,17 +722,14 @@ namespace Dalratra.Net {
         if ( _serverHello.SessionId.Length == 0) return null;
 
         string sessionId = TlsSslSession.ToStringID ( _serverHello.SessionId);
-        bool locked = false;
-        try {
-          System.Threading.Monitor.Enter ( TlsSslSession.SyncRoot, ref locked);
-
+        lock ( TlsSslSession.SyncRoot) {
           if (!TlsSslSession.Exists ( sessionId))  {
             TlsSslSession.Add (
               sessionId,
               new TlsSslSession ( sessionId, _serverHello.SessionId, _securityParameters.MasterSecret, _serverCertificate, _clientCertificate, _serverHello.CipherID)
             );
           }
-        } finally { if ( locked)  System.Threading.Monitor.Exit ( TlsSslSession.SyncRoot); }
+        }
 
         return sessionId;
       }
