@@ -167,7 +167,7 @@ namespace Dalratra.Net
 		/// <summary>
 		/// Gets the names of the authorities the server accepts.
 		/// </summary>
-		public DistinguishedName[] DngNames
+		public DistinguishedName[] DistinguishedNames
 		{
 			get { return this._names; }
 		}

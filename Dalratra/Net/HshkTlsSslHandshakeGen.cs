@@ -248,7 +248,7 @@ namespace Dalratra.Net {
             if ( _clientCertificate == null) {
               X509CertificateChain chain;
               try {
-                CertificateChainProviderRequestInfo info = new CertificateChainProviderRequestInfo ( _owner, _serverCertificateRequest.DngNames);
+                CertificateChainProviderRequestInfo info = new CertificateChainProviderRequestInfo ( _owner, _serverCertificateRequest.DistinguishedNames);
 
                 chain = Parameters.CertificateProvider.GetChain ( info);
               } catch ( Exception x) {
