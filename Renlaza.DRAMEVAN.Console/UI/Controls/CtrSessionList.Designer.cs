@@ -362,7 +362,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
             this.Controls.Add(this.BottomPanel);
             this.Controls.Add(this.Top);
             this.Name = "CtrSessionList";
-            this.Load += new System.EventHandler(this.CtrConsoleList_Load);
+            this.Load += new System.EventHandler(this.CtrSessionList_Load);
             ((System.ComponentModel.ISupportInitialize)this.clearButton).EndInit();
             ((System.ComponentModel.ISupportInitialize)this.txtSearch).EndInit();
             ((System.ComponentModel.ISupportInitialize)this.btnSearch).EndInit();

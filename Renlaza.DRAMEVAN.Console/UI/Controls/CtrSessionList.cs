@@ -100,12 +100,11 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
         {
             get
             {
-                CtrSessionList instance = this;
                 // Created on first read with session id ascending and then kept. SetFilter and
                 // SearchStartPage change this same instance, so later page requests see the last
                 // sort and search text.
-                SearchFilter result = instance.filter ?? new SearchFilter() { Column = "sessionid", Direction = Common.Util.SortDirection.Ascending };
-                instance.filter = result;
+                SearchFilter result = this.filter ?? new SearchFilter() { Column = "sessionid", Direction = Common.Util.SortDirection.Ascending };
+                this.filter = result;
                 return result;
             }
         }
@@ -205,9 +204,9 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
         }
 
         /// <summary>
-        /// Adds the contex menu events.
+        /// Adds the context menu events.
         /// </summary>
-        private void AddContexMenuEvents()
+        private void AddContextMenuEvents()
         {
             this.tsmrOpenSession.Click += new System.EventHandler(this.tsmiOpenSession_Click);
             this.tsmiUsername.Click += new System.EventHandler(this.tsmiUsername_Click);
@@ -267,15 +266,15 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
         }
 
         /// <summary>
-        /// Handles the Load event of the CtrConsoleList control.
+        /// Handles the Load event of the CtrSessionList control.
         /// </summary>
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
-        private void CtrConsoleList_Load(object sender, EventArgs e)
+        private void CtrSessionList_Load(object sender, EventArgs e)
         {
             // Menu handlers are attached here, not in InitializeComponent. Running this twice
             // would fire every sort and refresh handler twice per click.
-            this.AddContexMenuEvents();
+            this.AddContextMenuEvents();
             this.SearchStartPage();
         }
 
