@@ -26,7 +26,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
         private Telerik.WinControls.UI.RadLabel lbNoUsersInfo;
         private Telerik.WinControls.UI.RadPanel CentralPanel;
         private Telerik.WinControls.UI.RadContextMenu radContextMenu1;
-        private Telerik.WinControls.UI.RadMenuItem tsmrOpenSession;
+        private Telerik.WinControls.UI.RadMenuItem tsmiOpenSession;
         private Telerik.WinControls.UI.RadMenuItem tsmiChat;
         private Telerik.WinControls.UI.RadMenuItem tsmiUsername;
         private Telerik.WinControls.UI.RadMenuItem tsmiSessionId;
@@ -76,7 +76,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
             this.leftArrow = new System.Windows.Forms.PictureBox();
             this.CentralPanel = new Telerik.WinControls.UI.RadPanel();
             this.radContextMenu1 = new Telerik.WinControls.UI.RadContextMenu(this.components);
-            this.tsmrOpenSession = new Telerik.WinControls.UI.RadMenuItem();
+            this.tsmiOpenSession = new Telerik.WinControls.UI.RadMenuItem();
             this.tsmiChat = new Telerik.WinControls.UI.RadMenuItem();
             this.tsmiUsername = new Telerik.WinControls.UI.RadMenuItem();
             this.tsmiNameAsc = new Telerik.WinControls.UI.RadMenuItem();
@@ -302,14 +302,14 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
             this.CentralPanel.RootElement.ToolTipText = resources.GetString("CentralPanel.RootElement.ToolTipText");
 
             // radContextMenu1
-            this.radContextMenu1.Items.AddRange(new Telerik.WinControls.RadItem[] { this.tsmrOpenSession, this.tsmiChat, this.tsmiUsername, this.tsmiSessionId, this.tsmiRefreshList });
+            this.radContextMenu1.Items.AddRange(new Telerik.WinControls.RadItem[] { this.tsmiOpenSession, this.tsmiChat, this.tsmiUsername, this.tsmiSessionId, this.tsmiRefreshList });
             this.radContextMenu1.ThemeName = "DefaultTheme";
             this.radContextMenu1.DropDownOpening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip_Opening);
 
-            // tsmrOpenSession
-            resources.ApplyResources(this.tsmrOpenSession, "tsmrOpenSession");
-            this.tsmrOpenSession.Name = "tsmrOpenSession";
-            this.tsmrOpenSession.Visibility = Telerik.WinControls.ElementVisibility.Visible;
+            // tsmiOpenSession
+            resources.ApplyResources(this.tsmiOpenSession, "tsmiOpenSession");
+            this.tsmiOpenSession.Name = "tsmiOpenSession";
+            this.tsmiOpenSession.Visibility = Telerik.WinControls.ElementVisibility.Visible;
 
             // tsmiChat
             resources.ApplyResources(this.tsmiChat, "tsmiChat");

@@ -208,7 +208,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
         /// </summary>
         private void AddContextMenuEvents()
         {
-            this.tsmrOpenSession.Click += new System.EventHandler(this.tsmiOpenSession_Click);
+            this.tsmiOpenSession.Click += new System.EventHandler(this.tsmiOpenSession_Click);
             this.tsmiUsername.Click += new System.EventHandler(this.tsmiUsername_Click);
             this.tsmiSessionId.Click += new System.EventHandler(this.tsmiSessionId_Click);
             this.tsmiRefreshList.Click += new System.EventHandler(this.tsmiRefreshList_Click);
@@ -262,7 +262,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
         {
             // Open session is hidden when nothing is selected. The column, sort and refresh items
             // always stay visible.
-            this.tsmrOpenSession.Visibility = this.SessionListControl.SelectedItem != null ? Telerik.WinControls.ElementVisibility.Visible : Telerik.WinControls.ElementVisibility.Hidden;
+            this.tsmiOpenSession.Visibility = this.SessionListControl.SelectedItem != null ? Telerik.WinControls.ElementVisibility.Visible : Telerik.WinControls.ElementVisibility.Hidden;
         }
 
         /// <summary>
