@@ -83,7 +83,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
 
         #region " Control "
 
-        private void CtrlChat_Load(object sender, EventArgs e)
+        private void CtrChat_Load(object sender, EventArgs e)
         {
             RadDocument mydocument = new RadDocument();
             // Zero paragraph spacing, zero page margins and single line spacing keep the message
@@ -101,11 +101,11 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
                 Controller.Load();
         }
 
-        private void CtrlChat_VisibleChanged(object sender, EventArgs e)
+        private void CtrChat_VisibleChanged(object sender, EventArgs e)
         {
         }
 
-        private void textBox1_KeyDown(object sender, KeyEventArgs e)
+        private void MessageTextBox_KeyDown(object sender, KeyEventArgs e)
         {
             // Only the Return key triggers a send, and it is kept from the multiline box; other keys
             // pass through to it.
@@ -368,7 +368,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
             this.MessageTextBox.RootElement.Text = resources.GetString("MessageTextBox.RootElement.Text");
             this.MessageTextBox.RootElement.TextOrientation = ((System.Windows.Forms.Orientation)(resources.GetObject("MessageTextBox.RootElement.TextOrientation")));
             this.MessageTextBox.ThemeName = "DefaultTheme";
-            this.MessageTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox1_KeyDown);
+            this.MessageTextBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MessageTextBox_KeyDown);
             // 
             // btnSend
             // 
@@ -462,8 +462,8 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.radPanel1);
             this.Name = "CtrChat";
-            this.Load += new System.EventHandler(this.CtrlChat_Load);
-            this.VisibleChanged += new System.EventHandler(this.CtrlChat_VisibleChanged);
+            this.Load += new System.EventHandler(this.CtrChat_Load);
+            this.VisibleChanged += new System.EventHandler(this.CtrChat_VisibleChanged);
             ((System.ComponentModel.ISupportInitialize)(this.chatConversationBox)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.MessageTextBox)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnSend)).EndInit();
