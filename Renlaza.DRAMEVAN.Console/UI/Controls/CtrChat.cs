@@ -85,15 +85,15 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
 
         private void CtrChat_Load(object sender, EventArgs e)
         {
-            RadDocument mydocument = new RadDocument();
+            RadDocument document = new RadDocument();
             // Zero paragraph spacing, zero page margins and single line spacing keep the message
             // lines packed together.
-            mydocument.ParagraphDefaultSpacingBefore = 0;
+            document.ParagraphDefaultSpacingBefore = 0;
 
-            mydocument.PageViewMargin = new SizeF(0, 0);
-            mydocument.LineSpacing = 1;
+            document.PageViewMargin = new SizeF(0, 0);
+            document.LineSpacing = 1;
 
-            chatConversationBox.Document = mydocument;
+            chatConversationBox.Document = document;
 
             // With no controller attached, the document is still set up but Controller.Load is
             // skipped.
@@ -147,27 +147,27 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
         private void AppendText(DateTime date, string user, string text, StyleDefinition userStyle)
         {
             // Formatted with the current culture's default date and time pattern.
-            Span ls_time = new Span(date.ToString());
-            ls_time.Style = RadDateStyle;
+            Span dateSpan = new Span(date.ToString());
+            dateSpan.Style = RadDateStyle;
 
-            Span ls_user = new Span(string.Format(Renlaza.DRAMEVAN.Console.Properties.Messages.ChatSay, user));
-            ls_user.Style = userStyle;
+            Span userSpan = new Span(string.Format(Renlaza.DRAMEVAN.Console.Properties.Messages.ChatSay, user));
+            userSpan.Style = userStyle;
 
-            Span ls_chat = new Span(text);
-            ls_chat.Style = RadMessageStyle;
+            Span textSpan = new Span(text);
+            textSpan.Style = RadMessageStyle;
 
-            Paragraph ls_paragraph = new Paragraph();
-            ls_paragraph.Inlines.Add(ls_time);
-            ls_paragraph.Inlines.Add((new Span(FormattingSymbolLayoutBox.LINE_BREAK)));
-            ls_paragraph.Inlines.Add(ls_user);
-            ls_paragraph.Inlines.Add((new Span(FormattingSymbolLayoutBox.LINE_BREAK)));
-            ls_paragraph.Inlines.Add(ls_chat);
-            ls_paragraph.TextAlignment = RadTextAlignment.Left;
+            Paragraph paragraph = new Paragraph();
+            paragraph.Inlines.Add(dateSpan);
+            paragraph.Inlines.Add(new Span(FormattingSymbolLayoutBox.LINE_BREAK));
+            paragraph.Inlines.Add(userSpan);
+            paragraph.Inlines.Add(new Span(FormattingSymbolLayoutBox.LINE_BREAK));
+            paragraph.Inlines.Add(textSpan);
+            paragraph.TextAlignment = RadTextAlignment.Left;
 
-            Section mysection = chatConversationBox.Document.Sections.First;
+            Section section = chatConversationBox.Document.Sections.First;
             // The new paragraph goes before the last block, so that block stays last and messages
             // appear in arrival order. This needs a first section with at least one block.
-            mysection.Blocks.AddBefore(mysection.Blocks.Last, ls_paragraph);
+            section.Blocks.AddBefore(section.Blocks.Last, paragraph);
             // Moves the caret to the end so it sits after the newest message.
             chatConversationBox.Document.CaretPosition.MoveToLastPositionInDocument();
 
@@ -185,7 +185,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
             // Whitespace-only input never reaches the controller.
             if (!string.IsNullOrWhiteSpace(text))
             {
-                MessageInfo infopag = new MessageInfo()
+                MessageInfo message = new MessageInfo()
                 {
                     MessageType = MessageTypeCode.Sent,
                     Text = text,
@@ -194,10 +194,10 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
 
                 // Controller must be set before sending, unlike Load, which tolerates null. If
                 // SendChat throws, nothing is echoed and the typed text stays.
-                Controller.SendChat(infopag);
+                Controller.SendChat(message);
                 // The local echo reuses the same Date object as the sent message, so both carry
                 // the same timestamp.
-                AddSenderText(infopag.Text, infopag.Date);
+                AddSenderText(message.Text, message.Date);
                 // Clears the box only after a send. Empty or whitespace-only input is neither sent
                 // nor cleared.
                 MessageTextBox.Lines = null;
