@@ -549,7 +549,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls.RemoteControl
 
         private bool Value(ToggleState state)
         {
-            return (state == ToggleState.On) ? true : false;
+            return state == ToggleState.On;
         }
 
         #endregion
