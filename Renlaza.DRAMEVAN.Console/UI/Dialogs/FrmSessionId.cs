@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using Renlaza.DRAMEVAN.Common.Util;
 using Renlaza.DRAMEVAN.Console.Entities;
 using Renlaza.DRAMEVAN.Console.Interfaces.UI;
 using Renlaza.DRAMEVAN.Console.UI.Controllers;
@@ -48,19 +49,19 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
                 // The links block fills placeholder {3} of MailBoxCaption.
                 message.AppendLine();
                 message.AppendLine("Windows: ");
-                // AgentUrlFormat takes the OS type as {0} and the company code as {1}; here
-                // Windows is 0, Linux 2 and Mac 3.
-                message.AppendFormat(value.AgentUrlFormat, 0, value.CompanyCode);
+                // AgentUrlFormat takes the OS type as {0}, the agent's client code, and the company
+                // code as {1}.
+                message.AppendFormat(value.AgentUrlFormat, (int)ClientCode.Windows, value.CompanyCode);
                 // AppendFormat adds no line break, so each link needs its own AppendLine.
                 message.AppendLine();
                 message.AppendLine();
                 message.AppendLine("Linux: ");
-                message.AppendFormat(value.AgentUrlFormat, 2, // OsType linux
+                message.AppendFormat(value.AgentUrlFormat, (int)ClientCode.Linux,
                     value.CompanyCode);
                 message.AppendLine();
                 message.AppendLine();
                 message.AppendLine("Mac: ");
-                message.AppendFormat(value.AgentUrlFormat, 3, // OsType mac
+                message.AppendFormat(value.AgentUrlFormat, (int)ClientCode.Mac,
                     value.CompanyCode);
                 message.AppendLine();
 
