@@ -25,20 +25,20 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
         /// <summary>
         /// Sets the assembly information.
         /// </summary>
-        /// <value>The assemmbly info.</value>
+        /// <value>The assembly info.</value>
         public ApplicationInfo AssemblyInfo
         {
             set
             {
                 this.Text = value.Title;
-                StringBuilder helpString = new StringBuilder();
+                StringBuilder description = new StringBuilder();
 
-                helpString.AppendLine(value.Description);
-                helpString.AppendLine(value.Company);
-                helpString.AppendFormat(Messages.Version, value.Version);
-                helpString.AppendLine();
+                description.AppendLine(value.Description);
+                description.AppendLine(value.Company);
+                description.AppendFormat(Messages.Version, value.Version);
+                description.AppendLine();
 
-                this.textBoxDescription.Text += helpString.ToString();
+                this.textBoxDescription.Text += description.ToString();
             }
         }
 
@@ -50,13 +50,13 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
         {
             set
             {
-                StringBuilder helpString = new StringBuilder();
-                helpString.AppendFormat(Messages.Gateway, value.Host);
-                helpString.AppendLine();
-                helpString.AppendFormat(Messages.Port, value.Port);
-                helpString.AppendLine();
+                StringBuilder description = new StringBuilder();
+                description.AppendFormat(Messages.Gateway, value.Host);
+                description.AppendLine();
+                description.AppendFormat(Messages.Port, value.Port);
+                description.AppendLine();
 
-                this.textBoxDescription.Text += helpString.ToString();
+                this.textBoxDescription.Text += description.ToString();
             }
         }
      
@@ -68,10 +68,10 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
         {
             set
             {
-                StringBuilder helpString = new StringBuilder();
-                helpString.AppendFormat(Messages.ProtocolVersion, value.Protocol);
+                StringBuilder description = new StringBuilder();
+                description.AppendFormat(Messages.ProtocolVersion, value.Protocol);
 
-                this.textBoxDescription.Text += helpString.ToString();
+                this.textBoxDescription.Text += description.ToString();
             }
         }
 
