@@ -256,7 +256,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
             this.ctrChat1.SetFocus();
         }
 
-        #region Prcoesos internos
+        #region Procesos internos
 
         /// <summary>
         /// Crea una pagina de tipo servicio
@@ -363,7 +363,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
         /// <summary>
         /// Finaliza servicio
         /// </summary>
-        /// <param name="e"></param>
+        /// <param name="service"></param>
         private void OnServiceFinished(ServiceType service)
         {
             RadPageViewPage page = FindServicePage(service);
