@@ -24,20 +24,20 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
             this.ctrChat1 = new Renlaza.DRAMEVAN.Console.UI.Controls.CtrChat();
             this.radPanel1 = new Telerik.WinControls.UI.RadPanel();
             this.pictureBox4 = new System.Windows.Forms.PictureBox();
-            this.plEspecialist = new System.Windows.Forms.Panel();
-            this.tableEspecialist = new System.Windows.Forms.TableLayoutPanel();
+            this.plSpecialist = new System.Windows.Forms.Panel();
+            this.tableSpecialist = new System.Windows.Forms.TableLayoutPanel();
             this.plOptions = new System.Windows.Forms.Panel();
-            this.Centralpanel = new Telerik.WinControls.UI.RadPanel();
+            this.CentralPanel = new Telerik.WinControls.UI.RadPanel();
             this.SessionListControl = new Telerik.WinControls.UI.RadListControl();
-            this.ToPanel = new Telerik.WinControls.UI.RadPanel();
-            this.lbTranferInfo = new System.Windows.Forms.Label();
-            this.lbTranferSessionTittle = new Telerik.WinControls.UI.RadLabel();
+            this.TopPanel = new Telerik.WinControls.UI.RadPanel();
+            this.lbTransferInfo = new System.Windows.Forms.Label();
+            this.lbTransferSessionTitle = new Telerik.WinControls.UI.RadLabel();
             this.pictureBox2 = new System.Windows.Forms.PictureBox();
-            this.BottonPanel = new Telerik.WinControls.UI.RadPanel();
+            this.BottomPanel = new Telerik.WinControls.UI.RadPanel();
             this.btnFileTransfer = new Telerik.WinControls.UI.RadButton();
             this.panel7 = new System.Windows.Forms.Panel();
-            this.txtLastConect = new Telerik.WinControls.UI.RadLabel();
-            this.txtLastConectInfo = new Telerik.WinControls.UI.RadLabel();
+            this.txtLastConnection = new Telerik.WinControls.UI.RadLabel();
+            this.txtLastConnectionInfo = new Telerik.WinControls.UI.RadLabel();
             this.panel6 = new System.Windows.Forms.Panel();
             this.txtMail = new Telerik.WinControls.UI.RadLabel();
             this.txtMailInfo = new Telerik.WinControls.UI.RadLabel();
@@ -47,7 +47,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
             this.radPanel2 = new Telerik.WinControls.UI.RadPanel();
             this.lbAboutSpecialist = new Telerik.WinControls.UI.RadLabel();
             this.panel3 = new System.Windows.Forms.Panel();
-            this.EspecialistTittle = new Telerik.WinControls.UI.RadLabel();
+            this.SpecialistTitle = new Telerik.WinControls.UI.RadLabel();
             this.sessionTheme1 = new Renlaza.DRAMEVAN.Console.UI.Themes.SessionTheme();
             this.defaultTheme1 = new Renlaza.DRAMEVAN.Console.UI.Themes.DefaultTheme();
             this.tableLayoutPanel3.SuspendLayout();
@@ -56,22 +56,22 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
             ((System.ComponentModel.ISupportInitialize)(this.radPanel1)).BeginInit();
             this.radPanel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox4)).BeginInit();
-            this.plEspecialist.SuspendLayout();
-            this.tableEspecialist.SuspendLayout();
+            this.plSpecialist.SuspendLayout();
+            this.tableSpecialist.SuspendLayout();
             this.plOptions.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.Centralpanel)).BeginInit();
-            this.Centralpanel.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.CentralPanel)).BeginInit();
+            this.CentralPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.SessionListControl)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.ToPanel)).BeginInit();
-            this.ToPanel.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.lbTranferSessionTittle)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.TopPanel)).BeginInit();
+            this.TopPanel.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.lbTransferSessionTitle)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.BottonPanel)).BeginInit();
-            this.BottonPanel.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.BottomPanel)).BeginInit();
+            this.BottomPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.btnFileTransfer)).BeginInit();
             this.panel7.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.txtLastConect)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtLastConectInfo)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtLastConnection)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtLastConnectionInfo)).BeginInit();
             this.panel6.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.txtMail)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtMailInfo)).BeginInit();
@@ -82,7 +82,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
             this.radPanel2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.lbAboutSpecialist)).BeginInit();
             this.panel3.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.EspecialistTittle)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SpecialistTitle)).BeginInit();
             this.SuspendLayout();
             // 
             // radPageViewPage1
@@ -94,7 +94,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
             // 
             resources.ApplyResources(this.tableLayoutPanel3, "tableLayoutPanel3");
             this.tableLayoutPanel3.Controls.Add(this.ChatPanel, 0, 0);
-            this.tableLayoutPanel3.Controls.Add(this.plEspecialist, 1, 0);
+            this.tableLayoutPanel3.Controls.Add(this.plSpecialist, 1, 0);
             this.tableLayoutPanel3.Name = "tableLayoutPanel3";
             // 
             // ChatPanel
@@ -145,49 +145,49 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
             this.pictureBox4.Name = "pictureBox4";
             this.pictureBox4.TabStop = false;
             // 
-            // plEspecialist
+            // plSpecialist
             // 
-            resources.ApplyResources(this.plEspecialist, "plEspecialist");
-            this.plEspecialist.Controls.Add(this.tableEspecialist);
-            this.plEspecialist.Name = "plEspecialist";
+            resources.ApplyResources(this.plSpecialist, "plSpecialist");
+            this.plSpecialist.Controls.Add(this.tableSpecialist);
+            this.plSpecialist.Name = "plSpecialist";
             // 
-            // tableEspecialist
+            // tableSpecialist
             // 
-            resources.ApplyResources(this.tableEspecialist, "tableEspecialist");
-            this.tableEspecialist.BackColor = System.Drawing.Color.White;
-            this.tableEspecialist.Controls.Add(this.plOptions, 0, 6);
-            this.tableEspecialist.Controls.Add(this.panel7, 0, 4);
-            this.tableEspecialist.Controls.Add(this.panel6, 0, 3);
-            this.tableEspecialist.Controls.Add(this.panel4, 0, 2);
-            this.tableEspecialist.Controls.Add(this.radPanel2, 0, 0);
-            this.tableEspecialist.Controls.Add(this.panel3, 0, 1);
-            this.tableEspecialist.Name = "tableEspecialist";
+            resources.ApplyResources(this.tableSpecialist, "tableSpecialist");
+            this.tableSpecialist.BackColor = System.Drawing.Color.White;
+            this.tableSpecialist.Controls.Add(this.plOptions, 0, 6);
+            this.tableSpecialist.Controls.Add(this.panel7, 0, 4);
+            this.tableSpecialist.Controls.Add(this.panel6, 0, 3);
+            this.tableSpecialist.Controls.Add(this.panel4, 0, 2);
+            this.tableSpecialist.Controls.Add(this.radPanel2, 0, 0);
+            this.tableSpecialist.Controls.Add(this.panel3, 0, 1);
+            this.tableSpecialist.Name = "tableSpecialist";
             // 
             // plOptions
             // 
             resources.ApplyResources(this.plOptions, "plOptions");
             this.plOptions.BackColor = System.Drawing.Color.FromArgb(242, 242, 242);
-            this.plOptions.Controls.Add(this.Centralpanel);
-            this.plOptions.Controls.Add(this.ToPanel);
-            this.plOptions.Controls.Add(this.BottonPanel);
+            this.plOptions.Controls.Add(this.CentralPanel);
+            this.plOptions.Controls.Add(this.TopPanel);
+            this.plOptions.Controls.Add(this.BottomPanel);
             this.plOptions.Name = "plOptions";
             // 
-            // Centralpanel
+            // CentralPanel
             // 
-            resources.ApplyResources(this.Centralpanel, "Centralpanel");
-            this.Centralpanel.Controls.Add(this.SessionListControl);
-            this.Centralpanel.Name = "Centralpanel";
-            this.Centralpanel.RootElement.AccessibleDescription = resources.GetString("Centralpanel.RootElement.AccessibleDescription");
-            this.Centralpanel.RootElement.AccessibleName = resources.GetString("Centralpanel.RootElement.AccessibleName");
-            this.Centralpanel.RootElement.Alignment = ((System.Drawing.ContentAlignment)(resources.GetObject("Centralpanel.RootElement.Alignment")));
-            this.Centralpanel.RootElement.AngleTransform = ((float)(resources.GetObject("Centralpanel.RootElement.AngleTransform")));
-            this.Centralpanel.RootElement.FlipText = ((bool)(resources.GetObject("Centralpanel.RootElement.FlipText")));
-            this.Centralpanel.RootElement.KeyTip = resources.GetString("Centralpanel.RootElement.KeyTip");
-            this.Centralpanel.RootElement.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("Centralpanel.RootElement.Margin")));
-            this.Centralpanel.RootElement.Text = resources.GetString("Centralpanel.RootElement.Text");
-            this.Centralpanel.RootElement.TextOrientation = ((System.Windows.Forms.Orientation)(resources.GetObject("Centralpanel.RootElement.TextOrientation")));
-            this.Centralpanel.RootElement.ToolTipText = resources.GetString("Centralpanel.RootElement.ToolTipText");
-            this.Centralpanel.ThemeName = "DefaultTheme";
+            resources.ApplyResources(this.CentralPanel, "CentralPanel");
+            this.CentralPanel.Controls.Add(this.SessionListControl);
+            this.CentralPanel.Name = "CentralPanel";
+            this.CentralPanel.RootElement.AccessibleDescription = resources.GetString("CentralPanel.RootElement.AccessibleDescription");
+            this.CentralPanel.RootElement.AccessibleName = resources.GetString("CentralPanel.RootElement.AccessibleName");
+            this.CentralPanel.RootElement.Alignment = ((System.Drawing.ContentAlignment)(resources.GetObject("CentralPanel.RootElement.Alignment")));
+            this.CentralPanel.RootElement.AngleTransform = ((float)(resources.GetObject("CentralPanel.RootElement.AngleTransform")));
+            this.CentralPanel.RootElement.FlipText = ((bool)(resources.GetObject("CentralPanel.RootElement.FlipText")));
+            this.CentralPanel.RootElement.KeyTip = resources.GetString("CentralPanel.RootElement.KeyTip");
+            this.CentralPanel.RootElement.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("CentralPanel.RootElement.Margin")));
+            this.CentralPanel.RootElement.Text = resources.GetString("CentralPanel.RootElement.Text");
+            this.CentralPanel.RootElement.TextOrientation = ((System.Windows.Forms.Orientation)(resources.GetObject("CentralPanel.RootElement.TextOrientation")));
+            this.CentralPanel.RootElement.ToolTipText = resources.GetString("CentralPanel.RootElement.ToolTipText");
+            this.CentralPanel.ThemeName = "DefaultTheme";
             // 
             // SessionListControl
             // 
@@ -205,49 +205,49 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
             this.SessionListControl.RootElement.ToolTipText = resources.GetString("SessionListControl.RootElement.ToolTipText");
             this.SessionListControl.ThemeName = "SessionTheme";
             // 
-            // ToPanel
+            // TopPanel
             // 
-            resources.ApplyResources(this.ToPanel, "ToPanel");
-            this.ToPanel.Controls.Add(this.lbTranferInfo);
-            this.ToPanel.Controls.Add(this.lbTranferSessionTittle);
-            this.ToPanel.Controls.Add(this.pictureBox2);
-            this.ToPanel.Name = "ToPanel";
-            this.ToPanel.RootElement.AccessibleDescription = resources.GetString("ToPanel.RootElement.AccessibleDescription");
-            this.ToPanel.RootElement.AccessibleName = resources.GetString("ToPanel.RootElement.AccessibleName");
-            this.ToPanel.RootElement.Alignment = ((System.Drawing.ContentAlignment)(resources.GetObject("ToPanel.RootElement.Alignment")));
-            this.ToPanel.RootElement.AngleTransform = ((float)(resources.GetObject("ToPanel.RootElement.AngleTransform")));
-            this.ToPanel.RootElement.FlipText = ((bool)(resources.GetObject("ToPanel.RootElement.FlipText")));
-            this.ToPanel.RootElement.KeyTip = resources.GetString("ToPanel.RootElement.KeyTip");
-            this.ToPanel.RootElement.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("ToPanel.RootElement.Margin")));
-            this.ToPanel.RootElement.Text = resources.GetString("ToPanel.RootElement.Text");
-            this.ToPanel.RootElement.TextOrientation = ((System.Windows.Forms.Orientation)(resources.GetObject("ToPanel.RootElement.TextOrientation")));
-            this.ToPanel.RootElement.ToolTipText = resources.GetString("ToPanel.RootElement.ToolTipText");
-            this.ToPanel.ThemeName = "DefaultTheme";
+            resources.ApplyResources(this.TopPanel, "TopPanel");
+            this.TopPanel.Controls.Add(this.lbTransferInfo);
+            this.TopPanel.Controls.Add(this.lbTransferSessionTitle);
+            this.TopPanel.Controls.Add(this.pictureBox2);
+            this.TopPanel.Name = "TopPanel";
+            this.TopPanel.RootElement.AccessibleDescription = resources.GetString("TopPanel.RootElement.AccessibleDescription");
+            this.TopPanel.RootElement.AccessibleName = resources.GetString("TopPanel.RootElement.AccessibleName");
+            this.TopPanel.RootElement.Alignment = ((System.Drawing.ContentAlignment)(resources.GetObject("TopPanel.RootElement.Alignment")));
+            this.TopPanel.RootElement.AngleTransform = ((float)(resources.GetObject("TopPanel.RootElement.AngleTransform")));
+            this.TopPanel.RootElement.FlipText = ((bool)(resources.GetObject("TopPanel.RootElement.FlipText")));
+            this.TopPanel.RootElement.KeyTip = resources.GetString("TopPanel.RootElement.KeyTip");
+            this.TopPanel.RootElement.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("TopPanel.RootElement.Margin")));
+            this.TopPanel.RootElement.Text = resources.GetString("TopPanel.RootElement.Text");
+            this.TopPanel.RootElement.TextOrientation = ((System.Windows.Forms.Orientation)(resources.GetObject("TopPanel.RootElement.TextOrientation")));
+            this.TopPanel.RootElement.ToolTipText = resources.GetString("TopPanel.RootElement.ToolTipText");
+            this.TopPanel.ThemeName = "DefaultTheme";
             // 
-            // lbTranferInfo
+            // lbTransferInfo
             // 
-            resources.ApplyResources(this.lbTranferInfo, "lbTranferInfo");
-            this.lbTranferInfo.AutoEllipsis = true;
-            this.lbTranferInfo.ForeColor = System.Drawing.Color.FromArgb(102, 102, 102);
-            this.lbTranferInfo.Name = "lbTranferInfo";
+            resources.ApplyResources(this.lbTransferInfo, "lbTransferInfo");
+            this.lbTransferInfo.AutoEllipsis = true;
+            this.lbTransferInfo.ForeColor = System.Drawing.Color.FromArgb(102, 102, 102);
+            this.lbTransferInfo.Name = "lbTransferInfo";
             // 
-            // lbTranferSessionTittle
+            // lbTransferSessionTitle
             // 
-            resources.ApplyResources(this.lbTranferSessionTittle, "lbTranferSessionTittle");
-            this.lbTranferSessionTittle.BackColor = System.Drawing.Color.Transparent;
-            this.lbTranferSessionTittle.ForeColor = System.Drawing.Color.FromArgb(0, 187, 214);
-            this.lbTranferSessionTittle.Name = "lbTranferSessionTittle";
-            this.lbTranferSessionTittle.RootElement.AccessibleDescription = resources.GetString("lbTranferSessionTittle.RootElement.AccessibleDescription");
-            this.lbTranferSessionTittle.RootElement.AccessibleName = resources.GetString("lbTranferSessionTittle.RootElement.AccessibleName");
-            this.lbTranferSessionTittle.RootElement.Alignment = ((System.Drawing.ContentAlignment)(resources.GetObject("lbTranferSessionTittle.RootElement.Alignment")));
-            this.lbTranferSessionTittle.RootElement.AngleTransform = ((float)(resources.GetObject("lbTranferSessionTittle.RootElement.AngleTransform")));
-            this.lbTranferSessionTittle.RootElement.ControlBounds = new System.Drawing.Rectangle(0, 114, 214, 22);
-            this.lbTranferSessionTittle.RootElement.FlipText = ((bool)(resources.GetObject("lbTranferSessionTittle.RootElement.FlipText")));
-            this.lbTranferSessionTittle.RootElement.KeyTip = resources.GetString("lbTranferSessionTittle.RootElement.KeyTip");
-            this.lbTranferSessionTittle.RootElement.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("lbTranferSessionTittle.RootElement.Margin")));
-            this.lbTranferSessionTittle.RootElement.Text = resources.GetString("lbTranferSessionTittle.RootElement.Text");
-            this.lbTranferSessionTittle.RootElement.TextOrientation = ((System.Windows.Forms.Orientation)(resources.GetObject("lbTranferSessionTittle.RootElement.TextOrientation")));
-            this.lbTranferSessionTittle.RootElement.ToolTipText = resources.GetString("lbTranferSessionTittle.RootElement.ToolTipText");
+            resources.ApplyResources(this.lbTransferSessionTitle, "lbTransferSessionTitle");
+            this.lbTransferSessionTitle.BackColor = System.Drawing.Color.Transparent;
+            this.lbTransferSessionTitle.ForeColor = System.Drawing.Color.FromArgb(0, 187, 214);
+            this.lbTransferSessionTitle.Name = "lbTransferSessionTitle";
+            this.lbTransferSessionTitle.RootElement.AccessibleDescription = resources.GetString("lbTransferSessionTitle.RootElement.AccessibleDescription");
+            this.lbTransferSessionTitle.RootElement.AccessibleName = resources.GetString("lbTransferSessionTitle.RootElement.AccessibleName");
+            this.lbTransferSessionTitle.RootElement.Alignment = ((System.Drawing.ContentAlignment)(resources.GetObject("lbTransferSessionTitle.RootElement.Alignment")));
+            this.lbTransferSessionTitle.RootElement.AngleTransform = ((float)(resources.GetObject("lbTransferSessionTitle.RootElement.AngleTransform")));
+            this.lbTransferSessionTitle.RootElement.ControlBounds = new System.Drawing.Rectangle(0, 114, 214, 22);
+            this.lbTransferSessionTitle.RootElement.FlipText = ((bool)(resources.GetObject("lbTransferSessionTitle.RootElement.FlipText")));
+            this.lbTransferSessionTitle.RootElement.KeyTip = resources.GetString("lbTransferSessionTitle.RootElement.KeyTip");
+            this.lbTransferSessionTitle.RootElement.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("lbTransferSessionTitle.RootElement.Margin")));
+            this.lbTransferSessionTitle.RootElement.Text = resources.GetString("lbTransferSessionTitle.RootElement.Text");
+            this.lbTransferSessionTitle.RootElement.TextOrientation = ((System.Windows.Forms.Orientation)(resources.GetObject("lbTransferSessionTitle.RootElement.TextOrientation")));
+            this.lbTransferSessionTitle.RootElement.ToolTipText = resources.GetString("lbTransferSessionTitle.RootElement.ToolTipText");
             // 
             // pictureBox2
             // 
@@ -255,22 +255,22 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.TabStop = false;
             // 
-            // BottonPanel
+            // BottomPanel
             // 
-            resources.ApplyResources(this.BottonPanel, "BottonPanel");
-            this.BottonPanel.Controls.Add(this.btnFileTransfer);
-            this.BottonPanel.Name = "BottonPanel";
-            this.BottonPanel.RootElement.AccessibleDescription = resources.GetString("BottonPanel.RootElement.AccessibleDescription");
-            this.BottonPanel.RootElement.AccessibleName = resources.GetString("BottonPanel.RootElement.AccessibleName");
-            this.BottonPanel.RootElement.Alignment = ((System.Drawing.ContentAlignment)(resources.GetObject("BottonPanel.RootElement.Alignment")));
-            this.BottonPanel.RootElement.AngleTransform = ((float)(resources.GetObject("BottonPanel.RootElement.AngleTransform")));
-            this.BottonPanel.RootElement.FlipText = ((bool)(resources.GetObject("BottonPanel.RootElement.FlipText")));
-            this.BottonPanel.RootElement.KeyTip = resources.GetString("BottonPanel.RootElement.KeyTip");
-            this.BottonPanel.RootElement.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("BottonPanel.RootElement.Margin")));
-            this.BottonPanel.RootElement.Text = resources.GetString("BottonPanel.RootElement.Text");
-            this.BottonPanel.RootElement.TextOrientation = ((System.Windows.Forms.Orientation)(resources.GetObject("BottonPanel.RootElement.TextOrientation")));
-            this.BottonPanel.RootElement.ToolTipText = resources.GetString("BottonPanel.RootElement.ToolTipText");
-            this.BottonPanel.ThemeName = "DefaultTheme";
+            resources.ApplyResources(this.BottomPanel, "BottomPanel");
+            this.BottomPanel.Controls.Add(this.btnFileTransfer);
+            this.BottomPanel.Name = "BottomPanel";
+            this.BottomPanel.RootElement.AccessibleDescription = resources.GetString("BottomPanel.RootElement.AccessibleDescription");
+            this.BottomPanel.RootElement.AccessibleName = resources.GetString("BottomPanel.RootElement.AccessibleName");
+            this.BottomPanel.RootElement.Alignment = ((System.Drawing.ContentAlignment)(resources.GetObject("BottomPanel.RootElement.Alignment")));
+            this.BottomPanel.RootElement.AngleTransform = ((float)(resources.GetObject("BottomPanel.RootElement.AngleTransform")));
+            this.BottomPanel.RootElement.FlipText = ((bool)(resources.GetObject("BottomPanel.RootElement.FlipText")));
+            this.BottomPanel.RootElement.KeyTip = resources.GetString("BottomPanel.RootElement.KeyTip");
+            this.BottomPanel.RootElement.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("BottomPanel.RootElement.Margin")));
+            this.BottomPanel.RootElement.Text = resources.GetString("BottomPanel.RootElement.Text");
+            this.BottomPanel.RootElement.TextOrientation = ((System.Windows.Forms.Orientation)(resources.GetObject("BottomPanel.RootElement.TextOrientation")));
+            this.BottomPanel.RootElement.ToolTipText = resources.GetString("BottomPanel.RootElement.ToolTipText");
+            this.BottomPanel.ThemeName = "DefaultTheme";
             // 
             // btnFileTransfer
             // 
@@ -295,43 +295,43 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
             // panel7
             // 
             resources.ApplyResources(this.panel7, "panel7");
-            this.panel7.Controls.Add(this.txtLastConect);
-            this.panel7.Controls.Add(this.txtLastConectInfo);
+            this.panel7.Controls.Add(this.txtLastConnection);
+            this.panel7.Controls.Add(this.txtLastConnectionInfo);
             this.panel7.Name = "panel7";
             // 
-            // txtLastConect
+            // txtLastConnection
             // 
-            resources.ApplyResources(this.txtLastConect, "txtLastConect");
-            this.txtLastConect.ForeColor = System.Drawing.Color.FromArgb(102, 102, 102);
-            this.txtLastConect.Name = "txtLastConect";
-            this.txtLastConect.RootElement.AccessibleDescription = resources.GetString("txtLastConect.RootElement.AccessibleDescription");
-            this.txtLastConect.RootElement.AccessibleName = resources.GetString("txtLastConect.RootElement.AccessibleName");
-            this.txtLastConect.RootElement.Alignment = ((System.Drawing.ContentAlignment)(resources.GetObject("txtLastConect.RootElement.Alignment")));
-            this.txtLastConect.RootElement.AngleTransform = ((float)(resources.GetObject("txtLastConect.RootElement.AngleTransform")));
-            this.txtLastConect.RootElement.FlipText = ((bool)(resources.GetObject("txtLastConect.RootElement.FlipText")));
-            this.txtLastConect.RootElement.KeyTip = resources.GetString("txtLastConect.RootElement.KeyTip");
-            this.txtLastConect.RootElement.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("txtLastConect.RootElement.Margin")));
-            this.txtLastConect.RootElement.Text = resources.GetString("txtLastConect.RootElement.Text");
-            this.txtLastConect.RootElement.TextOrientation = ((System.Windows.Forms.Orientation)(resources.GetObject("txtLastConect.RootElement.TextOrientation")));
-            this.txtLastConect.RootElement.ToolTipText = resources.GetString("txtLastConect.RootElement.ToolTipText");
+            resources.ApplyResources(this.txtLastConnection, "txtLastConnection");
+            this.txtLastConnection.ForeColor = System.Drawing.Color.FromArgb(102, 102, 102);
+            this.txtLastConnection.Name = "txtLastConnection";
+            this.txtLastConnection.RootElement.AccessibleDescription = resources.GetString("txtLastConnection.RootElement.AccessibleDescription");
+            this.txtLastConnection.RootElement.AccessibleName = resources.GetString("txtLastConnection.RootElement.AccessibleName");
+            this.txtLastConnection.RootElement.Alignment = ((System.Drawing.ContentAlignment)(resources.GetObject("txtLastConnection.RootElement.Alignment")));
+            this.txtLastConnection.RootElement.AngleTransform = ((float)(resources.GetObject("txtLastConnection.RootElement.AngleTransform")));
+            this.txtLastConnection.RootElement.FlipText = ((bool)(resources.GetObject("txtLastConnection.RootElement.FlipText")));
+            this.txtLastConnection.RootElement.KeyTip = resources.GetString("txtLastConnection.RootElement.KeyTip");
+            this.txtLastConnection.RootElement.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("txtLastConnection.RootElement.Margin")));
+            this.txtLastConnection.RootElement.Text = resources.GetString("txtLastConnection.RootElement.Text");
+            this.txtLastConnection.RootElement.TextOrientation = ((System.Windows.Forms.Orientation)(resources.GetObject("txtLastConnection.RootElement.TextOrientation")));
+            this.txtLastConnection.RootElement.ToolTipText = resources.GetString("txtLastConnection.RootElement.ToolTipText");
             // 
-            // txtLastConectInfo
+            // txtLastConnectionInfo
             // 
-            resources.ApplyResources(this.txtLastConectInfo, "txtLastConectInfo");
-            this.txtLastConectInfo.BackColor = System.Drawing.Color.Transparent;
-            this.txtLastConectInfo.ForeColor = System.Drawing.Color.FromArgb(0, 187, 214);
-            this.txtLastConectInfo.Name = "txtLastConectInfo";
-            this.txtLastConectInfo.RootElement.AccessibleDescription = resources.GetString("txtLastConectInfo.RootElement.AccessibleDescription");
-            this.txtLastConectInfo.RootElement.AccessibleName = resources.GetString("txtLastConectInfo.RootElement.AccessibleName");
-            this.txtLastConectInfo.RootElement.Alignment = ((System.Drawing.ContentAlignment)(resources.GetObject("txtLastConectInfo.RootElement.Alignment")));
-            this.txtLastConectInfo.RootElement.AngleTransform = ((float)(resources.GetObject("txtLastConectInfo.RootElement.AngleTransform")));
-            this.txtLastConectInfo.RootElement.ControlBounds = new System.Drawing.Rectangle(0, 0, 118, 24);
-            this.txtLastConectInfo.RootElement.FlipText = ((bool)(resources.GetObject("txtLastConectInfo.RootElement.FlipText")));
-            this.txtLastConectInfo.RootElement.KeyTip = resources.GetString("txtLastConectInfo.RootElement.KeyTip");
-            this.txtLastConectInfo.RootElement.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("txtLastConectInfo.RootElement.Margin")));
-            this.txtLastConectInfo.RootElement.Text = resources.GetString("txtLastConectInfo.RootElement.Text");
-            this.txtLastConectInfo.RootElement.TextOrientation = ((System.Windows.Forms.Orientation)(resources.GetObject("txtLastConectInfo.RootElement.TextOrientation")));
-            this.txtLastConectInfo.RootElement.ToolTipText = resources.GetString("txtLastConectInfo.RootElement.ToolTipText");
+            resources.ApplyResources(this.txtLastConnectionInfo, "txtLastConnectionInfo");
+            this.txtLastConnectionInfo.BackColor = System.Drawing.Color.Transparent;
+            this.txtLastConnectionInfo.ForeColor = System.Drawing.Color.FromArgb(0, 187, 214);
+            this.txtLastConnectionInfo.Name = "txtLastConnectionInfo";
+            this.txtLastConnectionInfo.RootElement.AccessibleDescription = resources.GetString("txtLastConnectionInfo.RootElement.AccessibleDescription");
+            this.txtLastConnectionInfo.RootElement.AccessibleName = resources.GetString("txtLastConnectionInfo.RootElement.AccessibleName");
+            this.txtLastConnectionInfo.RootElement.Alignment = ((System.Drawing.ContentAlignment)(resources.GetObject("txtLastConnectionInfo.RootElement.Alignment")));
+            this.txtLastConnectionInfo.RootElement.AngleTransform = ((float)(resources.GetObject("txtLastConnectionInfo.RootElement.AngleTransform")));
+            this.txtLastConnectionInfo.RootElement.ControlBounds = new System.Drawing.Rectangle(0, 0, 118, 24);
+            this.txtLastConnectionInfo.RootElement.FlipText = ((bool)(resources.GetObject("txtLastConnectionInfo.RootElement.FlipText")));
+            this.txtLastConnectionInfo.RootElement.KeyTip = resources.GetString("txtLastConnectionInfo.RootElement.KeyTip");
+            this.txtLastConnectionInfo.RootElement.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("txtLastConnectionInfo.RootElement.Margin")));
+            this.txtLastConnectionInfo.RootElement.Text = resources.GetString("txtLastConnectionInfo.RootElement.Text");
+            this.txtLastConnectionInfo.RootElement.TextOrientation = ((System.Windows.Forms.Orientation)(resources.GetObject("txtLastConnectionInfo.RootElement.TextOrientation")));
+            this.txtLastConnectionInfo.RootElement.ToolTipText = resources.GetString("txtLastConnectionInfo.RootElement.ToolTipText");
             // 
             // panel6
             // 
@@ -453,26 +453,26 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
             // panel3
             // 
             resources.ApplyResources(this.panel3, "panel3");
-            this.panel3.Controls.Add(this.EspecialistTittle);
+            this.panel3.Controls.Add(this.SpecialistTitle);
             this.panel3.Name = "panel3";
             // 
-            // EspecialistTittle
+            // SpecialistTitle
             // 
-            resources.ApplyResources(this.EspecialistTittle, "EspecialistTittle");
-            this.EspecialistTittle.BackColor = System.Drawing.Color.Transparent;
-            this.EspecialistTittle.ForeColor = System.Drawing.Color.FromArgb(153, 153, 153);
-            this.EspecialistTittle.Name = "EspecialistTittle";
-            this.EspecialistTittle.RootElement.AccessibleDescription = resources.GetString("EspecialistTittle.RootElement.AccessibleDescription");
-            this.EspecialistTittle.RootElement.AccessibleName = resources.GetString("EspecialistTittle.RootElement.AccessibleName");
-            this.EspecialistTittle.RootElement.Alignment = ((System.Drawing.ContentAlignment)(resources.GetObject("EspecialistTittle.RootElement.Alignment")));
-            this.EspecialistTittle.RootElement.AngleTransform = ((float)(resources.GetObject("EspecialistTittle.RootElement.AngleTransform")));
-            this.EspecialistTittle.RootElement.ControlBounds = new System.Drawing.Rectangle(0, 5, 118, 33);
-            this.EspecialistTittle.RootElement.FlipText = ((bool)(resources.GetObject("EspecialistTittle.RootElement.FlipText")));
-            this.EspecialistTittle.RootElement.KeyTip = resources.GetString("EspecialistTittle.RootElement.KeyTip");
-            this.EspecialistTittle.RootElement.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("EspecialistTittle.RootElement.Margin")));
-            this.EspecialistTittle.RootElement.Text = resources.GetString("EspecialistTittle.RootElement.Text");
-            this.EspecialistTittle.RootElement.TextOrientation = ((System.Windows.Forms.Orientation)(resources.GetObject("EspecialistTittle.RootElement.TextOrientation")));
-            this.EspecialistTittle.RootElement.ToolTipText = resources.GetString("EspecialistTittle.RootElement.ToolTipText");
+            resources.ApplyResources(this.SpecialistTitle, "SpecialistTitle");
+            this.SpecialistTitle.BackColor = System.Drawing.Color.Transparent;
+            this.SpecialistTitle.ForeColor = System.Drawing.Color.FromArgb(153, 153, 153);
+            this.SpecialistTitle.Name = "SpecialistTitle";
+            this.SpecialistTitle.RootElement.AccessibleDescription = resources.GetString("SpecialistTitle.RootElement.AccessibleDescription");
+            this.SpecialistTitle.RootElement.AccessibleName = resources.GetString("SpecialistTitle.RootElement.AccessibleName");
+            this.SpecialistTitle.RootElement.Alignment = ((System.Drawing.ContentAlignment)(resources.GetObject("SpecialistTitle.RootElement.Alignment")));
+            this.SpecialistTitle.RootElement.AngleTransform = ((float)(resources.GetObject("SpecialistTitle.RootElement.AngleTransform")));
+            this.SpecialistTitle.RootElement.ControlBounds = new System.Drawing.Rectangle(0, 5, 118, 33);
+            this.SpecialistTitle.RootElement.FlipText = ((bool)(resources.GetObject("SpecialistTitle.RootElement.FlipText")));
+            this.SpecialistTitle.RootElement.KeyTip = resources.GetString("SpecialistTitle.RootElement.KeyTip");
+            this.SpecialistTitle.RootElement.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("SpecialistTitle.RootElement.Margin")));
+            this.SpecialistTitle.RootElement.Text = resources.GetString("SpecialistTitle.RootElement.Text");
+            this.SpecialistTitle.RootElement.TextOrientation = ((System.Windows.Forms.Orientation)(resources.GetObject("SpecialistTitle.RootElement.TextOrientation")));
+            this.SpecialistTitle.RootElement.ToolTipText = resources.GetString("SpecialistTitle.RootElement.ToolTipText");
             // 
             // CtrConsoleSession
             // 
@@ -489,22 +489,22 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
             ((System.ComponentModel.ISupportInitialize)(this.radPanel1)).EndInit();
             this.radPanel1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox4)).EndInit();
-            this.plEspecialist.ResumeLayout(false);
-            this.tableEspecialist.ResumeLayout(false);
+            this.plSpecialist.ResumeLayout(false);
+            this.tableSpecialist.ResumeLayout(false);
             this.plOptions.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.Centralpanel)).EndInit();
-            this.Centralpanel.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.CentralPanel)).EndInit();
+            this.CentralPanel.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.SessionListControl)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.ToPanel)).EndInit();
-            this.ToPanel.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.lbTranferSessionTittle)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.TopPanel)).EndInit();
+            this.TopPanel.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.lbTransferSessionTitle)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.BottonPanel)).EndInit();
-            this.BottonPanel.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.BottomPanel)).EndInit();
+            this.BottomPanel.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.btnFileTransfer)).EndInit();
             this.panel7.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.txtLastConect)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.txtLastConectInfo)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtLastConnection)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtLastConnectionInfo)).EndInit();
             this.panel6.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.txtMail)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtMailInfo)).EndInit();
@@ -517,7 +517,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
             ((System.ComponentModel.ISupportInitialize)(this.lbAboutSpecialist)).EndInit();
             this.panel3.ResumeLayout(false);
             this.panel3.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.EspecialistTittle)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SpecialistTitle)).EndInit();
             this.ResumeLayout(false);
         }
 
@@ -530,20 +530,20 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
         private Telerik.WinControls.UI.RadPanel ChatPanel;
         private CtrChat ctrChat1;
         private Telerik.WinControls.UI.RadPanel radPanel1;
-        private System.Windows.Forms.Panel plEspecialist;
-        private System.Windows.Forms.TableLayoutPanel tableEspecialist;
+        private System.Windows.Forms.Panel plSpecialist;
+        private System.Windows.Forms.TableLayoutPanel tableSpecialist;
         private System.Windows.Forms.Panel plOptions;
-        private Telerik.WinControls.UI.RadPanel Centralpanel;
+        private Telerik.WinControls.UI.RadPanel CentralPanel;
         private Telerik.WinControls.UI.RadListControl SessionListControl;
-        private Telerik.WinControls.UI.RadPanel ToPanel;
-        private System.Windows.Forms.Label lbTranferInfo;
-        private Telerik.WinControls.UI.RadLabel lbTranferSessionTittle;
+        private Telerik.WinControls.UI.RadPanel TopPanel;
+        private System.Windows.Forms.Label lbTransferInfo;
+        private Telerik.WinControls.UI.RadLabel lbTransferSessionTitle;
         private System.Windows.Forms.PictureBox pictureBox2;
-        private Telerik.WinControls.UI.RadPanel BottonPanel;
+        private Telerik.WinControls.UI.RadPanel BottomPanel;
         private Telerik.WinControls.UI.RadButton btnFileTransfer;
         private System.Windows.Forms.Panel panel7;
-        private Telerik.WinControls.UI.RadLabel txtLastConect;
-        private Telerik.WinControls.UI.RadLabel txtLastConectInfo;
+        private Telerik.WinControls.UI.RadLabel txtLastConnection;
+        private Telerik.WinControls.UI.RadLabel txtLastConnectionInfo;
         private System.Windows.Forms.Panel panel6;
         private Telerik.WinControls.UI.RadLabel txtMail;
         private Telerik.WinControls.UI.RadLabel txtMailInfo;
@@ -553,7 +553,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
         private Telerik.WinControls.UI.RadPanel radPanel2;
         private Telerik.WinControls.UI.RadLabel lbAboutSpecialist;
         private System.Windows.Forms.Panel panel3;
-        private Telerik.WinControls.UI.RadLabel EspecialistTittle;
+        private Telerik.WinControls.UI.RadLabel SpecialistTitle;
         private System.Windows.Forms.PictureBox pictureBox4;
     }
 }

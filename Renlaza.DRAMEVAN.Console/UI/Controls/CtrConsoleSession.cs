@@ -198,7 +198,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
             // and applies its own rule.
             var enable = state == CurrentState.Online;
 
-            this.plEspecialist.Enabled = enable;
+            this.plSpecialist.Enabled = enable;
             this.ctrChat1.State = state;
         }
 
@@ -211,7 +211,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
             this.txtName.Text = info.FullName;
             this.txtMail.Text = info.Mail;
             // "g" formats with the current culture as short date plus short time, without seconds.
-            this.txtLastConect.Text = info.LastConnection.ToString("g");
+            this.txtLastConnection.Text = info.LastConnection.ToString("g");
         }
         #endregion
 
