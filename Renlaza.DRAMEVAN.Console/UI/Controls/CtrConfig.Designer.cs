@@ -31,7 +31,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
 			{
 				rbNotProxy.IsChecked = !value;
 				rbManual.IsChecked = value;
-				PLmanualConfig.Enabled = value;
+				plManualConfig.Enabled = value;
 			}
 		}
 
@@ -235,7 +235,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
 			this.gbProxy = new System.Windows.Forms.Panel();
 			this.panel4 = new System.Windows.Forms.Panel();
 			this.lbProxyInfo = new Telerik.WinControls.UI.RadLabel();
-			this.PLmanualConfig = new Telerik.WinControls.UI.RadPanel();
+			this.plManualConfig = new Telerik.WinControls.UI.RadPanel();
 			this.txtPort = new Telerik.WinControls.UI.RadTextBox();
 			this.lblProxyHost = new Telerik.WinControls.UI.RadLabel();
 			this.txtUsername = new Telerik.WinControls.UI.RadTextBox();
@@ -248,7 +248,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
 			this.rbManual = new Telerik.WinControls.UI.RadRadioButton();
 			this.rbNotProxy = new Telerik.WinControls.UI.RadRadioButton();
 			this.panel7 = new System.Windows.Forms.Panel();
-			this.lbProxyTittle = new Telerik.WinControls.UI.RadLabel();
+			this.lbProxyTitle = new Telerik.WinControls.UI.RadLabel();
 			this.panel2 = new System.Windows.Forms.Panel();
 			this.radPanel1 = new Telerik.WinControls.UI.RadPanel();
 			this.txtGatewayPort = new Telerik.WinControls.UI.RadTextBox();
@@ -258,7 +258,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
 			this.txtGatewayHost = new Telerik.WinControls.UI.RadTextBox();
 			this.panel3 = new System.Windows.Forms.Panel();
 			this.lbInfoGateway = new Telerik.WinControls.UI.RadLabel();
-			this.lbGatewayTittle = new Telerik.WinControls.UI.RadLabel();
+			this.lbGatewayTitle = new Telerik.WinControls.UI.RadLabel();
 			this.panel1.SuspendLayout();
 			this.panel6.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.radLabel4)).BeginInit();
@@ -267,8 +267,8 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
 			this.gbProxy.SuspendLayout();
 			this.panel4.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.lbProxyInfo)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.PLmanualConfig)).BeginInit();
-			this.PLmanualConfig.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.plManualConfig)).BeginInit();
+			this.plManualConfig.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.txtPort)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.lblProxyHost)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.txtUsername)).BeginInit();
@@ -281,7 +281,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
 			((System.ComponentModel.ISupportInitialize)(this.rbManual)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.rbNotProxy)).BeginInit();
 			this.panel7.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.lbProxyTittle)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.lbProxyTitle)).BeginInit();
 			this.panel2.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.radPanel1)).BeginInit();
 			this.radPanel1.SuspendLayout();
@@ -292,7 +292,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
 			((System.ComponentModel.ISupportInitialize)(this.txtGatewayHost)).BeginInit();
 			this.panel3.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.lbInfoGateway)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.lbGatewayTittle)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.lbGatewayTitle)).BeginInit();
 			this.SuspendLayout();
 			// 
 			// panel1
@@ -303,7 +303,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
 			this.panel1.Controls.Add(this.panel5);
 			this.panel1.Controls.Add(this.panel7);
 			this.panel1.Controls.Add(this.panel2);
-			this.panel1.Controls.Add(this.lbGatewayTittle);
+			this.panel1.Controls.Add(this.lbGatewayTitle);
 			resources.ApplyResources(this.panel1, "panel1");
 			this.panel1.Name = "panel1";
 			// 
@@ -366,7 +366,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
 			// gbProxy
 			// 
 			this.gbProxy.Controls.Add(this.panel4);
-			this.gbProxy.Controls.Add(this.PLmanualConfig);
+			this.gbProxy.Controls.Add(this.plManualConfig);
 			resources.ApplyResources(this.gbProxy, "gbProxy");
 			this.gbProxy.Name = "gbProxy";
 			// 
@@ -390,27 +390,27 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
 			this.lbProxyInfo.RootElement.Text = resources.GetString("lbProxyInfo.RootElement.Text");
 			this.lbProxyInfo.RootElement.TextOrientation = ((System.Windows.Forms.Orientation)(resources.GetObject("lbProxyInfo.RootElement.TextOrientation")));
 			// 
-			// PLmanualConfig
+			// plManualConfig
 			// 
-			this.PLmanualConfig.Controls.Add(this.txtPort);
-			this.PLmanualConfig.Controls.Add(this.lblProxyHost);
-			this.PLmanualConfig.Controls.Add(this.txtUsername);
-			this.PLmanualConfig.Controls.Add(this.txtProxyHost);
-			this.PLmanualConfig.Controls.Add(this.lblPort);
-			this.PLmanualConfig.Controls.Add(this.lblPassword);
-			this.PLmanualConfig.Controls.Add(this.lblUsername);
-			this.PLmanualConfig.Controls.Add(this.txtPassword);
-			resources.ApplyResources(this.PLmanualConfig, "PLmanualConfig");
-			this.PLmanualConfig.Name = "PLmanualConfig";
-			this.PLmanualConfig.RootElement.AccessibleDescription = resources.GetString("PLmanualConfig.RootElement.AccessibleDescription");
-			this.PLmanualConfig.RootElement.AccessibleName = resources.GetString("PLmanualConfig.RootElement.AccessibleName");
-			this.PLmanualConfig.RootElement.Alignment = ((System.Drawing.ContentAlignment)(resources.GetObject("PLmanualConfig.RootElement.Alignment")));
-			this.PLmanualConfig.RootElement.AngleTransform = ((float)(resources.GetObject("PLmanualConfig.RootElement.AngleTransform")));
-			this.PLmanualConfig.RootElement.FlipText = ((bool)(resources.GetObject("PLmanualConfig.RootElement.FlipText")));
-			this.PLmanualConfig.RootElement.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("PLmanualConfig.RootElement.Margin")));
-			this.PLmanualConfig.RootElement.Text = resources.GetString("PLmanualConfig.RootElement.Text");
-			this.PLmanualConfig.RootElement.TextOrientation = ((System.Windows.Forms.Orientation)(resources.GetObject("PLmanualConfig.RootElement.TextOrientation")));
-			this.PLmanualConfig.ThemeName = "DefaultTheme";
+			this.plManualConfig.Controls.Add(this.txtPort);
+			this.plManualConfig.Controls.Add(this.lblProxyHost);
+			this.plManualConfig.Controls.Add(this.txtUsername);
+			this.plManualConfig.Controls.Add(this.txtProxyHost);
+			this.plManualConfig.Controls.Add(this.lblPort);
+			this.plManualConfig.Controls.Add(this.lblPassword);
+			this.plManualConfig.Controls.Add(this.lblUsername);
+			this.plManualConfig.Controls.Add(this.txtPassword);
+			resources.ApplyResources(this.plManualConfig, "plManualConfig");
+			this.plManualConfig.Name = "plManualConfig";
+			this.plManualConfig.RootElement.AccessibleDescription = resources.GetString("plManualConfig.RootElement.AccessibleDescription");
+			this.plManualConfig.RootElement.AccessibleName = resources.GetString("plManualConfig.RootElement.AccessibleName");
+			this.plManualConfig.RootElement.Alignment = ((System.Drawing.ContentAlignment)(resources.GetObject("plManualConfig.RootElement.Alignment")));
+			this.plManualConfig.RootElement.AngleTransform = ((float)(resources.GetObject("plManualConfig.RootElement.AngleTransform")));
+			this.plManualConfig.RootElement.FlipText = ((bool)(resources.GetObject("plManualConfig.RootElement.FlipText")));
+			this.plManualConfig.RootElement.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("plManualConfig.RootElement.Margin")));
+			this.plManualConfig.RootElement.Text = resources.GetString("plManualConfig.RootElement.Text");
+			this.plManualConfig.RootElement.TextOrientation = ((System.Windows.Forms.Orientation)(resources.GetObject("plManualConfig.RootElement.TextOrientation")));
+			this.plManualConfig.ThemeName = "DefaultTheme";
 			// 
 			// txtPort
 			// 
@@ -591,23 +591,23 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
 			// 
 			// panel7
 			// 
-			this.panel7.Controls.Add(this.lbProxyTittle);
+			this.panel7.Controls.Add(this.lbProxyTitle);
 			resources.ApplyResources(this.panel7, "panel7");
 			this.panel7.Name = "panel7";
 			// 
-			// lbProxyTittle
+			// lbProxyTitle
 			// 
-			resources.ApplyResources(this.lbProxyTittle, "lbProxyTittle");
-			this.lbProxyTittle.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(187)))), ((int)(((byte)(77)))));
-			this.lbProxyTittle.Name = "lbProxyTittle";
-			this.lbProxyTittle.RootElement.AccessibleDescription = resources.GetString("lbProxyTittle.RootElement.AccessibleDescription");
-			this.lbProxyTittle.RootElement.AccessibleName = resources.GetString("lbProxyTittle.RootElement.AccessibleName");
-			this.lbProxyTittle.RootElement.Alignment = ((System.Drawing.ContentAlignment)(resources.GetObject("lbProxyTittle.RootElement.Alignment")));
-			this.lbProxyTittle.RootElement.AngleTransform = ((float)(resources.GetObject("lbProxyTittle.RootElement.AngleTransform")));
-			this.lbProxyTittle.RootElement.FlipText = ((bool)(resources.GetObject("lbProxyTittle.RootElement.FlipText")));
-			this.lbProxyTittle.RootElement.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("lbProxyTittle.RootElement.Margin")));
-			this.lbProxyTittle.RootElement.Text = resources.GetString("lbProxyTittle.RootElement.Text");
-			this.lbProxyTittle.RootElement.TextOrientation = ((System.Windows.Forms.Orientation)(resources.GetObject("lbProxyTittle.RootElement.TextOrientation")));
+			resources.ApplyResources(this.lbProxyTitle, "lbProxyTitle");
+			this.lbProxyTitle.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(187)))), ((int)(((byte)(77)))));
+			this.lbProxyTitle.Name = "lbProxyTitle";
+			this.lbProxyTitle.RootElement.AccessibleDescription = resources.GetString("lbProxyTitle.RootElement.AccessibleDescription");
+			this.lbProxyTitle.RootElement.AccessibleName = resources.GetString("lbProxyTitle.RootElement.AccessibleName");
+			this.lbProxyTitle.RootElement.Alignment = ((System.Drawing.ContentAlignment)(resources.GetObject("lbProxyTitle.RootElement.Alignment")));
+			this.lbProxyTitle.RootElement.AngleTransform = ((float)(resources.GetObject("lbProxyTitle.RootElement.AngleTransform")));
+			this.lbProxyTitle.RootElement.FlipText = ((bool)(resources.GetObject("lbProxyTitle.RootElement.FlipText")));
+			this.lbProxyTitle.RootElement.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("lbProxyTitle.RootElement.Margin")));
+			this.lbProxyTitle.RootElement.Text = resources.GetString("lbProxyTitle.RootElement.Text");
+			this.lbProxyTitle.RootElement.TextOrientation = ((System.Windows.Forms.Orientation)(resources.GetObject("lbProxyTitle.RootElement.TextOrientation")));
 			// 
 			// panel2
 			// 
@@ -742,19 +742,19 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
 			this.lbInfoGateway.RootElement.Text = resources.GetString("lbInfoGateway.RootElement.Text");
 			this.lbInfoGateway.RootElement.TextOrientation = ((System.Windows.Forms.Orientation)(resources.GetObject("lbInfoGateway.RootElement.TextOrientation")));
 			// 
-			// lbGatewayTittle
+			// lbGatewayTitle
 			// 
-			resources.ApplyResources(this.lbGatewayTittle, "lbGatewayTittle");
-			this.lbGatewayTittle.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(187)))), ((int)(((byte)(77)))));
-			this.lbGatewayTittle.Name = "lbGatewayTittle";
-			this.lbGatewayTittle.RootElement.AccessibleDescription = resources.GetString("lbGatewayTittle.RootElement.AccessibleDescription");
-			this.lbGatewayTittle.RootElement.AccessibleName = resources.GetString("lbGatewayTittle.RootElement.AccessibleName");
-			this.lbGatewayTittle.RootElement.Alignment = ((System.Drawing.ContentAlignment)(resources.GetObject("lbGatewayTittle.RootElement.Alignment")));
-			this.lbGatewayTittle.RootElement.AngleTransform = ((float)(resources.GetObject("lbGatewayTittle.RootElement.AngleTransform")));
-			this.lbGatewayTittle.RootElement.FlipText = ((bool)(resources.GetObject("lbGatewayTittle.RootElement.FlipText")));
-			this.lbGatewayTittle.RootElement.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("lbGatewayTittle.RootElement.Margin")));
-			this.lbGatewayTittle.RootElement.Text = resources.GetString("lbGatewayTittle.RootElement.Text");
-			this.lbGatewayTittle.RootElement.TextOrientation = ((System.Windows.Forms.Orientation)(resources.GetObject("lbGatewayTittle.RootElement.TextOrientation")));
+			resources.ApplyResources(this.lbGatewayTitle, "lbGatewayTitle");
+			this.lbGatewayTitle.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(187)))), ((int)(((byte)(77)))));
+			this.lbGatewayTitle.Name = "lbGatewayTitle";
+			this.lbGatewayTitle.RootElement.AccessibleDescription = resources.GetString("lbGatewayTitle.RootElement.AccessibleDescription");
+			this.lbGatewayTitle.RootElement.AccessibleName = resources.GetString("lbGatewayTitle.RootElement.AccessibleName");
+			this.lbGatewayTitle.RootElement.Alignment = ((System.Drawing.ContentAlignment)(resources.GetObject("lbGatewayTitle.RootElement.Alignment")));
+			this.lbGatewayTitle.RootElement.AngleTransform = ((float)(resources.GetObject("lbGatewayTitle.RootElement.AngleTransform")));
+			this.lbGatewayTitle.RootElement.FlipText = ((bool)(resources.GetObject("lbGatewayTitle.RootElement.FlipText")));
+			this.lbGatewayTitle.RootElement.Margin = ((System.Windows.Forms.Padding)(resources.GetObject("lbGatewayTitle.RootElement.Margin")));
+			this.lbGatewayTitle.RootElement.Text = resources.GetString("lbGatewayTitle.RootElement.Text");
+			this.lbGatewayTitle.RootElement.TextOrientation = ((System.Windows.Forms.Orientation)(resources.GetObject("lbGatewayTitle.RootElement.TextOrientation")));
 			// 
 			// $this
 			// 
@@ -770,9 +770,9 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
 			this.gbProxy.ResumeLayout(false);
 			this.panel4.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.lbProxyInfo)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.PLmanualConfig)).EndInit();
-			this.PLmanualConfig.ResumeLayout(false);
-			this.PLmanualConfig.PerformLayout();
+			((System.ComponentModel.ISupportInitialize)(this.plManualConfig)).EndInit();
+			this.plManualConfig.ResumeLayout(false);
+			this.plManualConfig.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.txtPort)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.lblProxyHost)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.txtUsername)).EndInit();
@@ -786,7 +786,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
 			((System.ComponentModel.ISupportInitialize)(this.rbManual)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.rbNotProxy)).EndInit();
 			this.panel7.ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)(this.lbProxyTittle)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.lbProxyTitle)).EndInit();
 			this.panel2.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.radPanel1)).EndInit();
 			this.radPanel1.ResumeLayout(false);
@@ -798,14 +798,14 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
 			((System.ComponentModel.ISupportInitialize)(this.txtGatewayHost)).EndInit();
 			this.panel3.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.lbInfoGateway)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.lbGatewayTittle)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.lbGatewayTitle)).EndInit();
 			this.ResumeLayout(false);
 
 		}
 
 		private System.Windows.Forms.Panel panel1;
-		private Telerik.WinControls.UI.RadLabel lbGatewayTittle;
-		private Telerik.WinControls.UI.RadLabel lbProxyTittle;
+		private Telerik.WinControls.UI.RadLabel lbGatewayTitle;
+		private Telerik.WinControls.UI.RadLabel lbProxyTitle;
 		private Telerik.WinControls.UI.RadTextBox txtGatewayHost;
 		private Telerik.WinControls.UI.RadLabel lblGatewayPort;
 		private Telerik.WinControls.UI.RadLabel lblGatewayHost;
@@ -825,7 +825,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
 		private RadPanel radPanel1;
 		private System.Windows.Forms.Panel panel3;
 		private System.Windows.Forms.Panel panel4;
-		private RadPanel PLmanualConfig;
+		private RadPanel plManualConfig;
 		private RadRadioButton rbManual;
         private RadRadioButton rbNotProxy;
 		private RadTextBox txtPort;
