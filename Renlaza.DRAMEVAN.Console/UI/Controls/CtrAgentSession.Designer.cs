@@ -32,7 +32,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
             this.lblDesc = new System.Windows.Forms.Label();
             this.tableLayoutPanel4 = new System.Windows.Forms.TableLayoutPanel();
             this.lbtra = new System.Windows.Forms.Label();
-            this.pbTranfer = new System.Windows.Forms.PictureBox();
+            this.pbTransfer = new System.Windows.Forms.PictureBox();
             this.radLabel2 = new Telerik.WinControls.UI.RadLabel();
             this.btnFileTransfer = new Telerik.WinControls.UI.RadButton();
             this.crtInventory1 = new CrtInventory();
@@ -60,7 +60,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
             ((System.ComponentModel.ISupportInitialize)(this.radLabel1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnRemoteControl)).BeginInit();
             this.tableLayoutPanel4.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pbTranfer)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbTransfer)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radLabel2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnFileTransfer)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.documentContainer1)).BeginInit();
@@ -230,7 +230,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
             // 
             resources.ApplyResources(this.tableLayoutPanel4, "tableLayoutPanel4");
             this.tableLayoutPanel4.Controls.Add(this.lbtra, 1, 2);
-            this.tableLayoutPanel4.Controls.Add(this.pbTranfer, 0, 1);
+            this.tableLayoutPanel4.Controls.Add(this.pbTransfer, 0, 1);
             this.tableLayoutPanel4.Controls.Add(this.radLabel2, 1, 1);
             this.tableLayoutPanel4.Controls.Add(this.btnFileTransfer, 1, 3);
             this.tableLayoutPanel4.Name = "tableLayoutPanel4";
@@ -243,12 +243,12 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
             this.lbtra.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(102)))), ((int)(((byte)(102)))));
             this.lbtra.Name = "lbtra";
             // 
-            // pbTranfer
+            // pbTransfer
             // 
-            resources.ApplyResources(this.pbTranfer, "pbTranfer");
-            this.pbTranfer.Name = "pbTranfer";
-            this.tableLayoutPanel4.SetRowSpan(this.pbTranfer, 3);
-            this.pbTranfer.TabStop = false;
+            resources.ApplyResources(this.pbTransfer, "pbTransfer");
+            this.pbTransfer.Name = "pbTransfer";
+            this.tableLayoutPanel4.SetRowSpan(this.pbTransfer, 3);
+            this.pbTransfer.TabStop = false;
             // 
             // radLabel2
             // 
@@ -453,7 +453,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
             ((System.ComponentModel.ISupportInitialize)(this.btnRemoteControl)).EndInit();
             this.tableLayoutPanel4.ResumeLayout(false);
             this.tableLayoutPanel4.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pbTranfer)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pbTransfer)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radLabel2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.btnFileTransfer)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.documentContainer1)).EndInit();
@@ -494,7 +494,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
         private System.Windows.Forms.Label lblDesc;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel4;
         private System.Windows.Forms.Label lbtra;
-        private System.Windows.Forms.PictureBox pbTranfer;
+        private System.Windows.Forms.PictureBox pbTransfer;
         private Telerik.WinControls.UI.RadLabel radLabel2;
         private Telerik.WinControls.UI.RadButton btnFileTransfer;
         private Telerik.WinControls.UI.RadPanel radPanel2;

@@ -425,7 +425,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
             this.rmiOnlineHelper = new Telerik.WinControls.UI.RadMenuItem();
             this.rmiFeedback = new Telerik.WinControls.UI.RadMenuItem();
             this.rmiLogFiles = new Telerik.WinControls.UI.RadMenuItem();
-            this.rmsConection = new Telerik.WinControls.UI.RadMenuSeparatorItem();
+            this.rmsConnection = new Telerik.WinControls.UI.RadMenuSeparatorItem();
             this.rmiExit = new Telerik.WinControls.UI.RadMenuItem();
             this.panel1 = new System.Windows.Forms.Panel();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
@@ -473,7 +473,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
             // 
             // radMenu1
             // 
-            this.radMenu1.Items.AddRange(new Telerik.WinControls.RadItem[] { this.rmiAbout, this.rmiOnlineHelper, this.rmiFeedback, this.rmiLogFiles, this.rmsConection, this.rmiExit });
+            this.radMenu1.Items.AddRange(new Telerik.WinControls.RadItem[] { this.rmiAbout, this.rmiOnlineHelper, this.rmiFeedback, this.rmiLogFiles, this.rmsConnection, this.rmiExit });
             this.radMenu1.Name = "radMenu1";
             this.radMenu1.ThemeName = "DefaultTheme";
             // 
@@ -507,11 +507,11 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
             this.rmiExit.Name = "rmiExit";
             this.rmiExit.Click += new System.EventHandler(this.rmiExit_Click);
             // 
-            // rmsConection
+            // rmsConnection
             // 
-            resources.ApplyResources(this.rmsConection, "rmsConection");
-            this.rmsConection.Name = "rmsConection";
-            this.rmsConection.Visibility = Telerik.WinControls.ElementVisibility.Visible;
+            resources.ApplyResources(this.rmsConnection, "rmsConnection");
+            this.rmsConnection.Name = "rmsConnection";
+            this.rmsConnection.Visibility = Telerik.WinControls.ElementVisibility.Visible;
             // 
             // panel1
             // 
@@ -799,7 +799,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Dialogs
         private Telerik.WinControls.UI.RadMenuItem rmiOnlineHelper;
         private Telerik.WinControls.UI.RadMenuItem rmiFeedback;
         private Telerik.WinControls.UI.RadMenuItem rmiLogFiles;
-        private Telerik.WinControls.UI.RadMenuSeparatorItem rmsConection;
+        private Telerik.WinControls.UI.RadMenuSeparatorItem rmsConnection;
         private Telerik.WinControls.UI.RadMenuItem rmiExit;
         private Renlaza.DRAMEVAN.Console.UI.Themes.DefaultTheme defaultTheme1;
         private Renlaza.DRAMEVAN.Console.UI.Themes.ListTheme listTheme1;
