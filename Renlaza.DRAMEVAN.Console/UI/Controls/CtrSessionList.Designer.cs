@@ -10,7 +10,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
         private System.Windows.Forms.PictureBox clearButton;
         private Telerik.WinControls.UI.RadTextBox txtSearch;
         private Telerik.WinControls.UI.RadButton btnSearch;
-        private System.Windows.Forms.Panel Top;
+        private System.Windows.Forms.Panel TopPanel;
         private System.Windows.Forms.Panel panel2;
         private Telerik.WinControls.UI.RadListControl SessionListControl;
         private System.Windows.Forms.Panel panel3;
@@ -61,7 +61,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
             this.clearButton = new System.Windows.Forms.PictureBox();
             this.txtSearch = new Telerik.WinControls.UI.RadTextBox();
             this.btnSearch = new Telerik.WinControls.UI.RadButton();
-            this.Top = new System.Windows.Forms.Panel();
+            this.TopPanel = new System.Windows.Forms.Panel();
             this.panel3 = new System.Windows.Forms.Panel();
             this.panel2 = new System.Windows.Forms.Panel();
             this.SessionListControl = new Telerik.WinControls.UI.RadListControl();
@@ -90,7 +90,7 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
             ((System.ComponentModel.ISupportInitialize)this.clearButton).BeginInit();
             ((System.ComponentModel.ISupportInitialize)this.txtSearch).BeginInit();
             ((System.ComponentModel.ISupportInitialize)this.btnSearch).BeginInit();
-            this.Top.SuspendLayout();
+            this.TopPanel.SuspendLayout();
             this.panel3.SuspendLayout();
             this.panel2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)this.SessionListControl).BeginInit();
@@ -155,12 +155,12 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
             this.btnSearch.ThemeName = "DefaultTheme";
             this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
 
-            // Top
-            resources.ApplyResources(this.Top, "Top");
-            this.Top.BackColor = System.Drawing.Color.White;
-            this.Top.Controls.Add(this.panel3);
-            this.Top.ForeColor = System.Drawing.Color.Black;
-            this.Top.Name = "Top";
+            // TopPanel
+            resources.ApplyResources(this.TopPanel, "TopPanel");
+            this.TopPanel.BackColor = System.Drawing.Color.White;
+            this.TopPanel.Controls.Add(this.panel3);
+            this.TopPanel.ForeColor = System.Drawing.Color.Black;
+            this.TopPanel.Name = "TopPanel";
 
             // panel3
             resources.ApplyResources(this.panel3, "panel3");
@@ -360,13 +360,13 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
             this.BackColor = System.Drawing.Color.Silver;
             this.Controls.Add(this.CentralPanel);
             this.Controls.Add(this.BottomPanel);
-            this.Controls.Add(this.Top);
+            this.Controls.Add(this.TopPanel);
             this.Name = "CtrSessionList";
             this.Load += new System.EventHandler(this.CtrSessionList_Load);
             ((System.ComponentModel.ISupportInitialize)this.clearButton).EndInit();
             ((System.ComponentModel.ISupportInitialize)this.txtSearch).EndInit();
             ((System.ComponentModel.ISupportInitialize)this.btnSearch).EndInit();
-            this.Top.ResumeLayout(false);
+            this.TopPanel.ResumeLayout(false);
             this.panel3.ResumeLayout(false);
             this.panel2.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)this.SessionListControl).EndInit();
