@@ -100,12 +100,11 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
         {
             get
             {
-                CtrSessionList instance = this;
                 // Created on first read with session id ascending and then kept. SetFilter and
                 // SearchStartPage change this same instance, so later page requests see the last
                 // sort and search text.
-                SearchFilter result = instance.filter ?? new SearchFilter() { Column = "sessionid", Direction = Common.Util.SortDirection.Ascending };
-                instance.filter = result;
+                SearchFilter result = this.filter ?? new SearchFilter() { Column = "sessionid", Direction = Common.Util.SortDirection.Ascending };
+                this.filter = result;
                 return result;
             }
         }
@@ -205,11 +204,11 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
         }
 
         /// <summary>
-        /// Adds the contex menu events.
+        /// Adds the context menu events.
         /// </summary>
-        private void AddContexMenuEvents()
+        private void AddContextMenuEvents()
         {
-            this.tsmrOpenSession.Click += new System.EventHandler(this.tsmiOpenSession_Click);
+            this.tsmiOpenSession.Click += new System.EventHandler(this.tsmiOpenSession_Click);
             this.tsmiUsername.Click += new System.EventHandler(this.tsmiUsername_Click);
             this.tsmiSessionId.Click += new System.EventHandler(this.tsmiSessionId_Click);
             this.tsmiRefreshList.Click += new System.EventHandler(this.tsmiRefreshList_Click);
@@ -263,19 +262,19 @@ namespace Renlaza.DRAMEVAN.Console.UI.Controls
         {
             // Open session is hidden when nothing is selected. The column, sort and refresh items
             // always stay visible.
-            this.tsmrOpenSession.Visibility = this.SessionListControl.SelectedItem != null ? Telerik.WinControls.ElementVisibility.Visible : Telerik.WinControls.ElementVisibility.Hidden;
+            this.tsmiOpenSession.Visibility = this.SessionListControl.SelectedItem != null ? Telerik.WinControls.ElementVisibility.Visible : Telerik.WinControls.ElementVisibility.Hidden;
         }
 
         /// <summary>
-        /// Handles the Load event of the CtrConsoleList control.
+        /// Handles the Load event of the CtrSessionList control.
         /// </summary>
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
-        private void CtrConsoleList_Load(object sender, EventArgs e)
+        private void CtrSessionList_Load(object sender, EventArgs e)
         {
             // Menu handlers are attached here, not in InitializeComponent. Running this twice
             // would fire every sort and refresh handler twice per click.
-            this.AddContexMenuEvents();
+            this.AddContextMenuEvents();
             this.SearchStartPage();
         }
 
