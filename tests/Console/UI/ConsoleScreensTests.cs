@@ -409,6 +409,12 @@ namespace Renlaza.Tests.Console.UI
                 On(chat, () => Key(Field<Control>(chat, "MessageTextBox"), Keys.Return, '\r'));
                 Wait(() => this.Received("again"));
                 Assert.Equal(string.Empty, Text(chat, "MessageTextBox"));
+                if (type == typeof(CtrAgentSession))
+                {
+                    // The agent's answer comes in before the tab closes: an answer that comes later opens the tab again.
+                    Wait(() => Text(chat, "chatConversationBox").Contains("Sales-PC read: again") ? "" : null);
+                }
+
                 lock (this.received)
                 {
                     this.received.Clear();
