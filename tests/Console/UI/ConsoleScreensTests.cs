@@ -46,6 +46,9 @@ namespace Renlaza.Tests.Console.UI
 
         private static System.Collections.Concurrent.BlockingCollection<Action> StartUi()
         {
+            // The console reads the gateway and reconnects on pool threads, which wait in Invoke while a screen is busy:
+            // with the pool's default of one thread a core, a gateway answer could wait seconds for a free thread.
+            ThreadPool.SetMinThreads(64, 64);
             var runs = new System.Collections.Concurrent.BlockingCollection<Action>();
             var ui = new Thread(() =>
             {
